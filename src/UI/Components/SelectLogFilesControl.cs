@@ -1,0 +1,3 @@
+namespace Quest.MaintenancePlan.UI.Components
+{
+}

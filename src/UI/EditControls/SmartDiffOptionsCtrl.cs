@@ -1,0 +1,14 @@
+using System.Windows.Forms;
+using Quest.MaintenancePlan.UI.Components.Alias;
+using Quest.MaintenancePlan.UI.Components.Alias.Interfaces;
+
+namespace Quest.MaintenancePlan.UI.EditControls {
+    public partial class SmartDiffOptionsCtrl : SmartDiffOptionsAbstractCtrl {
+        /// <summary>
+        /// Only builds the designer layout; bindings to Instance are made in OnInitializeInstance.
+        /// </summary>
+        public SmartDiffOptionsCtrl() {
+            InitializeComponent();
+        }
+    }
+}
