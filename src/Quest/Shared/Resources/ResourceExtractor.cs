@@ -222,8 +222,10 @@ namespace Quest.Shared.Resources
                 return true;
 
             Stream usedResources = Assembly.GetManifestResourceStream(ResourcePath);
+            // The build stores images preserialized, which only the deserializing reader reads;
+            // it reads plain string streams as well.
             if (usedResources != null)
-                m_resSet = new ResourceSet(usedResources);
+                m_resSet = new ResourceSet(new System.Resources.Extensions.DeserializingResourceReader(usedResources));
 
             return m_resSet != null;
         }
