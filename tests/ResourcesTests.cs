@@ -1,28 +1,44 @@
+using System.ComponentModel;
 using System.Drawing;
-using System.Reflection;
 using Quest.MaintenancePlan.Utils;
+using Quest.MaintenancePlan.Utils.GlobalizedProperties;
 using Xunit;
 
 namespace Quest.MaintenancePlan.Tests
 {
 	public class ResourcesTests
 	{
-		private static object Read(string typeName, string member)
-		{
-			var type = typeof(GlobalizedObject).Assembly.GetType("Quest.MaintenancePlan." + typeName, true);
-			return type.GetProperty(member, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-		}
-
 		[Fact]
 		public void EveryStronglyTypedClassFindsItsStream()
 		{
-			Assert.Equal("Confirmation", Read("UI.ResourcesUI", "ConfirmationDesc"));
-			Assert.Equal("Selected Path", Read("Components.Resources.ProjectStrings", "SelectedPath"));
-			Assert.Equal("Line {0} of {1}", Read("Properties.Resources", "strLineOf"));
-			Assert.Contains("<NAME>", (string)Read("Utils.Resources.ProjectStrings", "msgConnectBroken"));
-			Assert.IsType<Bitmap>(Read("Properties.Resources", "save"));
-			Assert.IsType<Icon>(Read("Utils.Resources.Icons", "defaultIcon"));
-			Assert.IsType<Icon>(Read("Images.CommonImages", "schedule"));
+			Assert.Equal("Confirmation", UI.ResourcesUI.ConfirmationDesc);
+			Assert.Equal("Selected Path", Components.Resources.ProjectStrings.SelectedPath);
+			Assert.Equal("Line {0} of {1}", Properties.Resources.strLineOf);
+			Assert.Contains("<NAME>", Utils.Resources.ProjectStrings.msgConnectBroken);
+			Assert.IsType<Bitmap>(Properties.Resources.save);
+			Assert.IsType<Icon>(Utils.Resources.Icons.defaultIcon);
+			Assert.IsType<Icon>(Images.CommonImages.schedule);
+		}
+
+		private class Labelled : GlobalizedObject
+		{
+			[GlobalizedName("NoSuchKey")]
+			[GlobalizedDescription("NoSuchKeyEither")]
+			[GlobalizedCategory("UIWrapperCategory_General")]
+			public string Unnamed { get { return ""; } }
+
+			public string Plain { get { return ""; } }
+		}
+
+		[Fact]
+		public void MissingKeyGivesNoTextWhereAnUnmarkedPropertyKeepsItsOwn()
+		{
+			PropertyDescriptorCollection props = TypeDescriptor.GetProperties(new Labelled());
+
+			Assert.Null(props["Unnamed"].DisplayName);
+			Assert.Null(props["Unnamed"].Description);
+			Assert.Equal("General", props["Unnamed"].Category);
+			Assert.Equal("Plain", props["Plain"].DisplayName);
 		}
 	}
 }
