@@ -26,7 +26,7 @@ namespace Quest.MaintenancePlan.UI.Components.Objects
         /// </summary>
         private const int c_bufsize = 512;
         private const string c_mainInstanceName = "MSSQLSERVER";
-        private const int c_port = 1434;
+        private static readonly int c_port = int.Parse(System.Configuration.ConfigurationManager.AppSettings["ServerBrowserPort"]);
         private const double c_repeatInterval = 1000;
 
         /// <summary>

@@ -1,0 +1,306 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.Text;
+using Quest.MaintenancePlan.Interfaces.Enumerations;
+using Quest.MaintenancePlan.Interfaces.TSM;
+using Quest.MaintenancePlan.PL.Utils.Objects;
+
+namespace Quest.MaintenancePlan.PL.MaintenanceHead
+{
+	/// <summary>
+	/// The statements a connection sends to its server: the lists the editors offer and the
+	/// writes of plans and agent jobs. Values go in as parameters.
+	/// </summary>
+	public class QueryHelper
+	{
+		#region Fields
+
+		/// <summary>
+		/// msdb's folder for maintenance plans, where plans are saved.
+		/// </summary>
+		private static readonly Guid PlanFolder = new Guid("08aa12d5-8f98-4dab-a4fc-980b150a5dc8");
+
+		private const int PlanPackageType = 6;
+
+		private readonly CoreConnection connection;
+
+		#endregion
+
+		internal QueryHelper(CoreConnection connection)
+		{
+			this.connection = connection;
+		}
+
+		#region Lists
+
+		/// <summary>
+		/// Logins that can own a plan.
+		/// </summary>
+		public List<string> GetLogins()
+		{
+			return Read(null, "SELECT name FROM sys.server_principals WHERE type IN ('S', 'U', 'G') AND is_disabled = 0 ORDER BY name",
+				r => r.GetString(0));
+		}
+
+		public List<OperatorDescription> GetOperators()
+		{
+			return Read(null, "SELECT name, email_address FROM msdb.dbo.sysoperators WHERE enabled = 1 ORDER BY name",
+				r => new OperatorDescription(r.GetString(0), r.IsDBNull(1) ? null : r.GetString(1)));
+		}
+
+		public List<string> GetMailProfiles()
+		{
+			return Read(null, "SELECT name FROM msdb.dbo.sysmail_profile ORDER BY name", r => r.GetString(0));
+		}
+
+		public List<JobDescription> GetJobs()
+		{
+			return Read(null, "SELECT name, description FROM msdb.dbo.sysjobs ORDER BY name",
+				r => new JobDescription(r.GetString(0), r.IsDBNull(1) ? string.Empty : r.GetString(1)));
+		}
+
+		public List<DatabaseDescription> GetDatabases()
+		{
+			return Read(null, "SELECT name, state_desc, recovery_model_desc FROM sys.databases ORDER BY name",
+				r => new DatabaseDescription(r.GetString(0), r.GetString(1), (RecoveryModel)Enum.Parse(typeof(RecoveryModel), r.GetString(2))));
+		}
+
+		/// <summary>
+		/// The user tables and, if asked, views of one database.
+		/// </summary>
+		public List<TableDescription> GetTables(string database, bool includeViews)
+		{
+			return Read(database,
+				"SELECT s.name AS schema_name, o.name, o.type FROM sys.objects AS o JOIN sys.schemas AS s ON s.schema_id = o.schema_id " +
+				"WHERE o.type IN (@table, @view) AND o.is_ms_shipped = 0 ORDER BY s.name, o.name",
+				r => new TableDescription(r.GetString(0), r.GetString(1), r.GetString(2).Trim() == "V"),
+				"@table", "U", "@view", includeViews ? "V" : "U");
+		}
+
+		/// <summary>
+		/// The filegroups of one database with their files.
+		/// </summary>
+		public List<DatabaseFilegroup> GetFilegroups(string database)
+		{
+			var filegroups = new List<DatabaseFilegroup>();
+			foreach (var row in Read(database,
+				"SELECT fg.name AS filegroup_name, f.name AS file_name, f.physical_name FROM sys.filegroups AS fg " +
+				"JOIN sys.database_files AS f ON f.data_space_id = fg.data_space_id ORDER BY fg.name, f.name",
+				r => new[] { r.GetString(0), r.GetString(1), r.GetString(2) }))
+			{
+				var filegroup = new DatabaseFilegroup(row[0], database);
+				int index = filegroups.IndexOf(filegroup);
+				if (index < 0)
+				{
+					filegroups.Add(filegroup);
+				}
+				else
+				{
+					filegroup = filegroups[index];
+				}
+				filegroup.Files.Add(new DatabaseFile(row[1], row[2]));
+			}
+			return filegroups;
+		}
+
+		/// <summary>
+		/// The server's backup devices; tape devices have the type Tape.
+		/// </summary>
+		public List<BackupMedia> GetBackupDevices()
+		{
+			return Read(null, "SELECT name, physical_name, type FROM sys.backup_devices ORDER BY name",
+				r => new BackupMedia(r.GetString(0), r.GetString(1),
+					Convert.ToInt32(r.GetValue(2)) == 5 ? LiteSpeedBackupDeviceType.Tape : LiteSpeedBackupDeviceType.SQLiteSpeed));
+		}
+
+		/// <summary>
+		/// The server's tape drives, named by their paths.
+		/// </summary>
+		public List<BackupMedia> GetTapes()
+		{
+			return Read(null, "master.dbo.xp_get_tape_devices",
+				r => new BackupMedia(r.GetString(0), r.GetString(0), LiteSpeedBackupDeviceType.Tape), CommandType.StoredProcedure);
+		}
+
+		/// <summary>
+		/// The media set on a medium with the backup sets it holds, as the server reads them.
+		/// </summary>
+		public IBackupMediaSet GetMediaSet(IBackupMedia media)
+		{
+			string from = media.Type == LiteSpeedBackupDeviceType.Tape ? " FROM TAPE = @location" : " FROM DISK = @location";
+			var mediaSet = Read(null, "RESTORE LABELONLY" + from, r => new BackupMediaSet
+				{
+					Name = Convert.ToString(r["MediaName"]),
+					Description = Convert.ToString(r["MediaDescription"]),
+					FamilyCount = Convert.ToInt32(r["FamilyCount"]),
+					FamilySequenceNumber = Convert.ToInt32(r["FamilySequenceNumber"]),
+					MediaSequenceNumber = Convert.ToInt32(r["MediaSequenceNumber"]),
+					Date = Convert.ToDateTime(r["MediaDate"])
+				}, "@location", media.PhysicalLocation)[0];
+			foreach (var set in Read(null, "RESTORE HEADERONLY" + from, r => new BackupSet
+				{
+					Name = Convert.ToString(r["BackupName"]),
+					Description = Convert.ToString(r["BackupDescription"]),
+					Position = Convert.ToInt32(r["Position"]),
+					Type = ToBackupType(Convert.ToInt32(r["BackupType"])),
+					NativeSize = Convert.ToInt64(r["BackupSize"]),
+					ServerName = Convert.ToString(r["ServerName"]),
+					DatabaseName = Convert.ToString(r["DatabaseName"]),
+					UserName = Convert.ToString(r["UserName"]),
+					Date = Convert.ToDateTime(r["BackupStartDate"]),
+					Expiration = r.IsDBNull(r.GetOrdinal("ExpirationDate")) ? DateTime.MaxValue : Convert.ToDateTime(r["ExpirationDate"])
+				}, "@location", media.PhysicalLocation))
+			{
+				mediaSet.BackupContent.Add(set);
+			}
+			return mediaSet;
+		}
+
+		/// <summary>
+		/// The names of the plans saved on the server.
+		/// </summary>
+		public List<string> GetPlans()
+		{
+			return Read(null, "SELECT name FROM msdb.dbo.sysssispackages WHERE folderid = @folderid ORDER BY name",
+				r => r.GetString(0), "@folderid", PlanFolder);
+		}
+
+		/// <summary>
+		/// A saved plan's XML, or null where no plan has that name.
+		/// </summary>
+		public string LoadPlan(string name)
+		{
+			var data = Read(null, "SELECT packagedata FROM msdb.dbo.sysssispackages WHERE name = @name AND folderid = @folderid",
+				r => (byte[])r.GetValue(0), "@name", name, "@folderid", PlanFolder);
+			return data.Count == 0 ? null : Encoding.UTF8.GetString(data[0]);
+		}
+
+		#endregion
+
+		#region Writes
+
+		/// <summary>
+		/// Saves a plan's XML under its name, replacing a plan of that name.
+		/// </summary>
+		public void SavePlan(string name, string description, string xml)
+		{
+			Execute("msdb.dbo.sp_ssis_putpackage", "@name", name, "@id", Guid.NewGuid(), "@description", description,
+				"@createdate", DateTime.Now, "@folderid", PlanFolder, "@packagedata", Encoding.UTF8.GetBytes(xml),
+				"@packageformat", 1, "@packagetype", PlanPackageType, "@vermajor", 1, "@verminor", 0, "@verbuild", 0,
+				"@vercomments", string.Empty, "@verid", Guid.NewGuid());
+		}
+
+		/// <summary>
+		/// Adds an agent job that runs on this server and returns its id.
+		/// </summary>
+		public Guid AddJob(string name, string description)
+		{
+			DbParameter[] parameters = Execute("msdb.dbo.sp_add_job", "@job_name", name, "@description", description, "@job_id", null);
+			Guid jobId = (Guid)parameters[2].Value;
+			Execute("msdb.dbo.sp_add_jobserver", "@job_id", jobId, "@server_name", "(local)");
+			return jobId;
+		}
+
+		/// <summary>
+		/// Adds a T-SQL step to an agent job.
+		/// </summary>
+		public void AddJobStep(Guid jobId, string stepName, string command, string database)
+		{
+			Execute("msdb.dbo.sp_add_jobstep", "@job_id", jobId, "@step_name", stepName, "@subsystem", "TSQL",
+				"@command", command, "@database_name", database);
+		}
+
+		public void DeleteJob(string name)
+		{
+			Execute("msdb.dbo.sp_delete_job", "@job_name", name);
+		}
+
+		#endregion
+
+		#region Private methods
+
+		private static PlanBackupType ToBackupType(int backupType)
+		{
+			switch (backupType)
+			{
+				case 2:
+					return PlanBackupType.TransactionLog;
+				case 5:
+					return PlanBackupType.Differential;
+				default:
+					return PlanBackupType.Full;
+			}
+		}
+
+		/// <summary>
+		/// Adds parameters given as name, value pairs; a null value is an output parameter.
+		/// </summary>
+		private static DbParameter[] AddParameters(DbCommand command, object[] namesAndValues)
+		{
+			var parameters = new DbParameter[namesAndValues.Length / 2];
+			for (int i = 0; i < parameters.Length; i++)
+			{
+				DbParameter parameter = command.CreateParameter();
+				parameter.ParameterName = (string)namesAndValues[2 * i];
+				object value = namesAndValues[2 * i + 1];
+				if (value == null)
+				{
+					parameter.DbType = DbType.Guid;
+					parameter.Direction = ParameterDirection.Output;
+				}
+				else
+				{
+					parameter.Value = value;
+				}
+				command.Parameters.Add(parameter);
+				parameters[i] = parameter;
+			}
+			return parameters;
+		}
+
+		private List<T> Read<T>(string database, string sql, Func<DbDataReader, T> row, params object[] namesAndValues)
+		{
+			return Read(database, sql, row, CommandType.Text, namesAndValues);
+		}
+
+		private List<T> Read<T>(string database, string sql, Func<DbDataReader, T> row, CommandType type, params object[] namesAndValues)
+		{
+			var list = new List<T>();
+			using (DbConnection db = connection.Open(database))
+			using (DbCommand command = db.CreateCommand())
+			{
+				command.CommandText = sql;
+				command.CommandType = type;
+				AddParameters(command, namesAndValues);
+				using (DbDataReader reader = command.ExecuteReader())
+				{
+					while (reader.Read())
+					{
+						list.Add(row(reader));
+					}
+				}
+			}
+			return list;
+		}
+
+		/// <summary>
+		/// Runs a stored procedure and returns its parameters, output values included.
+		/// </summary>
+		private DbParameter[] Execute(string procedure, params object[] namesAndValues)
+		{
+			using (DbConnection db = connection.Open(null))
+			using (DbCommand command = db.CreateCommand())
+			{
+				command.CommandText = procedure;
+				command.CommandType = CommandType.StoredProcedure;
+				DbParameter[] parameters = AddParameters(command, namesAndValues);
+				command.ExecuteNonQuery();
+				return parameters;
+			}
+		}
+
+		#endregion
+	}
+}
