@@ -41,8 +41,8 @@ namespace Quest.MaintenancePlan.PL.MaintenanceHead
 		}
 
 		/// <summary>
-		/// The host of that name; this machine under any of its names, else the name's first IPv4
-		/// address. Null where the name can't be resolved.
+		/// The host of that name: this machine, named by its machine name, under any of its names;
+		/// else the name's first IPv4 address. Null where the name can't be resolved.
 		/// </summary>
 		public static ServerInfo GetServerInfo(string serverName)
 		{
@@ -50,7 +50,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceHead
 			if (host == "." || host == "(local)" || string.Equals(host, "localhost", StringComparison.OrdinalIgnoreCase)
 				|| string.Equals(host, Environment.MachineName, StringComparison.OrdinalIgnoreCase))
 			{
-				return new ServerInfo(host, LocalAddress);
+				return new ServerInfo(Environment.MachineName, LocalAddress);
 			}
 			try
 			{
