@@ -114,12 +114,14 @@ namespace Stubs.SqlServer
 		}
 
 		/// <summary>
-		/// The table named in the database; a server-wide view where the database has none.
+		/// The table named in the database; a server-wide view where the database has none. A
+		/// catalog view the file gives no rows for in that database is empty.
 		/// </summary>
 		public static CatalogTable Find(string database, string name)
 		{
 			return tables.FirstOrDefault(t => string.Equals(t.Database, database, StringComparison.OrdinalIgnoreCase) && string.Equals(t.Name, name, StringComparison.OrdinalIgnoreCase))
 				?? tables.FirstOrDefault(t => t.Database == null && string.Equals(t.Name, name, StringComparison.OrdinalIgnoreCase))
+				?? (name.StartsWith("sys.", StringComparison.OrdinalIgnoreCase) ? new CatalogTable { Database = database, Name = name } : null)
 				?? throw new StandInException(208, "Invalid object name '" + name + "'.");
 		}
 
