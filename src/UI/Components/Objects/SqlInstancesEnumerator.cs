@@ -214,7 +214,7 @@ namespace Quest.MaintenancePlan.UI.Components.Objects
                                 } while (offset < responseString.Length);
 
                                 // A host without the default instance gets InstanceNotFound naming
-                                // it on port 1434. Removing the host stops further queries to it.
+                                // it on the browser port. Removing the host stops further queries to it.
                                 if (info != null)
                                 {
                                     if (!isMainInstanceExists)
@@ -233,7 +233,7 @@ namespace Quest.MaintenancePlan.UI.Components.Objects
         }
 
         /// <summary>
-        /// Posts one receive and sends a one-byte request to the host's port 1434. Receive and send
+        /// Posts one receive and sends a one-byte request to the host's browser port (the ServerBrowserPort setting). Receive and send
         /// errors are reported separately, so a failed send still leaves the receive posted.
         /// </summary>
         private void start(ServerInfo server)
