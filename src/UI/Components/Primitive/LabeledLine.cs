@@ -6,7 +6,7 @@ using Quest.MaintenancePlan.UI.Components.Alias;
 namespace Quest.MaintenancePlan.UI.Components.Primitive
 {
 	[ToolboxItem(true)]
-	public class LabeledLine : Label
+	public class LabeledLine : System.Windows.Forms.Label
 	{
 		private int space;
 
