@@ -81,7 +81,7 @@ namespace DevExpress.XtraEditors
 		internal static System.Windows.Forms.BorderStyle BorderStyleOf(BorderStyles value)
 		{
 			return value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None
-				: value == BorderStyles.Default || value == BorderStyles.Style3D ? System.Windows.Forms.BorderStyle.Fixed3D
+				: value == BorderStyles.Default ? System.Windows.Forms.BorderStyle.Fixed3D
 				: System.Windows.Forms.BorderStyle.FixedSingle;
 		}
 	}

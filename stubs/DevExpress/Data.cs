@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.Data (DevExpress WinForms): the unbound column type.
 namespace DevExpress.Data
 {
-	public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
+	public enum UnboundColumnType { Bound, String, Boolean }
 }

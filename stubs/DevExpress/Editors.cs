@@ -12,7 +12,7 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-	public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
+	public enum ImageLocation { Default, MiddleCenter, MiddleLeft, MiddleRight }
 
 	public class TextEdit : TextBox
 	{
@@ -311,14 +311,16 @@ namespace DevExpress.XtraEditors
 	/// <summary>A date-time picker whose EditValue is its value; null leaves the shown value as it is.</summary>
 	public abstract class DateTimeEditBase : DateTimePicker
 	{
-		/// <summary>Shows a value, kept within the range the picker takes.</summary>
-		protected void SetValue(DateTime value) { Value = value < MinDate ? MinDate : value > MaxDate ? MaxDate : value; }
-
 		[Bindable(true), DefaultValue(null)]
 		public object EditValue
 		{
 			get { return Value; }
-			set { if (value != null) SetValue(Convert.ToDateTime(value)); }
+			set
+			{
+				if (value == null) return;
+				DateTime d = Convert.ToDateTime(value);
+				Value = d < MinDate ? MinDate : d > MaxDate ? MaxDate : d;
+			}
 		}
 
 		public event EventHandler EditValueChanged;
@@ -337,15 +339,9 @@ namespace DevExpress.XtraEditors
 			Properties = new RepositoryItemDateEdit();
 			Properties.PropertiesChanged += delegate { Properties.Appearance.ApplyTo(this); };
 			Format = DateTimePickerFormat.Short;
-			ValueChanged += delegate { DateTimeChanged?.Invoke(this, EventArgs.Empty); };
 		}
 
 		public RepositoryItemDateEdit Properties { get; }
-
-		[Bindable(true)]
-		public DateTime DateTime { get { return Value; } set { SetValue(value); } }
-
-		public event EventHandler DateTimeChanged;
 	}
 
 	public class TimeEdit : DateTimeEditBase
@@ -356,15 +352,9 @@ namespace DevExpress.XtraEditors
 			Properties.PropertiesChanged += delegate { Properties.Appearance.ApplyTo(this); };
 			Format = DateTimePickerFormat.Time;
 			ShowUpDown = true;
-			ValueChanged += delegate { TimeChanged?.Invoke(this, EventArgs.Empty); };
 		}
 
 		public RepositoryItemTimeEdit Properties { get; }
-
-		[Bindable(true)]
-		public DateTime Time { get { return Value; } set { SetValue(value); } }
-
-		public event EventHandler TimeChanged;
 	}
 
 	/// <summary>One radio button per item of Properties.Items; EditValue is the chosen item's Value.</summary>
@@ -390,9 +380,10 @@ namespace DevExpress.XtraEditors
 			set
 			{
 				if (value < -1 || value >= Properties.Items.Count) value = -1;
-				if (value == selectedIndex) return;
+				bool changed = value != selectedIndex;
 				selectedIndex = value;
 				for (int i = 0; i < buttons.Count; i++) buttons[i].Checked = i == value;
+				if (!changed) return;
 				SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
 				EditValueChanged?.Invoke(this, EventArgs.Empty);
 			}

@@ -9,12 +9,12 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraEditors.Controls
 {
-	public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
-	public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, Ok, Plus, Minus, Redo, Undo, Delete, Ellipsis, Combo, DropDown, OK, Search, Clear }
+	public enum BorderStyles { Default, NoBorder, Simple }
+	public enum ButtonPredefines { Glyph, Ellipsis, Combo, Up, Down, Plus, Minus, Close }
 	public enum SearchMode { OnlyInPopup, AutoComplete, AutoFilter, AutoSuggest }
 	public enum ResizeMode { Default, LiveResize, LiveUpdate, FrameResize, AutoSize, UseBestFit, LiveWordWrap }
 	public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
-	public enum CheckStyles { Standard, Radio, Style1, Style2, Style3, Style4, Style5, Style6, Style7, Style8, Style9, Style10, Style11, Style12, Style13, Style14, Style15, Style16, UserDefined, Default = Standard }
+	public enum CheckStyles { Standard, Style16, Default = Standard }
 
 	/// <summary>A button shown at the side of a button edit.</summary>
 	public class EditorButton
@@ -54,13 +54,11 @@ namespace DevExpress.XtraEditors.Controls
 				switch (Kind)
 				{
 					case ButtonPredefines.Glyph: return Caption;
-					case ButtonPredefines.Combo: case ButtonPredefines.DropDown: case ButtonPredefines.Down: return "v";
+					case ButtonPredefines.Combo: case ButtonPredefines.Down: return "v";
 					case ButtonPredefines.Up: return "^";
 					case ButtonPredefines.Plus: return "+";
 					case ButtonPredefines.Minus: return "-";
-					case ButtonPredefines.Close: case ButtonPredefines.Delete: case ButtonPredefines.Clear: return "x";
-					case ButtonPredefines.Left: return "<";
-					case ButtonPredefines.Right: return ">";
+					case ButtonPredefines.Close: return "x";
 					default: return "...";
 				}
 			}

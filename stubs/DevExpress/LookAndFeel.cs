@@ -2,7 +2,7 @@
 // code sets. They only style, so they are kept and nothing more.
 namespace DevExpress.LookAndFeel
 {
-	public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
+	public enum LookAndFeelStyle { Flat, UltraFlat, Skin }
 
 	public class UserLookAndFeel
 	{

@@ -27,7 +27,7 @@ namespace DevExpress.XtraEditors.Repository
 		}
 
 		/// <summary>Raised when a setting its editor shows has changed.</summary>
-		public event EventHandler PropertiesChanged;
+		internal event EventHandler PropertiesChanged;
 		protected void OnPropertiesChanged() { if (updates == 0) PropertiesChanged?.Invoke(this, EventArgs.Empty); }
 
 		public string Name { get; set; }
@@ -81,6 +81,8 @@ namespace DevExpress.XtraEditors.Repository
 	public class RepositoryItemPopupBase : RepositoryItemButtonEdit
 	{
 		public ResizeMode PopupResizeMode { get; set; }
+		public bool CloseOnLostFocus { get; set; } = true;
+		public bool ShowPopupCloseButton { get; set; } = true;
 	}
 
 	public class RepositoryItemComboBox : RepositoryItemPopupBase

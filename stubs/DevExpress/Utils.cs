@@ -10,7 +10,7 @@ namespace DevExpress.Utils
 	public enum DefaultBoolean { True, False, Default }
 	public enum HorzAlignment { Default, Near, Center, Far }
 	public enum VertAlignment { Default, Top, Center, Bottom }
-	public enum FormatType { None, Numeric, DateTime, Custom }
+	public enum FormatType { None, Numeric, DateTime }
 
 	/// <summary>How a value is turned into text.</summary>
 	public class FormatInfo
@@ -124,7 +124,7 @@ namespace DevExpress.Utils
 
 namespace DevExpress.Utils.Drawing
 {
-	public enum ObjectState { Normal = 0, Hot = 1, Pressed = 2, Disabled = 4, Selected = 8 }
+	public enum ObjectState { Normal, Hot, Pressed }
 
 	/// <summary>Holds the Graphics of one paint pass.</summary>
 	public class GraphicsCache : IDisposable

@@ -124,7 +124,7 @@ namespace DevExpress.XtraGrid.Columns
 
 namespace DevExpress.XtraGrid.Views.Base
 {
-	public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowOnlyInEditor }
+	public enum ShowButtonModeEnum { Default, ShowForFocusedRow }
 
 	public class FocusedRowChangedEventArgs : EventArgs
 	{
@@ -380,7 +380,7 @@ namespace DevExpress.XtraGrid.Views.Base
 namespace DevExpress.XtraGrid.Views.Grid
 {
 	public enum GridMultiSelectMode { RowSelect, CellSelect }
-	public enum DrawFocusRectStyle { None, CellFocus, RowFocus }
+	public enum DrawFocusRectStyle { CellFocus, RowFocus }
 
 	public class GridOptionsBehavior
 	{

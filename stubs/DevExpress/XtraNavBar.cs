@@ -12,9 +12,9 @@ using DevExpress.XtraNavBar.ViewInfo;
 
 namespace DevExpress.XtraNavBar
 {
-	public enum NavBarViewKind { Default, ExplorerBar, SideBar, NavigationPane }
-	public enum NavBarImage { Default, Small, Large }
-	public enum NavBarGroupStyle { Default, SmallIconsText, SmallIconsList, LargeIconsText, LargeIconsList, ControlContainer }
+	public enum NavBarViewKind { Default, ExplorerBar }
+	public enum NavBarImage { Default, Large }
+	public enum NavBarGroupStyle { Default, LargeIconsText }
 
 	/// <summary>A command of the bar: caption, small image and Tag.</summary>
 	public class NavBarItem

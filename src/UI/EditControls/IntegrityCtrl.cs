@@ -1,4 +1,3 @@
-using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraEditors.Repository;
 using Quest.MaintenancePlan.PL.MaintenanceTask;
 using Quest.MaintenancePlan.UI.Components;
