@@ -10,7 +10,7 @@ namespace Stubs
 		int updates;
 		public event EventHandler Changed;
 		public void BeginUpdate() { updates++; }
-		public void EndUpdate() { if (--updates == 0) OnChanged(); }
+		public void EndUpdate() { if (updates > 0 && --updates == 0) OnChanged(); }
 		public void AddRange(T[] items) { BeginUpdate(); try { foreach (T i in items) Add(i); } finally { EndUpdate(); } }
 		protected void OnChanged() { if (updates == 0) Changed?.Invoke(this, EventArgs.Empty); }
 		protected override void InsertItem(int index, T item) { base.InsertItem(index, item); OnChanged(); }

@@ -27,7 +27,7 @@ namespace DevExpress.XtraEditors
 		public RepositoryItemTextEdit Properties { get; }
 
 		[Bindable(true), DefaultValue(null)]
-		public virtual object EditValue
+		public object EditValue
 		{
 			get { return Text; }
 			set { Text = value == null ? "" : value.ToString(); }
@@ -124,12 +124,12 @@ namespace DevExpress.XtraEditors
 		[Bindable(true), DefaultValue(null)]
 		public object EditValue
 		{
-			get { return SelectedIndex >= 0 ? SelectedItem : (DropDownStyle == ComboBoxStyle.DropDownList ? null : Text); }
+			get { return SelectedIndex >= 0 ? SelectedItem : Text; }
 			set
 			{
 				int i = value == null ? -1 : Items.IndexOf(value);
-				if (i >= 0 || DropDownStyle == ComboBoxStyle.DropDownList) SelectedIndex = i;
-				else Text = value == null ? "" : value.ToString();
+				if (i >= 0) SelectedIndex = i;
+				else { SelectedIndex = -1; Text = value == null ? "" : value.ToString(); }
 			}
 		}
 
@@ -147,15 +147,24 @@ namespace DevExpress.XtraEditors
 			if (SelectedIndex < 0) EditValueChanged?.Invoke(this, EventArgs.Empty);
 		}
 
+		/// <summary>Any text can be shown; typing is refused unless TextEditStyle is Standard and the editor is not read-only.</summary>
+		bool RefusesTyping { get { return Properties.TextEditStyle != TextEditStyles.Standard || Properties.ReadOnly; } }
+
 		protected override void OnKeyDown(KeyEventArgs e)
 		{
 			base.OnKeyDown(e);
 			Properties.RaiseKeyDown(this, e);
+			if (RefusesTyping && e.KeyCode == Keys.Delete) e.Handled = true;
+		}
+
+		protected override void OnKeyPress(KeyPressEventArgs e)
+		{
+			if (RefusesTyping) e.Handled = true;
+			base.OnKeyPress(e);
 		}
 
 		void OnPropertiesChanged()
 		{
-			DropDownStyle = Properties.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
 			object selected = SelectedItem;
 			bool same = Items.Count == Properties.Items.Count;
 			for (int i = 0; same && i < Items.Count; i++) same = Equals(Items[i], Properties.Items[i]);
@@ -187,6 +196,9 @@ namespace DevExpress.XtraEditors
 	/// <summary>A drop-down list bound to DataSource; EditValue is the ValueMember of the chosen row.</summary>
 	public class LookUpEdit : ComboBox
 	{
+		object appliedSource;
+		string appliedDisplay = "", appliedValue = "";
+
 		public LookUpEdit()
 		{
 			DropDownStyle = ComboBoxStyle.DropDownList;
@@ -218,9 +230,10 @@ namespace DevExpress.XtraEditors
 
 		void OnPropertiesChanged()
 		{
-			if (!Equals(DataSource, Properties.DataSource)) DataSource = Properties.DataSource;
-			if (DisplayMember != Properties.DisplayMember) DisplayMember = Properties.DisplayMember;
-			if (ValueMember != Properties.ValueMember) ValueMember = Properties.ValueMember;
+			// Only what changed in Properties is passed on, so a list set on the control itself stays.
+			if (!Equals(appliedSource, Properties.DataSource)) DataSource = appliedSource = Properties.DataSource;
+			if (appliedDisplay != Properties.DisplayMember) DisplayMember = appliedDisplay = Properties.DisplayMember;
+			if (appliedValue != Properties.ValueMember) ValueMember = appliedValue = Properties.ValueMember;
 			Properties.Appearance.ApplyTo(this);
 		}
 
@@ -254,11 +267,6 @@ namespace DevExpress.XtraEditors
 		{
 			base.OnCheckedChanged(e);
 			EditValueChanged?.Invoke(this, EventArgs.Empty);
-		}
-
-		protected override void OnClick(EventArgs e)
-		{
-			if (!Properties.ReadOnly) base.OnClick(e);
 		}
 
 		void OnPropertiesChanged()

@@ -43,7 +43,7 @@ namespace DevExpress.XtraEditors.Repository
 		internal void RaiseKeyDown(object sender, KeyEventArgs e) { KeyDown?.Invoke(sender, e); }
 
 		public void BeginUpdate() { updates++; }
-		public void EndUpdate() { if (--updates == 0) OnPropertiesChanged(); }
+		public void EndUpdate() { if (updates > 0 && --updates == 0) OnPropertiesChanged(); }
 		public void BeginInit() { BeginUpdate(); }
 		public void EndInit() { EndUpdate(); }
 	}

@@ -148,6 +148,7 @@ namespace DevExpress.XtraGrid.Views.Base
 		GridControl grid;
 		int focused = -1;
 		int updates;
+		bool refreshing;
 		readonly Dictionary<object, Dictionary<GridColumn, object>> unbound = new Dictionary<object, Dictionary<GridColumn, object>>();
 		readonly List<GridColumn> shown = new List<GridColumn>();
 		CheckEdit checkEditor;
@@ -165,7 +166,7 @@ namespace DevExpress.XtraGrid.Views.Base
 				g.CellValueNeeded += OnCellValueNeeded;
 				g.CellValuePushed += OnCellValuePushed;
 				g.CellContentClick += OnCellContentClick;
-				g.CurrentCellChanged += delegate { if (g.CurrentCellAddress.Y >= 0) SetFocused(g.CurrentCellAddress.Y); };
+				g.CurrentCellChanged += delegate { if (!refreshing && g.CurrentCellAddress.Y >= 0) SetFocused(g.CurrentCellAddress.Y); };
 				g.DoubleClick += delegate { DoubleClick?.Invoke(this, EventArgs.Empty); };
 				g.DataError += (s, e) => e.ThrowException = false;
 				g.KeyDown += OnGridKeyDown;
@@ -195,7 +196,11 @@ namespace DevExpress.XtraGrid.Views.Base
 				if (value < 0 || value >= RowCount) value = RowCount > 0 ? 0 : -1;
 				DataGridView g = grid?.Grid;
 				if (g != null && value >= 0 && value < g.RowCount && g.ColumnCount > 0 && g.CurrentCellAddress.Y != value)
-					g.CurrentCell = g[Math.Max(0, g.CurrentCellAddress.X), value];
+				{
+					refreshing = true;
+					try { g.CurrentCell = g[Math.Max(0, g.CurrentCellAddress.X), value]; }
+					finally { refreshing = false; }
+				}
 				SetFocused(value);
 			}
 		}
@@ -212,21 +217,22 @@ namespace DevExpress.XtraGrid.Views.Base
 		public event EventHandler DoubleClick;
 
 		public void BeginUpdate() { updates++; }
-		public void EndUpdate() { if (--updates == 0) RefreshData(); }
+		public void EndUpdate() { if (updates > 0 && --updates == 0) RefreshData(); }
 		public void BeginDataUpdate() { BeginUpdate(); }
 		public void EndDataUpdate() { EndUpdate(); }
 		public void BeginInit() { BeginUpdate(); }
-		public void EndInit() { updates--; Rebuild(); }
+		public void EndInit() { if (updates > 0) updates--; Rebuild(); }
 
 		/// <summary>Reads the rows again.</summary>
 		public void RefreshData()
 		{
 			DataGridView g = grid?.Grid;
 			if (g == null || updates > 0) return;
-			int count = RowCount;
-			if (g.RowCount != count) { g.RowCount = 0; g.RowCount = count; }
-			if (focused >= count || (focused < 0 && count > 0)) FocusedRowHandle = focused;
-			else if (focused >= 0 && g.ColumnCount > 0 && g.CurrentCellAddress.Y != focused) g.CurrentCell = g[0, focused];
+			int keep = focused;
+			refreshing = true;
+			try { g.RowCount = RowCount; }
+			finally { refreshing = false; }
+			FocusedRowHandle = keep;
 			g.Invalidate();
 		}
 
