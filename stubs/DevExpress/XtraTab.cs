@@ -39,9 +39,6 @@ namespace DevExpress.XtraTab
 		/// <summary>View info of the holding control; null, as for PageViewInfo.</summary>
 		protected BaseTabControlViewInfo ViewInfo { get { return null; } }
 
-		[Browsable(true), EditorBrowsable(EditorBrowsableState.Always)]
-		public override string Text { get { return base.Text; } set { base.Text = value; } }
-
 		protected override void OnTextChanged(EventArgs e)
 		{
 			base.OnTextChanged(e);
