@@ -220,11 +220,10 @@ namespace Quest.MaintenancePlan.PL.Core
 			{
 				if (Attribute.IsDefined(property, typeof(XmlIgnoreAttribute), true) || property.GetIndexParameters().Length > 0)
 					continue;
-				object value = property.GetValue(this, null);
 				if (IsSimple(property))
-					node.SetAttribute(property.Name, TypeDescriptor.GetConverter(property.PropertyType).ConvertToInvariantString(value));
-				else if (value is Element && !property.CanWrite)
-					((Element)value).SaveTo(XmlHelper.AppendElement(node, property.Name));
+					node.SetAttribute(property.Name, TypeDescriptor.GetConverter(property.PropertyType).ConvertToInvariantString(property.GetValue(this, null)));
+				else if (IsOwned(property))
+					((Element)property.GetValue(this, null)).SaveTo(XmlHelper.AppendElement(node, property.Name));
 			}
 			foreach (Element child in SavedItems())
 			{
@@ -253,13 +252,8 @@ namespace Quest.MaintenancePlan.PL.Core
 						if (attribute != null)
 							property.SetValue(this, TypeDescriptor.GetConverter(property.PropertyType).ConvertFromInvariantString(attribute.Value), null);
 					}
-					else if (!property.CanWrite && typeof(Element).IsAssignableFrom(property.PropertyType))
-					{
-						XmlElement sub = node[property.Name];
-						Element value = (Element)property.GetValue(this, null);
-						if (sub != null && value != null)
-							value.LoadFrom(sub, ref skipped);
-					}
+					else if (IsOwned(property) && node[property.Name] != null)
+						((Element)property.GetValue(this, null)).LoadFrom(node[property.Name], ref skipped);
 				}
 				foreach (Element child in SavedItems())
 					child.Delete();
@@ -290,6 +284,15 @@ namespace Quest.MaintenancePlan.PL.Core
 		protected virtual IEnumerable<Element> SavedItems()
 		{
 			return items.ToArray();
+		}
+
+		/// <summary>
+		/// A sub-object the element owns: a read-only property of an element type with a private
+		/// setter.
+		/// </summary>
+		private static bool IsOwned(PropertyInfo property)
+		{
+			return typeof(Element).IsAssignableFrom(property.PropertyType) && property.GetSetMethod() == null && property.GetSetMethod(true) != null;
 		}
 
 		private static bool IsSimple(PropertyInfo property)
