@@ -188,5 +188,33 @@ namespace Quest.MaintenancePlan.Tests
 			Assert.Null(bc.Parent);
 			Assert.Equal(new Element[] { a, c }, subplan.AllowedItems);
 		}
+
+		[Fact]
+		public void ControlsFollowTheModelByPropertyName()
+		{
+			CoreMaintenanceSubplan subplan;
+			CoreMaintenancePlan plan = NewPlan(out subplan);
+			using (System.Windows.Forms.Form form = new System.Windows.Forms.Form())
+			{
+				System.Windows.Forms.TextBox name = new System.Windows.Forms.TextBox();
+				System.Windows.Forms.TextBox schedule = new System.Windows.Forms.TextBox();
+				System.Windows.Forms.ComboBox type = new System.Windows.Forms.ComboBox();
+				form.Controls.AddRange(new System.Windows.Forms.Control[] { name, schedule, type });
+				form.ShowInTaskbar = false;
+				form.Show();
+				Quest.MaintenancePlan.UI.BindingUtils.Bind(name, "Text", plan, "Name");
+				Quest.MaintenancePlan.UI.BindingUtils.Bind(schedule, "Text", subplan, "Schedule");
+				Quest.MaintenancePlan.UI.BindingUtils.BindCombo(type, subplan.Schedule, "ScheduleTypeValue", subplan.Schedule.ScheduleTypeList);
+
+				plan.Name = "Nightly";
+				Assert.Equal("Nightly", name.Text);
+				name.Text = "Weekly";
+				Assert.Equal("Weekly", plan.Name);
+
+				type.SelectedValue = ScheduleType.OnIdle;
+				Assert.Equal(ScheduleType.OnIdle, subplan.Schedule.ScheduleTypeValue);
+				Assert.Equal(subplan.Schedule.Description, schedule.Text);
+			}
+		}
 	}
 }
