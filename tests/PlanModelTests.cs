@@ -164,6 +164,16 @@ namespace Quest.MaintenancePlan.Tests
 			Assert.Equal(link.Value, copied.Value);
 
 			Assert.Throws<MaintenancePlanException>(() => new Transfer(TransferID.TransferSubplan).LoadFrom(transfer.SaveAs()));
+
+			CoreMaintenanceSubplan target = (CoreMaintenanceSubplan)plan.MakeNew();
+			string targetName = target.Name;
+			Transfer subplanTransfer = subplan.Copy();
+			target.Paste(subplanTransfer);
+			Assert.True(target.CanPaste(subplanTransfer));
+			Assert.Equal(targetName, target.Name);
+			Assert.Equal("dba", target.NotifyEmail.Operator);
+			Assert.Same(target.AllowedItems[1], ((CorePlanLink)target.AllowedItems[0].AllowedItems.Single()).ToTask);
+			Assert.Throws<MaintenancePlanException>(() => plan.Paste(subplanTransfer));
 		}
 
 		[Fact]
