@@ -42,6 +42,16 @@ namespace Quest.MaintenancePlan.Tests
 		}
 
 		[Fact]
+		public void OwnersAndOperatorsComeFromTheLocalServer()
+		{
+			CoreMaintenanceSubplan subplan;
+			CoreMaintenancePlan plan = NewPlan(out subplan);
+			Assert.Contains("sa", plan.OwnerList.Select(o => o.Value));
+			Assert.Equal(new[] { "DBA Team", "Night Shift" }, subplan.OperatorList.Select(o => o.Name));
+			Assert.Empty(new CoreMaintenancePlan().OwnerList);
+		}
+
+		[Fact]
 		public void SubplanNamesAreUnique()
 		{
 			CoreMaintenanceSubplan subplan;
