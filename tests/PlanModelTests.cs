@@ -187,6 +187,30 @@ namespace Quest.MaintenancePlan.Tests
 		}
 
 		[Fact]
+		public void LinkLaysItselfOutBetweenItsTasks()
+		{
+			CoreMaintenanceSubplan subplan;
+			NewPlan(out subplan);
+			CorePlanTask a = (CorePlanTask)subplan.MakeNew(typeof(ReindexTask));
+			CorePlanTask b = (CorePlanTask)subplan.MakeNew(typeof(ShrinkTask));
+			a.Position = new System.Drawing.Rectangle(10, 10, 170, 125);
+			b.Position = new System.Drawing.Rectangle(300, 10, 170, 125);
+			CorePlanLink link = (CorePlanLink)a.MakeNew();
+			link.ToTask = b;
+			Assert.Equal(Quest.MaintenancePlan.Interfaces.Enumerations.LinkOrientation.VERTICAL, link.Orientation);
+			Assert.Equal(new System.Drawing.Rectangle(180, 68, 120, 16), link.Position);
+			Assert.False(link.ToLeft);
+
+			string changed = null;
+			link.PropertyChanged += (s, e) => changed = changed ?? e.PropertyName;
+			b.Location = new System.Drawing.Point(10, 300);
+			Assert.Equal("Location", changed);
+			Assert.Equal(Quest.MaintenancePlan.Interfaces.Enumerations.LinkOrientation.HORIZONTAL, link.Orientation);
+			Assert.Equal(new System.Drawing.Rectangle(91, 135, 16, 165), link.Position);
+			Assert.Throws<MaintenancePlanException>(() => ((CorePlanLink)a.MakeNew()).ToTask = b);
+		}
+
+		[Fact]
 		public void DeletingATaskDeletesItsLinks()
 		{
 			CoreMaintenanceSubplan subplan;
