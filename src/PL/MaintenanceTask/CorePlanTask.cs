@@ -18,7 +18,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 	/// A task box of a subplan: where it sits, whether it runs, how it looks, and the links that
 	/// start from it.
 	/// </summary>
-	public abstract class CorePlanTask : ElementNamed
+	public abstract partial class CorePlanTask : ElementNamed
 	{
 		private Rectangle position;
 		private bool enabled = true;

@@ -1,0 +1,12 @@
+namespace Quest.MaintenancePlan.PL.Enumerations
+{
+	/// <summary>
+	/// The language of an ActiveX script job step.
+	/// </summary>
+	public enum ActiveScriptingType
+	{
+		VBScript,
+		JScript,
+		Other,
+	}
+}
