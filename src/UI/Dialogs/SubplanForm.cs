@@ -38,11 +38,11 @@ namespace Quest.MaintenancePlan.UI.Dialogs
 
             if (retVal)
             {
-                MaintenanceSubplan.CoreMaintenanceSubplan self = Self;
+                PL.MaintenanceSubplan.CoreMaintenanceSubplan self = Self;
                 if (self != null)
                 {
                     string name = self.Name;
-                    foreach (MaintenanceSubplan.CoreMaintenanceSubplan item in self.Parent.AllowedItems)
+                    foreach (PL.MaintenanceSubplan.CoreMaintenanceSubplan item in self.Parent.AllowedItems)
                     {
                         // Reference comparison skips this subplan itself, so keeping an unchanged
                         // name never counts as a clash.
@@ -54,7 +54,7 @@ namespace Quest.MaintenancePlan.UI.Dialogs
                             break;
                     }
                     if (!retVal)
-                        Utils.MsgBox.ShowError(this, string.Format(Resources.ResourcesUI.ErrorSubplanAlreadyExists, name));
+                        Utils.MsgBox.ShowError(this, string.Format(ResourcesUI.ErrorSubplanAlreadyExists, name));
                 }
             }
             return retVal;
