@@ -94,10 +94,11 @@ namespace Quest.MaintenancePlan.UI.PlanControls
     {
       if (this.dragDrop != null)
       {
-        // DoDragDrop blocks until the drop ends, so clearing afterwards means one press starts one
-        // drag.
-        this.DoDragDrop(this.dragDrop, DragDropEffects.Copy);
+        // Cleared before the drag starts, so the moves DoDragDrop's loop passes on here start no
+        // second drag: one press starts one drag.
+        object data = this.dragDrop;
         this.dragDrop = null;
+        this.DoDragDrop(data, DragDropEffects.Copy);
       }
       base.OnMouseMove(e);
     }

@@ -49,17 +49,13 @@ namespace Quest.MaintenancePlan.UI.TaskControls
         // Create a bitmap using mask - helper function
         private static Bitmap CreateBitmapFromPattern(short[] pattern)
         {
-            Bitmap bitmap = null;
-            // Eight by eight, one plane, one bit per pixel, matching the eight entries of the
-            // mask.
-            IntPtr hBitmap = CreateBitmap(8, 8, 1, 1, pattern);
-            if (hBitmap != IntPtr.Zero)
-            {
-                bitmap = Image.FromHbitmap(hBitmap);
-            }
-            // The GDI handle is released here because Image.FromHbitmap leaves the caller
-            // responsible for deleting it.
-            DeleteObject(hBitmap);
+            // Eight by eight, one bit per pixel, matching the eight entries of the mask; drawn
+            // pixel by pixel, since gdi32 is not there under Mono: a set bit (high bit first) is
+            // white, a clear one black, as a monochrome GDI bitmap shows them.
+            Bitmap bitmap = new Bitmap(8, 8);
+            for (int y = 0; y < 8; y++)
+                for (int x = 0; x < 8; x++)
+                    bitmap.SetPixel(x, y, (pattern[y] & (0x80 >> x)) != 0 ? Color.White : Color.Black);
             return bitmap;
         }
 
