@@ -200,6 +200,8 @@ namespace Stubs.SqlServer
 					return AddJob(values, parameters);
 				case "msdb.dbo.sp_add_jobstep":
 					return AddToJob("dbo.sysjobsteps", values, "step_id");
+				case "msdb.dbo.sp_add_jobschedule":
+					return AddJobSchedule(values);
 				case "msdb.dbo.sp_add_jobserver":
 					values["server_id"] = 0;
 					return AddToJob("dbo.sysjobservers", values, null);
@@ -223,7 +225,7 @@ namespace Stubs.SqlServer
 				throw new StandInException(14261, "The specified @job_name ('" + values["job_name"] + "') already exists.");
 			}
 			Guid jobId = Guid.NewGuid();
-			jobs.Insert(new Dictionary<string, object> { { "job_id", jobId }, { "name", values["job_name"] }, { "description", values.ContainsKey("description") ? values["description"] : null }, { "enabled", 1 } });
+			jobs.Insert(new Dictionary<string, object> { { "job_id", jobId }, { "name", values["job_name"] }, { "description", values.ContainsKey("description") ? values["description"] : null }, { "enabled", values.ContainsKey("enabled") ? values["enabled"] : 1 } });
 			foreach (DbParameter parameter in parameters)
 			{
 				if (parameter.ParameterName.TrimStart('@') == "job_id" && parameter.Direction != ParameterDirection.Input)
@@ -231,6 +233,18 @@ namespace Stubs.SqlServer
 					parameter.Value = jobId;
 				}
 			}
+			return new Result { RecordsAffected = 1 };
+		}
+
+		/// <summary>
+		/// Adds a schedule (sysschedules, numbered from 1) and joins it to the job (sysjobschedules).
+		/// </summary>
+		private static Result AddJobSchedule(Dictionary<string, object> values)
+		{
+			CatalogTable schedules = Find("msdb", "dbo.sysschedules");
+			values["schedule_id"] = schedules.Rows.Count == 0 ? 1 : schedules.Rows.Max(r => (int)r["schedule_id"]) + 1;
+			AddToJob("dbo.sysjobschedules", values, null);
+			schedules.Insert(values);
 			return new Result { RecordsAffected = 1 };
 		}
 
@@ -264,6 +278,10 @@ namespace Stubs.SqlServer
 			jobs.Rows.Remove(job);
 			Find("msdb", "dbo.sysjobsteps").Rows.RemoveAll(r => Equals(r["job_id"], job["job_id"]));
 			Find("msdb", "dbo.sysjobservers").Rows.RemoveAll(r => Equals(r["job_id"], job["job_id"]));
+			CatalogTable jobSchedules = Find("msdb", "dbo.sysjobschedules");
+			var scheduleIds = jobSchedules.Rows.Where(r => Equals(r["job_id"], job["job_id"])).Select(r => r["schedule_id"]).ToList();
+			jobSchedules.Rows.RemoveAll(r => Equals(r["job_id"], job["job_id"]));
+			Find("msdb", "dbo.sysschedules").Rows.RemoveAll(r => scheduleIds.Contains(r["schedule_id"]));
 			return new Result { RecordsAffected = 1 };
 		}
 

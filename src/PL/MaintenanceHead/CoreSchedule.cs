@@ -219,6 +219,52 @@ namespace Quest.MaintenancePlan.PL.MaintenanceHead
 			return Description;
 		}
 
+		/// <summary>
+		/// The schedule as the agent's sp_add_jobschedule takes it, in name, value pairs.
+		/// </summary>
+		internal object[] AgentSchedule()
+		{
+			int type = 0, interval = 0, factor = 0, relative = 0;
+			bool recurring = scheduleType == ScheduleType.Recurring;
+			switch (scheduleType)
+			{
+				case ScheduleType.AutoStart: type = 64; break;
+				case ScheduleType.OnIdle: type = 128; break;
+				case ScheduleType.OneTime: type = 1; break;
+				default:
+					switch (scheduleSubType)
+					{
+						case ScheduleSubType.Daily: type = 4; interval = Daily.RecursEvery; break;
+						case ScheduleSubType.Weekly: type = 8; interval = Weekly.DaysOfWeekSelector.Mask; factor = Weekly.RecursEvery; break;
+						default:
+							if (Monthly.IsOfDay) { type = 16; interval = Monthly.Day; factor = Monthly.RecursEvery; }
+							else { type = 32; interval = (int)Monthly.DaysOfMonth; factor = Monthly.TheRecursEvery; relative = (int)Monthly.FreqRelativeIntervals; }
+							break;
+					}
+					break;
+			}
+			bool every = recurring && !DailyFrequency.OnceAt;
+			DateTime startDate = recurring ? Duration.ActiveStartDate : OneTime.ActiveStartDate;
+			DateTime startTime = !recurring ? OneTime.ActiveStartTimeOfDay : every ? DailyFrequency.ActiveStartTimeOfDay : DailyFrequency.ActiveStartTimeOnceAt;
+			return new object[]
+			{
+				"@freq_type", type, "@freq_interval", interval, "@freq_recurrence_factor", factor, "@freq_relative_interval", relative,
+				"@freq_subday_type", every ? (int)DailyFrequency.FreqSubDayTypes : 1, "@freq_subday_interval", every ? DailyFrequency.RecursEvery : 0,
+				"@active_start_date", AgentDate(startDate), "@active_end_date", recurring && Duration.IsEndDate ? AgentDate(Duration.ActiveEndDate) : 99991231,
+				"@active_start_time", AgentTime(startTime), "@active_end_time", every ? AgentTime(DailyFrequency.ActiveEndTimeOfDay) : 235959,
+			};
+		}
+
+		private static int AgentDate(DateTime date)
+		{
+			return date.Year * 10000 + date.Month * 100 + date.Day;
+		}
+
+		private static int AgentTime(DateTime time)
+		{
+			return time.Hour * 10000 + time.Minute * 100 + time.Second;
+		}
+
 		private void Changed(string propertyName)
 		{
 			OnPropertyChanged(propertyName);

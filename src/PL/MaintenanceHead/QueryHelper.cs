@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using System.Linq;
 using System.Text;
 using Quest.MaintenancePlan.Interfaces.Enumerations;
 using Quest.MaintenancePlan.Interfaces.TSM;
@@ -23,6 +24,11 @@ namespace Quest.MaintenancePlan.PL.MaintenanceHead
 		private static readonly Guid PlanFolder = new Guid("08aa12d5-8f98-4dab-a4fc-980b150a5dc8");
 
 		private const int PlanPackageType = 6;
+
+		/// <summary>
+		/// The version plans are saved in; plans saved in an earlier one can be upgraded.
+		/// </summary>
+		public static readonly Version PlanVersion = new Version(1, 0);
 
 		private readonly CoreConnection connection;
 
@@ -168,6 +174,16 @@ namespace Quest.MaintenancePlan.PL.MaintenanceHead
 		}
 
 		/// <summary>
+		/// The plans saved on the server with their versions.
+		/// </summary>
+		public List<MaintenanceDescription> GetMaintenancePlans()
+		{
+			return Read(null, "SELECT name, vermajor, verminor, packagedata FROM msdb.dbo.sysssispackages WHERE folderid = @folderid ORDER BY name",
+				r => new MaintenanceDescription(r.GetString(0), new Version(Convert.ToInt32(r.GetValue(1)), Convert.ToInt32(r.GetValue(2))),
+					Encoding.UTF8.GetString((byte[])r.GetValue(3))), "@folderid", PlanFolder);
+		}
+
+		/// <summary>
 		/// A saved plan's XML, or null where no plan has that name.
 		/// </summary>
 		public string LoadPlan(string name)
@@ -188,17 +204,17 @@ namespace Quest.MaintenancePlan.PL.MaintenanceHead
 		{
 			Execute("msdb.dbo.sp_ssis_putpackage", "@name", name, "@id", Guid.NewGuid(), "@description", description,
 				"@createdate", DateTime.Now, "@folderid", PlanFolder, "@packagedata", Encoding.UTF8.GetBytes(xml),
-				"@packageformat", 1, "@packagetype", PlanPackageType, "@vermajor", 1, "@verminor", 0, "@verbuild", 0,
+				"@packageformat", 1, "@packagetype", PlanPackageType, "@vermajor", PlanVersion.Major, "@verminor", PlanVersion.Minor, "@verbuild", 0,
 				"@vercomments", string.Empty, "@verid", Guid.NewGuid());
 		}
 
 		/// <summary>
 		/// Adds an agent job that runs on this server and returns its id.
 		/// </summary>
-		public Guid AddJob(string name, string description)
+		public Guid AddJob(string name, string description, bool enabled = true)
 		{
-			DbParameter[] parameters = Execute("msdb.dbo.sp_add_job", "@job_name", name, "@description", description, "@job_id", null);
-			Guid jobId = (Guid)parameters[2].Value;
+			DbParameter[] parameters = Execute("msdb.dbo.sp_add_job", "@job_name", name, "@description", description, "@enabled", enabled, "@job_id", null);
+			Guid jobId = (Guid)parameters[3].Value;
 			Execute("msdb.dbo.sp_add_jobserver", "@job_id", jobId, "@server_name", "(local)");
 			return jobId;
 		}
@@ -210,6 +226,15 @@ namespace Quest.MaintenancePlan.PL.MaintenanceHead
 		{
 			Execute("msdb.dbo.sp_add_jobstep", "@job_id", jobId, "@step_name", stepName, "@subsystem", "TSQL",
 				"@command", command, "@database_name", database);
+		}
+
+		/// <summary>
+		/// Adds a schedule to an agent job, as the schedule gives it in the agent's terms.
+		/// </summary>
+		public void AddJobSchedule(Guid jobId, CoreSchedule schedule)
+		{
+			Execute("msdb.dbo.sp_add_jobschedule", new object[] { "@job_id", jobId, "@name", schedule.Name, "@enabled", schedule.IsEnabled }
+				.Concat(schedule.AgentSchedule()).ToArray());
 		}
 
 		public void DeleteJob(string name)

@@ -108,6 +108,16 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 				return plan.GetConnection(taskConnectionName) ?? plan.LocalServerConnection;
 			}
 		}
+
+		/// <summary>
+		/// The T-SQL the task runs as its step of the subplan's agent job; the task types give
+		/// their own.
+		/// </summary>
+		[Browsable(false)]
+		public virtual string SqlBatchCommands
+		{
+			get { return string.Empty; }
+		}
 		#endregion
 
 		#region Look

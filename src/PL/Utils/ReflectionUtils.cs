@@ -71,6 +71,17 @@ namespace Quest.MaintenancePlan.PL.Utils
 		}
 
 		/// <summary>
+		/// A new window of the program that the model asks for by its interface, e.g. IExecuteUI.
+		/// </summary>
+		public static T CreateUI<T>() where T : class
+		{
+			Type type = ProgramTypes.FirstOrDefault(t => typeof(T).IsAssignableFrom(t) && t.GetConstructor(Type.EmptyTypes) != null);
+			if (type == null)
+				throw new NotSupportedException("No window shows " + typeof(T).Name);
+			return (T)Activator.CreateInstance(type);
+		}
+
+		/// <summary>
 		/// New instances of the controls that edit a task type: those marked with
 		/// MaintenanceTaskEditAttribute for it and those built on CoreBinableControl of it, by
 		/// class name.

@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Data.Common;
+using System.Linq;
+using Quest.MaintenancePlan.Interfaces.Delegates;
+using Quest.MaintenancePlan.PL.Interfaces;
+using Quest.MaintenancePlan.PL.MaintenanceHead;
+using Quest.MaintenancePlan.PL.MaintenanceLink;
+using Quest.MaintenancePlan.PL.MaintenancePlan;
+using Quest.MaintenancePlan.PL.MaintenanceSubplan;
+using Quest.MaintenancePlan.PL.MaintenanceTask;
+using Quest.MaintenancePlan.PL.Utils.Exceptions;
+using Quest.MaintenancePlan.PL.Utils.Objects;
+using Xunit;
+
+namespace Quest.MaintenancePlan.Tests
+{
+	/// <summary>
+	/// Saving plans to the server stand-in, converting them and upgrading old ones.
+	/// </summary>
+	public class PlanSavingTests
+	{
+		private static CoreMaintenancePlan NewPlan(string name)
+		{
+			CoreMaintenancePlan plan = new CoreMaintenancePlan { Name = name };
+			CoreConnection connection = plan.MakeNewConnection();
+			connection.ServerName = ConfigurationManager.AppSettings["ServerName"];
+			connection.Parent = plan;
+			plan.MakeNew();
+			return plan;
+		}
+
+		/// <summary>
+		/// Runs a worker as the progress window does and returns how it ended.
+		/// </summary>
+		private static NotifyWorkCompleteArgs Run(INotifyWorker worker)
+		{
+			NotifyWorkCompleteArgs result = null;
+			worker.NotifyWorkComplete += state => result = (NotifyWorkCompleteArgs)state;
+			worker.Execute();
+			return result;
+		}
+
+		private static List<object[]> Query(string sql, string name)
+		{
+			var rows = new List<object[]>();
+			using (DbConnection db = DbProviderFactories.GetFactory(ConfigurationManager.AppSettings["DbProvider"]).CreateConnection())
+			{
+				db.ConnectionString = "Data Source=" + ConfigurationManager.AppSettings["ServerName"] + ";Initial Catalog=msdb";
+				db.Open();
+				DbCommand command = db.CreateCommand();
+				command.CommandText = sql;
+				DbParameter parameter = command.CreateParameter();
+				parameter.ParameterName = "@name";
+				parameter.Value = name;
+				command.Parameters.Add(parameter);
+				using (DbDataReader reader = command.ExecuteReader())
+					while (reader.Read())
+						rows.Add(Enumerable.Range(0, reader.FieldCount).Select(reader.GetValue).ToArray());
+			}
+			return rows;
+		}
+
+		private static List<object[]> Steps(string job)
+		{
+			return Query("SELECT s.step_name FROM msdb.dbo.sysjobsteps AS s JOIN msdb.dbo.sysjobs AS j ON j.job_id = s.job_id WHERE j.name = @name ORDER BY s.step_id", job);
+		}
+
+		private static object[] Schedule(string job)
+		{
+			return Query("SELECT s.freq_type, s.freq_interval, s.freq_relative_interval FROM msdb.dbo.sysschedules AS s JOIN msdb.dbo.sysjobschedules AS js " +
+				"ON js.schedule_id = s.schedule_id JOIN msdb.dbo.sysjobs AS j ON j.job_id = js.job_id WHERE j.name = @name", job).Single();
+		}
+
+		[Fact]
+		public void SavingWritesThePlanAndOneJobPerSubplan()
+		{
+			CoreMaintenancePlan plan = NewPlan("Saving test");
+			CoreMaintenanceSubplan first = plan.SubPlanList[0];
+			CorePlanTask shrink = (CorePlanTask)first.MakeNew(typeof(ShrinkTask));
+			CorePlanTask check = (CorePlanTask)first.MakeNew(typeof(CheckIntegrityTask));
+			((CorePlanLink)check.MakeNew()).ToTask = shrink;
+			((CorePlanTask)first.MakeNew(typeof(ReindexTask))).Enabled = false;
+			CoreMaintenanceSubplan second = (CoreMaintenanceSubplan)plan.MakeNew();
+			second.Schedule.ScheduleSubTypeValue = ScheduleSubType.Monthly;
+			second.Schedule.Monthly.OfDay = false;
+
+			for (int i = 0; i < 2; i++)
+				Assert.Equal(WorkCompleteResult.Ok, Run(new SavePlanWorker(plan)).Result);
+
+			Assert.False(plan.IsNew);
+			Assert.Equal(new[] { "Check Database Integrity Task", "Shrink Database Task" }, Steps("Saving test." + first.Name).Select(r => r[0]));
+			Assert.Empty(Steps("Saving test." + second.Name));
+			Assert.Equal(new object[] { 8, 1, 0 }, Schedule("Saving test." + first.Name));
+			Assert.Equal(new object[] { 32, (int)RelativeDay.Monday, (int)FreqRelativeInterval.First }, Schedule("Saving test." + second.Name));
+
+			CoreMaintenancePlan read = new MaintenanceServer(ConfigurationManager.AppSettings["ServerName"]).LoadPlan("Saving test");
+			Assert.Equal(new[] { first.Name, second.Name }, read.SubPlanList.Select(s => s.Name));
+			Assert.Equal(3, read.SubPlanList[0].AllowedItems.Count);
+			Assert.False(read.IsNew);
+		}
+
+		[Fact]
+		public void ValidationFailureStopsTheSave()
+		{
+			CoreMaintenancePlan plan = NewPlan("Broken plan");
+			CorePlanTask task = (CorePlanTask)plan.SubPlanList[0].MakeNew(typeof(ShrinkTask));
+			task.MakeNew();
+
+			NotifyWorkCompleteArgs result = Run(new SavePlanWorker(plan));
+
+			Assert.Equal(WorkCompleteResult.Failed, result.Result);
+			Assert.IsType<MaintenancePlanException>(result.Exception);
+			Assert.DoesNotContain("Broken plan", plan.LocalServerConnection.QueryHelper.GetPlans());
+			Assert.DoesNotContain(plan.LocalServerConnection.QueryHelper.GetJobs(), j => j.Name.StartsWith("Broken plan."));
+		}
+
+		[Fact]
+		public void ConversionIsRefusedWhileTheEngineLicenceIsRefused()
+		{
+			CoreMaintenancePlan plan = NewPlan("Convert test");
+			CoreSQLTask backup = (CoreSQLTask)plan.SubPlanList[0].MakeNew(typeof(LiteSpeedBackupTask));
+
+			NotifyWorkCompleteArgs result = Run(new ConvertPlanWorker(plan));
+
+			Assert.Equal(WorkCompleteResult.Failed, result.Result);
+			Assert.Contains("not licensed", result.Exception.Message);
+			Assert.False(backup.LiteSpeedEnabled);
+		}
+
+		[Fact]
+		public void PlansOfAnEarlierVersionAreUpgradedOnce()
+		{
+			MaintenanceServer server = new MaintenanceServer(ConfigurationManager.AppSettings["ServerName"]);
+			MaintenanceDescription weekly = server.MaintenancePlans.Cast<MaintenanceDescription>().Single(p => p.Name == "Weekly checks");
+			Assert.True(server.MaintenancePlans.Cast<MaintenanceDescription>().Single(p => p.Name == "Legacy cleanup").MakeOld);
+			Assert.False(weekly.MakeOld);
+			Assert.True(server.LoadPlan("Weekly checks").HaveOldMaintenanceTask);
+
+			Assert.True(server.UpgradePlanToLastVersion(weekly));
+
+			MaintenanceDescription upgraded = server.MaintenancePlans.Cast<MaintenanceDescription>().Single(p => p.Name == "Weekly checks");
+			Assert.Equal(QueryHelper.PlanVersion, upgraded.Version);
+			Assert.False(server.UpgradePlanToLastVersion(upgraded));
+			Assert.False(server.LoadPlan("Weekly checks").HaveOldMaintenanceTask);
+			Assert.Equal(new[] { "Check Database Integrity Task" }, Steps("Weekly checks.Subplan_1").Select(r => r[0]));
+		}
+	}
+}
