@@ -230,15 +230,6 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 
 		#region T-SQL
 		/// <summary>
-		/// The T-SQL the task runs: what the viewer shows and the agent job's step.
-		/// </summary>
-		[Browsable(false)]
-		public virtual string SqlBatchCommands
-		{
-			get { return string.Empty; }
-		}
-
-		/// <summary>
 		/// A name as a quoted identifier.
 		/// </summary>
 		protected internal static string Quote(string name)
