@@ -3,6 +3,8 @@
 // keywords of its language.
 using System;
 using System.Drawing;
+using System.Linq;
+using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
@@ -30,12 +32,15 @@ namespace ActiproSoftware.SyntaxEditor
 	public class SyntaxEditor : Control
 	{
 		private static readonly Regex s_Token = new Regex(@"--[^\n]*|/\*.*?\*/|N?'[^']*'|[\w@#$]+", RegexOptions.Singleline);
+		private static readonly Color[] s_Colours = { Color.Blue, Color.Green, Color.Red };
 		private readonly RichTextBox m_Box;
 		private readonly Panel m_Margin;
 		private readonly ToolTip m_Hint = new ToolTip();
 		private Document m_Document;
 		private int m_LineNumberMarginWidth;
+		private string m_Shown = string.Empty;
 		private bool m_Updating;
+		private bool m_Typing;
 
 		public SyntaxEditor()
 		{
@@ -47,6 +52,7 @@ namespace ActiproSoftware.SyntaxEditor
 			m_Box.TextChanged += Box_TextChanged;
 			m_Box.SelectionChanged += Box_SelectionChanged;
 			m_Box.VScroll += Box_VScroll;
+			// Mono's box drops colours given before it is shown, so they are given again once it is.
 			m_Box.HandleCreated += (s, e) => m_Box.BeginInvoke((MethodInvoker)Colour);
 			m_Box.PreviewKeyDown += (s, e) => OnPreviewKeyDown(e);
 			m_Margin.Paint += Margin_Paint;
@@ -137,51 +143,98 @@ namespace ActiproSoftware.SyntaxEditor
 
 		private void Document_Changed(object sender, EventArgs e)
 		{
-			bool textChanged = m_Box.Text != m_Document.Text;
+			string shown = m_Shown;
+			m_Shown = m_Document.Text;
 			m_Updating = true;
 			try
 			{
 				m_Box.ReadOnly = m_Document.ReadOnly;
-				if (textChanged) m_Box.Text = m_Document.Text;
-				Colour();
+				int line = m_Document.Lines.IndexOf(m_Box.SelectionStart);
+				if (!m_Typing || Math.Abs(shown.Length - m_Shown.Length) > 1) Colour();
+				else for (int i = Math.Max(0, line - 1); i <= line; i++) ColourLine(m_Document.Lines[i]);
 			}
 			finally
 			{
 				m_Updating = false;
 			}
 			SizeMargin();
-			if (textChanged && DocumentTextChanged != null)
+			if (shown != m_Shown && DocumentTextChanged != null)
 				DocumentTextChanged(this, new DocumentModificationEventArgs());
 		}
 
 		/// <summary>
-		/// Paints the language's keywords blue, comments green, strings red and the rest in the fore colour,
-		/// keeping the selection.
+		/// 0 for plain text, else 1 + the index of the token's colour in s_Colours.
+		/// </summary>
+		private int Kind(string token)
+		{
+			if (m_Document.Language == null) return 0;
+			return token.StartsWith("--") || token.StartsWith("/*") ? 2 : token.EndsWith("'") ? 3 : m_Document.Language.IsKeyword(token) ? 1 : 0;
+		}
+
+		/// <summary>
+		/// Shows the whole document with the language's keywords blue, comments green, strings red and the rest
+		/// in the fore colour, keeping the selection.
 		/// </summary>
 		private void Colour()
 		{
-			bool updating = m_Updating;
-			int start = m_Box.SelectionStart, length = m_Box.SelectionLength;
-			m_Updating = true;
-			m_Box.SelectAll();
-			m_Box.SelectionColor = ForeColor;
-			if (m_Document.Language != null)
-				foreach (Match token in s_Token.Matches(m_Box.Text))
-				{
-					Color colour = token.Value.StartsWith("--") || token.Value.StartsWith("/*") ? Color.Green
-						: token.Value.EndsWith("'") ? Color.Red
-						: m_Document.Language.IsKeyword(token.Value) ? Color.Blue : ForeColor;
-					if (colour == ForeColor) continue;
-					m_Box.Select(token.Index, token.Length);
-					m_Box.SelectionColor = colour;
-				}
+			string text = m_Document.Text;
+			int start = m_Box.SelectionStart, length = m_Box.SelectionLength, done = 0;
+			var rtf = new StringBuilder(@"{\rtf1\ansi{\colortbl;");
+			foreach (Color colour in new[] { ForeColor }.Concat(s_Colours))
+				rtf.AppendFormat(@"\red{0}\green{1}\blue{2};", colour.R, colour.G, colour.B);
+			rtf.Append(@"}\cf1 ");
+			foreach (Match token in s_Token.Matches(text))
+			{
+				int kind = Kind(token.Value);
+				if (kind == 0) continue;
+				AppendRtf(rtf, text, done, token.Index);
+				rtf.Append(@"\cf").Append(kind + 1).Append(' ');
+				AppendRtf(rtf, text, token.Index, token.Index + token.Length);
+				rtf.Append(@"\cf1 ");
+				done = token.Index + token.Length;
+			}
+			AppendRtf(rtf, text, done, text.Length);
+			m_Box.Rtf = rtf.Append('}').ToString();
 			m_Box.Select(start, length);
-			m_Updating = updating;
+		}
+
+		private static void AppendRtf(StringBuilder rtf, string text, int from, int to)
+		{
+			for (int i = from; i < to; i++)
+			{
+				char c = text[i];
+				if (c == '\n') rtf.Append(@"\par ");
+				else if (c == '\t') rtf.Append(@"\tab ");
+				else if (c == '\\' || c == '{' || c == '}') rtf.Append('\\').Append(c);
+				else if (c > 127) rtf.Append(@"\u").Append((short)c).Append('?');
+				else rtf.Append(c);
+			}
+		}
+
+		/// <summary>
+		/// Colours one line again after the user typed in it.
+		/// </summary>
+		private void ColourLine(DocumentLine line)
+		{
+			int start = m_Box.SelectionStart, length = m_Box.SelectionLength;
+			m_Box.Select(line.StartOffset, line.EndOffset - line.StartOffset);
+			m_Box.SelectionColor = ForeColor;
+			foreach (Match token in s_Token.Matches(m_Document.Text.Substring(line.StartOffset, line.EndOffset - line.StartOffset)))
+			{
+				int kind = Kind(token.Value);
+				if (kind == 0) continue;
+				m_Box.Select(line.StartOffset + token.Index, token.Length);
+				m_Box.SelectionColor = s_Colours[kind - 1];
+			}
+			m_Box.Select(start, length);
 		}
 
 		private void Box_TextChanged(object sender, EventArgs e)
 		{
-			if (!m_Updating) m_Document.Text = m_Box.Text;
+			if (m_Updating) return;
+			m_Typing = true;
+			m_Document.Text = m_Box.Text;
+			m_Typing = false;
 		}
 
 		private void Box_SelectionChanged(object sender, EventArgs e)
