@@ -41,6 +41,7 @@ namespace ActiproSoftware.SyntaxEditor
 		private string m_Shown = string.Empty;
 		private bool m_Updating;
 		private bool m_Typing;
+		private bool m_Command;
 
 		public SyntaxEditor()
 		{
@@ -54,7 +55,8 @@ namespace ActiproSoftware.SyntaxEditor
 			m_Box.VScroll += Box_VScroll;
 			// Mono's box drops colours given before it is shown, so they are given again once it is.
 			m_Box.HandleCreated += (s, e) => m_Box.BeginInvoke((MethodInvoker)Colour);
-			m_Box.PreviewKeyDown += (s, e) => OnPreviewKeyDown(e);
+			m_Box.PreviewKeyDown += Box_PreviewKeyDown;
+			m_Box.KeyPress += (s, e) => e.Handled = m_Command;
 			m_Margin.Paint += Margin_Paint;
 			SelectedView = new EditorView(this);
 			Document = new Document();
@@ -158,6 +160,7 @@ namespace ActiproSoftware.SyntaxEditor
 				m_Updating = false;
 			}
 			SizeMargin();
+			Box_SelectionChanged(m_Box, EventArgs.Empty);
 			if (shown != m_Shown && DocumentTextChanged != null)
 				DocumentTextChanged(this, new DocumentModificationEventArgs());
 		}
@@ -227,6 +230,15 @@ namespace ActiproSoftware.SyntaxEditor
 				m_Box.SelectionColor = s_Colours[kind - 1];
 			}
 			m_Box.Select(start, length);
+		}
+
+		/// <summary>
+		/// Ctrl with a letter is a command, never text, even when its handler opened a dialog meanwhile.
+		/// </summary>
+		private void Box_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+		{
+			m_Command = e.Control && e.KeyCode >= Keys.A && e.KeyCode <= Keys.Z;
+			OnPreviewKeyDown(e);
 		}
 
 		private void Box_TextChanged(object sender, EventArgs e)
