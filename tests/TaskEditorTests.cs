@@ -28,7 +28,7 @@ namespace Quest.MaintenancePlan.Tests
 			T task = (T)((CoreMaintenanceSubplan)plan.MakeNew()).MakeNew(typeof(T));
 			if (databases.Length > 0)
 			{
-				task.DatabasesSelectedList.DatabaseSelectionType = DatabaseSelectionType.Less;
+				task.DatabasesSelectedList.DatabaseSelectionType = DatabaseSelectionType.AtLeastOne;
 				foreach (StateDescriptor item in task.DatabasesSelectedList.PermissibleDatabases.Where(d => databases.Contains(d.Name)))
 					item.Checked = true;
 			}
@@ -152,7 +152,7 @@ namespace Quest.MaintenancePlan.Tests
 			task.Profile = "Alerts";
 			task.Subject = "Done";
 			task.Message = "It's over";
-			task.OperatorNotify = task.OperatorList.Select(o => o.Name).ToArray();
+			task.OperatorNotify = new System.Collections.ArrayList(task.OperatorList.Select(o => o.Name).ToArray());
 			Assert.Equal("EXECUTE msdb.dbo.sp_notify_operator @profile_name = N'Alerts', @name = N'DBA Team', @subject = N'Done', @body = N'It''s over'\r\n"
 				+ "EXECUTE msdb.dbo.sp_notify_operator @profile_name = N'Alerts', @name = N'Night Shift', @subject = N'Done', @body = N'It''s over'\r\n", task.SqlBatchCommands);
 		}
@@ -189,6 +189,8 @@ namespace Quest.MaintenancePlan.Tests
 		public void SelectionTypesTakeTheServersDatabases()
 		{
 			DatabasesSelectedList list = NewTask<CheckIntegrityTask>().DatabasesSelectedList;
+			Assert.Empty(Names(list));
+			list.DatabaseSelectionType = DatabaseSelectionType.All;
 			Assert.Equal(new[] { "Archive", "Inventory", "master", "model", "msdb", "Reports", "Sales", "Staging" }, Names(list));
 			list.DatabaseSelectionType = DatabaseSelectionType.System;
 			Assert.Equal(new[] { "master", "model", "msdb" }, Names(list));
@@ -264,7 +266,7 @@ namespace Quest.MaintenancePlan.Tests
 			Assert.False(list.IsListReadOnly);
 			list.PermissibleDatabases.Single(i => i.Name == "model").Checked = false;
 			Assert.Equal(new[] { "master", "msdb" }, Names(list));
-			list.DatabaseSelectionType = DatabaseSelectionType.Less;
+			list.DatabaseSelectionType = DatabaseSelectionType.AtLeastOne;
 			list.CheckOptions();
 			list.DatabaseSelectionType = DatabaseSelectionType.System;
 			Assert.Equal(new[] { "master", "model", "msdb" }, Names(list));

@@ -5,6 +5,8 @@ namespace Quest.MaintenancePlan.Interfaces.Enumerations
 	/// </summary>
 	public enum DatabaseSelectionType
 	{
+		/// <summary>None chosen yet: no databases.</summary>
+		None,
 		/// <summary>All databases but tempdb.</summary>
 		All,
 		/// <summary>master, model and msdb.</summary>
@@ -12,7 +14,7 @@ namespace Quest.MaintenancePlan.Interfaces.Enumerations
 		/// <summary>All databases but the system ones.</summary>
 		User,
 		/// <summary>The databases checked in the list.</summary>
-		Less,
+		AtLeastOne,
 		/// <summary>The databases whose names match one of the wildcard patterns.</summary>
 		ByListOfBD,
 		/// <summary>The databases whose names match one of the regular expressions.</summary>

@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
@@ -58,7 +59,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		private string message = string.Empty;
 		private string subject = string.Empty;
 		private string profile = string.Empty;
-		private string[] operatorNotify = new string[0];
+		private ArrayList operatorNotify = new ArrayList();
 
 		public string Message
 		{
@@ -104,12 +105,12 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		/// The names of the operators notified.
 		/// </summary>
 		[Browsable(false)]
-		public string[] OperatorNotify
+		public ArrayList OperatorNotify
 		{
 			get { return operatorNotify; }
 			set
 			{
-				operatorNotify = value ?? new string[0];
+				operatorNotify = value ?? new ArrayList();
 				OnPropertyChanged("OperatorNotify");
 			}
 		}
@@ -142,7 +143,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 
 		public override string[] Description
 		{
-			get { return DescriptionWith(base.Description, "Operators: " + (operatorNotify.Length == 0 ? "(none)" : string.Join(", ", operatorNotify)), "Subject: " + subject); }
+			get { return DescriptionWith(base.Description, "Operators: " + (operatorNotify.Count == 0 ? "(none)" : string.Join(", ", operatorNotify.ToArray())), "Subject: " + subject); }
 		}
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
@@ -200,7 +201,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		{
 			get
 			{
-				if (DatabasesSelectedList.DatabaseSelectionType != DatabaseSelectionType.Less)
+				if (DatabasesSelectedList.DatabaseSelectionType != DatabaseSelectionType.AtLeastOne)
 					return null;
 				List<string> names = DatabasesSelectedList.DatabaseNames;
 				return names.Count == 1 ? names[0] : null;
@@ -295,8 +296,8 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 			if (TaskAllowesDatbaseSelection)
 				DatabasesSelectedList.SaveTo(XmlHelper.AppendElement(node, "DatabasesSelectedList"));
 			foreach (PropertyInfo property in NameLists())
-				foreach (string name in (string[])property.GetValue(this, null))
-					XmlHelper.AppendElement(node, property.Name).InnerText = name;
+				foreach (object name in (IEnumerable)property.GetValue(this, null))
+					XmlHelper.AppendElement(node, property.Name).InnerText = name.ToString();
 		}
 
 		public override void LoadFrom(XmlElement node, ref int skipped)
@@ -305,12 +306,18 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 			if (node["DatabasesSelectedList"] != null)
 				DatabasesSelectedList.LoadFrom(node["DatabasesSelectedList"], ref skipped);
 			foreach (PropertyInfo property in NameLists())
-				property.SetValue(this, node.ChildNodes.OfType<XmlElement>().Where(e => e.Name == property.Name).Select(e => e.InnerText).ToArray(), null);
+			{
+				string[] names = node.ChildNodes.OfType<XmlElement>().Where(e => e.Name == property.Name).Select(e => e.InnerText).ToArray();
+				property.SetValue(this, property.PropertyType == typeof(ArrayList) ? (object)new ArrayList(names) : names, null);
+			}
 		}
 
+		/// <summary>
+		/// The settable lists of names: string[] and ArrayList properties.
+		/// </summary>
 		private IEnumerable<PropertyInfo> NameLists()
 		{
-			return GetType().GetProperties().Where(p => p.PropertyType == typeof(string[]) && p.CanWrite);
+			return GetType().GetProperties().Where(p => (p.PropertyType == typeof(string[]) || p.PropertyType == typeof(ArrayList)) && p.CanWrite);
 		}
 		#endregion
 	}

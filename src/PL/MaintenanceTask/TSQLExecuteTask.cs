@@ -28,6 +28,8 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		private ActiveScriptingType scriptingType = ActiveScriptingType.VBScript;
 		private string otherLanguage = string.Empty;
 		private int processExitCode;
+		private int retryAttempts;
+		private int retryInterval = 1;
 
 		public string SqlStatementSource
 		{
@@ -136,6 +138,24 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		{
 			get { return processExitCode; }
 			set { Set(ref processExitCode, value, "ProcessExitCode"); }
+		}
+
+		/// <summary>
+		/// How often the agent retries the failed step (old-style plans).
+		/// </summary>
+		public int RetryAttempts
+		{
+			get { return retryAttempts; }
+			set { Set(ref retryAttempts, value, "RetryAttempts"); }
+		}
+
+		/// <summary>
+		/// The minutes between retries.
+		/// </summary>
+		public int RetryInterval
+		{
+			get { return retryInterval; }
+			set { Set(ref retryInterval, value, "RetryInterval"); }
 		}
 		#endregion
 

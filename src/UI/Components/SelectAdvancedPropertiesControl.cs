@@ -1,7 +1,4 @@
 using System;
-using Quest.Windows.Utils.Network;
-using Quest.MaintenancePlan.UI.Utils;
-using Quest.MaintenancePlan.UI.Wizard;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using Quest.MaintenancePlan.Interfaces;

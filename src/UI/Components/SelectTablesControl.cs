@@ -8,7 +8,6 @@ using System.Windows.Forms;
 
 using Quest.MaintenancePlan.PL.MaintenanceTask;
 using Quest.MaintenancePlan.UI.Dialogs;
-using Quest.MaintenancePlan.UI.Utils;
 using Quest.MaintenancePlan.Utils;
 
 using ListObjectType = System.Collections.Generic.List<Quest.MaintenancePlan.PL.Core.ObjectType>;

@@ -95,7 +95,7 @@ namespace Quest.MaintenancePlan.UI.Dialogs
             {
                 StateDescriptor stateDesсriptor=item as StateDescriptor;
                 //check if the database has been deleted
-                if ((stateDesсriptor.State & StateDescriptor.StateFlags.Deleted) != 0)
+                if ((stateDesсriptor.State & StateDescriptor.States.Deleted) != 0)
                 {
                     hint = ResourcesUI.csDeleted;
                     return;
@@ -136,7 +136,7 @@ namespace Quest.MaintenancePlan.UI.Dialogs
 
         private void selectObjectListControl_ChangeStateDescriptorItem(object sender, EventArgs e)
         {
-            if (this.databasesList.DatabaseSelectionType != DatabasesSelectedList.TypeSelection.Less) return;
+            if (this.databasesList.DatabaseSelectionType != Interfaces.Enumerations.DatabaseSelectionType.AtLeastOne) return;
 
         }
 

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Quest.MaintenancePlan.PL.MaintenanceSubplan;
-using Quest.MaintenancePlan.UI.Forms;
 using System.ComponentModel;
 namespace Quest.MaintenancePlan.UI.Dialogs
 {

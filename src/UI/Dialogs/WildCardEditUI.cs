@@ -22,7 +22,7 @@ namespace Quest.MaintenancePlan.UI.Dialogs
 
 		#region Components
 		private IContainer components;
-		private ListBox lbWildcards;
+		private System.Windows.Forms.ListBox lbWildcards;
 		private ComboBoxEdit cbxHistory;
 		private Label label2;
 		private Button btAdd;
@@ -216,7 +216,7 @@ namespace Quest.MaintenancePlan.UI.Dialogs
 			this.components = new Container();
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(WildCardEditUI));
 			this.repositoryItemComboBox1 = new RepositoryItemComboBox();
-			this.lbWildcards = new ListBox();
+			this.lbWildcards = new System.Windows.Forms.ListBox();
 			this.cbxHistory = new ComboBoxEdit(this.components);
 			this.label2 = new Label();
 			this.btAdd = new Button();

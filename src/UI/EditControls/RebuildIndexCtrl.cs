@@ -3,7 +3,6 @@
 using System.ComponentModel;
 using Quest.MaintenancePlan.UI.Dialogs;
 using Quest.MaintenancePlan.PL.MaintenanceTask;
-using Quest.MaintenancePlan.UI.EventArguments;
 
 #endregion Using Directives
 

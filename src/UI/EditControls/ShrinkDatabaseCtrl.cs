@@ -3,11 +3,7 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Quest.MaintenancePlan.Connections;
-using Quest.MaintenancePlan.Connections.SQLServer;
 using Quest.MaintenancePlan.PL.MaintenanceTask;
-using Quest.MaintenancePlan.PL.Validation;
-using Quest.MaintenancePlan.UI.EventArguments;
 
 #endregion Using Directives
 

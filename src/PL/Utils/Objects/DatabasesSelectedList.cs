@@ -35,7 +35,7 @@ namespace Quest.MaintenancePlan.PL.Utils.Objects
 		#region Fields
 		private readonly List<string> databases = new List<string>();
 		private readonly List<string> excludedDatabases = new List<string>();
-		private DatabaseSelectionType databaseSelectionType = DatabaseSelectionType.All;
+		private DatabaseSelectionType databaseSelectionType;
 		private bool allowesOnline;
 		private bool ordered;
 		private bool excluded;
@@ -79,7 +79,7 @@ namespace Quest.MaintenancePlan.PL.Utils.Objects
 					new NamedDescription("All databases", DatabaseSelectionType.All),
 					new NamedDescription("System databases", DatabaseSelectionType.System),
 					new NamedDescription("All user databases", DatabaseSelectionType.User),
-					new NamedDescription("These databases", DatabaseSelectionType.Less),
+					new NamedDescription("These databases", DatabaseSelectionType.AtLeastOne),
 					new NamedDescription("Databases matching wildcards", DatabaseSelectionType.ByListOfBD),
 					new NamedDescription("Databases matching regular expressions", DatabaseSelectionType.ByRegEx),
 				};
@@ -123,7 +123,7 @@ namespace Quest.MaintenancePlan.PL.Utils.Objects
 		/// </summary>
 		public bool IsListReadOnly
 		{
-			get { return databaseSelectionType != DatabaseSelectionType.Less && !(IsExcludedMode && excluded); }
+			get { return databaseSelectionType != DatabaseSelectionType.AtLeastOne && !(IsExcludedMode && excluded); }
 		}
 
 		/// <summary>
@@ -174,7 +174,7 @@ namespace Quest.MaintenancePlan.PL.Utils.Objects
 
 		public bool IsOrderedMode
 		{
-			get { return databaseSelectionType == DatabaseSelectionType.Less; }
+			get { return databaseSelectionType == DatabaseSelectionType.AtLeastOne; }
 		}
 
 		/// <summary>
@@ -193,7 +193,7 @@ namespace Quest.MaintenancePlan.PL.Utils.Objects
 
 		public bool IsExcludedMode
 		{
-			get { return databaseSelectionType != DatabaseSelectionType.Less; }
+			get { return databaseSelectionType != DatabaseSelectionType.AtLeastOne && databaseSelectionType != DatabaseSelectionType.None; }
 		}
 
 		/// <summary>
@@ -207,7 +207,7 @@ namespace Quest.MaintenancePlan.PL.Utils.Objects
 
 		public bool IsDeletedMode
 		{
-			get { return databaseSelectionType == DatabaseSelectionType.Less; }
+			get { return databaseSelectionType == DatabaseSelectionType.AtLeastOne; }
 		}
 
 		/// <summary>
@@ -369,7 +369,7 @@ namespace Quest.MaintenancePlan.PL.Utils.Objects
 				List<DatabaseDescription> server = ServerDatabases();
 				var items = new List<StateDescriptor>();
 				bool canCheck = !IsListReadOnly;
-				if (databaseSelectionType == DatabaseSelectionType.Less)
+				if (databaseSelectionType == DatabaseSelectionType.AtLeastOne)
 				{
 					IEnumerable<string> names = databases.Concat(server.Select(d => d.Name).Where(n => !Contains(databases, n)).OrderBy(n => n, StringComparer.OrdinalIgnoreCase));
 					foreach (string name in names)
@@ -400,7 +400,7 @@ namespace Quest.MaintenancePlan.PL.Utils.Objects
 			{
 				List<DatabaseDescription> server = ServerDatabases();
 				IEnumerable<string> names;
-				if (databaseSelectionType == DatabaseSelectionType.Less)
+				if (databaseSelectionType == DatabaseSelectionType.AtLeastOne)
 				{
 					names = databases.Where(n => !deleted || server.Any(d => Same(d.Name, n)));
 					if (!ordered)
@@ -453,7 +453,7 @@ namespace Quest.MaintenancePlan.PL.Utils.Objects
 					case DatabaseSelectionType.User:
 						text = "All user databases";
 						break;
-					case DatabaseSelectionType.Less:
+					case DatabaseSelectionType.AtLeastOne:
 						text = databases.Count == 0 ? "(none)" : "Specific databases: " + string.Join(", ", databases);
 						break;
 					case DatabaseSelectionType.ByListOfBD:
@@ -462,8 +462,11 @@ namespace Quest.MaintenancePlan.PL.Utils.Objects
 					case DatabaseSelectionType.ByRegEx:
 						text = "Databases matching: " + IncludeRegexCaption;
 						break;
-					default:
+					case DatabaseSelectionType.All:
 						text = "All databases";
+						break;
+					default:
+						text = "(none)";
 						break;
 				}
 				if (IsExcludedMode && excluded)
@@ -516,14 +519,14 @@ namespace Quest.MaintenancePlan.PL.Utils.Objects
 					return system;
 				case DatabaseSelectionType.User:
 					return !system;
-				case DatabaseSelectionType.Less:
+				case DatabaseSelectionType.AtLeastOne:
 					return Contains(databases, name);
 				case DatabaseSelectionType.ByListOfBD:
 					return IncludeWildcard.IsMatch(name);
 				case DatabaseSelectionType.ByRegEx:
 					return IncludeRegex.IsMatch(name);
 				default:
-					return true;
+					return databaseSelectionType == DatabaseSelectionType.All;
 			}
 		}
 
@@ -535,7 +538,7 @@ namespace Quest.MaintenancePlan.PL.Utils.Objects
 
 		private void ListChanged(StateDescriptorList list)
 		{
-			if (databaseSelectionType == DatabaseSelectionType.Less)
+			if (databaseSelectionType == DatabaseSelectionType.AtLeastOne)
 			{
 				databases.Clear();
 				databases.AddRange(list.Names.Cast<string>());

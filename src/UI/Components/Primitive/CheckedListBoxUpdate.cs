@@ -17,7 +17,7 @@ namespace Quest.MaintenancePlan.UI.Components.Primitive
 	/// directly, while the check get/set helpers treat other items as unchecked and leave them
 	/// unchanged.
 	/// </summary>
-	public sealed class CheckedListBoxUpdate : ListBox
+	public sealed class CheckedListBoxUpdate : System.Windows.Forms.ListBox
 	{
      #region WIN API
 		private const int LB_SETITEMHEIGHT = 0x01A0;
