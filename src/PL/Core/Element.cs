@@ -242,19 +242,7 @@ namespace Quest.MaintenancePlan.PL.Core
 			BeginInit();
 			try
 			{
-				foreach (PropertyInfo property in GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
-				{
-					if (Attribute.IsDefined(property, typeof(XmlIgnoreAttribute), true) || property.GetIndexParameters().Length > 0)
-						continue;
-					if (IsSimple(property))
-					{
-						XmlAttribute attribute = node.Attributes[property.Name];
-						if (attribute != null)
-							property.SetValue(this, TypeDescriptor.GetConverter(property.PropertyType).ConvertFromInvariantString(attribute.Value), null);
-					}
-					else if (IsOwned(property) && node[property.Name] != null)
-						((Element)property.GetValue(this, null)).LoadFrom(node[property.Name], ref skipped);
-				}
+				LoadProperties(node, ref skipped, true);
 				foreach (Element child in SavedItems())
 					child.Delete();
 				foreach (XmlNode childNode in node.ChildNodes)
@@ -275,6 +263,48 @@ namespace Quest.MaintenancePlan.PL.Core
 			finally
 			{
 				EndInit();
+			}
+		}
+
+		/// <summary>
+		/// Puts back the properties and sub-objects SaveTo wrote, leaving the children as they
+		/// are, and tells of the change: how a cancelled dialog undoes its edits.
+		/// </summary>
+		public void RestoreFrom(XmlElement node)
+		{
+			int skipped = 0;
+			BeginInit();
+			try
+			{
+				LoadProperties(node, ref skipped, false);
+			}
+			finally
+			{
+				EndInit();
+			}
+			OnPropertyChanged(string.Empty);
+		}
+
+		private void LoadProperties(XmlElement node, ref int skipped, bool children)
+		{
+			foreach (PropertyInfo property in GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
+			{
+				if (Attribute.IsDefined(property, typeof(XmlIgnoreAttribute), true) || property.GetIndexParameters().Length > 0)
+					continue;
+				if (IsSimple(property))
+				{
+					XmlAttribute attribute = node.Attributes[property.Name];
+					if (attribute != null)
+						property.SetValue(this, TypeDescriptor.GetConverter(property.PropertyType).ConvertFromInvariantString(attribute.Value), null);
+				}
+				else if (IsOwned(property) && node[property.Name] != null)
+				{
+					Element owned = (Element)property.GetValue(this, null);
+					if (children)
+						owned.LoadFrom(node[property.Name], ref skipped);
+					else
+						owned.RestoreFrom(node[property.Name]);
+				}
 			}
 		}
 

@@ -1,8 +1,11 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using System.Xml;
 using Quest.MaintenancePlan.Interfaces.Edit;
+using Quest.MaintenancePlan.PL.Core;
 using Quest.MaintenancePlan.PL.Interfaces;
+using Quest.MaintenancePlan.PL.Utils;
 using Quest.MaintenancePlan.UI.Components.Alias;
 using Quest.MaintenancePlan.UI.Components.Primitive;
 using Button = Quest.MaintenancePlan.UI.Components.Alias.Button;
@@ -42,6 +45,7 @@ namespace Quest.MaintenancePlan.UI.Dialogs
 		public bool Edit(object instance, EditModeUI mode)
 		{
 			this.instance = instance;
+			XmlElement saved = Snapshot(instance as Element);
 			OnBeforeInitializeInstance();
 			OnInitializeInstance();
 			OnChangeEditMode(mode);
@@ -50,13 +54,29 @@ namespace Quest.MaintenancePlan.UI.Dialogs
 				notify.PropertyChanged += DoInstancePropertyChanged;
 			try
 			{
-				return ShowDialog() == DialogResult.OK;
+				if (ShowDialog() == DialogResult.OK)
+					return true;
+				if (saved != null)
+					((Element)instance).RestoreFrom(saved);
+				return false;
 			}
 			finally
 			{
 				if (notify != null)
 					notify.PropertyChanged -= DoInstancePropertyChanged;
 			}
+		}
+
+		/// <summary>
+		/// The element as it was before the dialog, for Cancel to put back.
+		/// </summary>
+		private static XmlElement Snapshot(Element element)
+		{
+			if (element == null)
+				return null;
+			XmlElement node = XmlHelper.AppendElement(XmlHelper.CreateXmlDocument(), "Saved");
+			element.SaveTo(node);
+			return node;
 		}
 		#endregion
 
