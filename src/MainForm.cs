@@ -1,4 +1,7 @@
 using System.Windows.Forms;
+using Quest.MaintenancePlan.PL.MaintenanceHead;
+using Quest.MaintenancePlan.PL.MaintenancePlan;
+using Quest.MaintenancePlan.UI.PlanControls;
 
 namespace Quest.MaintenancePlan
 {
@@ -7,21 +10,44 @@ namespace Quest.MaintenancePlan
 	/// </summary>
 	public class MainForm : Form
 	{
-		public MainForm(string serverName)
+		private PlanControl planControl;
+
+		/// <summary>
+		/// Shows the plan saved on the server under planName, or a new plan when it is null.
+		/// </summary>
+		public MainForm(string serverName, string planName)
 		{
 			InitializeComponent();
 			Text = "Maintenance Plan Designer - " + serverName;
+			if (planName != null)
+			{
+				planControl.OpenPlan(new MaintenanceServer(serverName).LoadPlan(planName));
+				return;
+			}
+			CoreMaintenancePlan plan = new CoreMaintenancePlan();
+			CoreConnection connection = plan.MakeNewConnection();
+			connection.ServerName = serverName;
+			connection.Parent = plan;
+			planControl.MaintenancePlan = plan;
 		}
 
 		#region Windows Form Designer generated code
 
 		private void InitializeComponent()
 		{
+			this.planControl = new PlanControl();
 			this.SuspendLayout();
+			// 
+			// planControl
+			// 
+			this.planControl.Dock = DockStyle.Fill;
+			this.planControl.Name = "planControl";
+			this.planControl.TabIndex = 0;
 			// 
 			// MainForm
 			// 
 			this.ClientSize = new System.Drawing.Size(1000, 700);
+			this.Controls.Add(this.planControl);
 			this.Name = "MainForm";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.ResumeLayout(false);
