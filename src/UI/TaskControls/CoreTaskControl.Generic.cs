@@ -109,6 +109,16 @@ namespace Quest.MaintenancePlan.UI.TaskControls
 
     protected virtual void OnContextMenu(System.Windows.Forms.ContextMenuStrip contextMenu)
     {}
+
+    /// <summary>
+    /// A press takes the focus, which Mono does not give a container control with no children,
+    /// so that the keys (Delete, arrows) then act on this shape.
+    /// </summary>
+    protected override void OnMouseDown(System.Windows.Forms.MouseEventArgs e)
+    {
+      Focus();
+      base.OnMouseDown(e);
+    }
     #endregion
 
     #region Event's Handler

@@ -157,8 +157,8 @@ namespace Quest.MaintenancePlan.UI.TaskControls
         {
             get
             {
-                // Disabled tasks are drawn with a grey fill.
-                if (!this.InnerObject.Enabled)
+                // Disabled tasks are drawn with a grey fill; a box whose task is gone, white.
+                if (this.InnerObject != null && !this.InnerObject.Enabled)
                 {
                     return new SolidBrush(Color.LightGray);
                 }
