@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Data.Common;
 using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using Quest.MaintenancePlan.Interfaces.Delegates;
 using Quest.MaintenancePlan.PL.Interfaces;
 using Quest.MaintenancePlan.PL.MaintenanceHead;
@@ -39,6 +41,11 @@ namespace Quest.MaintenancePlan.Tests
 			NotifyWorkCompleteArgs result = null;
 			worker.NotifyWorkComplete += state => result = (NotifyWorkCompleteArgs)state;
 			worker.Execute();
+			for (int i = 0; result == null && i < 500; i++)
+			{
+				Application.DoEvents();
+				Thread.Sleep(10);
+			}
 			return result;
 		}
 

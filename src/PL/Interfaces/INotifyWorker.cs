@@ -10,7 +10,7 @@ namespace Quest.MaintenancePlan.PL.Interfaces
 		event NotifyWorkCompleteHandler NotifyWorkComplete;
 
 		/// <summary>
-		/// Does the work; NotifyWorkComplete is raised on the caller's thread when it ends.
+		/// Starts the work; NotifyWorkComplete is raised on the caller's thread when it ends.
 		/// </summary>
 		void Execute();
 	}

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using Quest.MaintenancePlan.Interfaces.Delegates;
 using Quest.MaintenancePlan.PL.Interfaces;
 using Quest.MaintenancePlan.PL.MaintenanceHead;
@@ -55,9 +56,19 @@ namespace Quest.MaintenancePlan.PL.MaintenancePlan
 		}
 
 		/// <summary>
-		/// Does the work; an exception ends it as failed.
+		/// Does the work once the caller's thread is free, so that a window shown after this call
+		/// is up while it runs; an exception ends it as failed.
 		/// </summary>
 		void INotifyWorker.Execute()
+		{
+			SynchronizationContext context = SynchronizationContext.Current;
+			if (context == null)
+				Run();
+			else
+				context.Post(state => Run(), null);
+		}
+
+		private void Run()
 		{
 			NotifyWorkCompleteArgs args;
 			try
