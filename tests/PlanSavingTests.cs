@@ -153,5 +153,29 @@ namespace Quest.MaintenancePlan.Tests
 			Assert.False(server.LoadPlan("Weekly checks").HaveOldMaintenanceTask);
 			Assert.Equal(new[] { "Check Database Integrity Task" }, Steps("Weekly checks.Subplan_1").Select(r => r[0]));
 		}
+
+		[Fact]
+		public void ConnectionsAreAddedUnderNewNamesAndFollowTheirServer()
+		{
+			CoreMaintenancePlan plan = NewPlan("Connections test");
+			CoreSQLTask task = (CoreSQLTask)plan.SubPlanList[0].MakeNew(typeof(ShrinkTask));
+			CoreConnection added = plan.MakeNewConnection();
+			added.ServerName = "NOSUCHSERVER";
+			added.Parent = plan;
+			task.TaskConnectionName = added.Name;
+			Assert.Same(added, task.TaskConnection);
+			Assert.False(added.ServerInfo.IsAccessible);
+
+			added.ServerName = ConfigurationManager.AppSettings["ServerName"];
+			Assert.True(added.ServerInfo.IsAccessible);
+			CoreConnection twin = plan.MakeNewConnection();
+			Assert.NotEqual(added.Name, twin.Name);
+			twin.Name = added.Name;
+			Assert.Throws<MaintenancePlanException>(() => twin.Parent = plan);
+			Assert.Equal(2, plan.ConnectionList.Count);
+
+			added.Delete();
+			Assert.Same(plan.LocalServerConnection, task.TaskConnection);
+		}
 	}
 }

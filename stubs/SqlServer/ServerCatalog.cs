@@ -1,9 +1,11 @@
 // Stands in for SQL Server, its Agent and the backup engine: the server's catalog (its catalog
 // views, msdb's tables, its backup media) loaded from SqlServerCatalog.xml, the names it answers
 // to, its properties, and the system procedures the model calls. What is written is kept for the
-// run. The backup engine's licence procedure always refuses.
+// run and, where the setting StandInDataFile names a file, in that file for the next runs. The
+// backup engine's licence procedure always refuses.
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
 using System.Data.Common;
 using System.Globalization;
@@ -87,6 +89,49 @@ namespace Stubs.SqlServer
 				tables.Add(table);
 			}
 			media.AddRange(server.Elements("medium"));
+			if (DataFile != null && File.Exists(DataFile))
+			{
+				foreach (XElement element in XDocument.Load(DataFile).Root.Elements("table"))
+				{
+					CatalogTable table = Find((string)element.Attribute("database"), (string)element.Attribute("name"));
+					table.Rows.Clear();
+					foreach (XElement row in element.Elements("row"))
+					{
+						table.Insert(row.Attributes().ToDictionary(a => a.Name.LocalName, a => (object)a.Value, StringComparer.OrdinalIgnoreCase));
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// The file msdb's tables are kept in between runs, from the setting StandInDataFile
+		/// (relative to the program's folder); null where the setting is not given.
+		/// </summary>
+		private static string DataFile
+		{
+			get
+			{
+				string file = ConfigurationManager.AppSettings["StandInDataFile"];
+				return string.IsNullOrEmpty(file) ? null : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file);
+			}
+		}
+
+		/// <summary>
+		/// Writes msdb's tables to the data file, in the catalog file's form.
+		/// </summary>
+		private static void SaveData()
+		{
+			if (DataFile == null)
+			{
+				return;
+			}
+			new XElement("server", tables.Where(t => string.Equals(t.Database, "msdb", StringComparison.OrdinalIgnoreCase)).Select(t =>
+				new XElement("table", new XAttribute("database", t.Database), new XAttribute("name", t.Name),
+					t.Rows.Select(r => new XElement("row", r.Where(c => c.Value != null).Select(c => new XAttribute(c.Key,
+						c.Value is byte[] ? System.Convert.ToBase64String((byte[])c.Value)
+						: c.Value is DateTime ? ((DateTime)c.Value).ToString("s", CultureInfo.InvariantCulture)
+						: c.Value is bool ? ((bool)c.Value ? "1" : "0")
+						: System.Convert.ToString(c.Value, CultureInfo.InvariantCulture)))))))).Save(DataFile);
 		}
 
 		/// <summary>
@@ -188,7 +233,17 @@ namespace Stubs.SqlServer
 			{
 				values[parameter.ParameterName.TrimStart('@')] = parameter.Value;
 			}
-			switch (SqlEvaluator.NormalizeName(name, "master"))
+			Result result = Run(SqlEvaluator.NormalizeName(name, "master"), name, values, parameters);
+			if (result.RecordsAffected > 0)
+			{
+				SaveData();
+			}
+			return result;
+		}
+
+		private static Result Run(string procedure, string name, Dictionary<string, object> values, DbParameterCollection parameters)
+		{
+			switch (procedure)
 			{
 				case "master.dbo.xp_backupengine_licenseinfo":
 					// The backup engine's licence question: a stand-in for a licence always refuses.
