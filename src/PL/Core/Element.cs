@@ -270,7 +270,7 @@ namespace Quest.MaintenancePlan.PL.Core
 		/// Puts back the properties and sub-objects SaveTo wrote, leaving the children as they
 		/// are, and tells of the change: how a cancelled dialog undoes its edits.
 		/// </summary>
-		public void RestoreFrom(XmlElement node)
+		public virtual void RestoreFrom(XmlElement node)
 		{
 			int skipped = 0;
 			BeginInit();

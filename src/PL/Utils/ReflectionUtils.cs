@@ -84,14 +84,16 @@ namespace Quest.MaintenancePlan.PL.Utils
 		/// <summary>
 		/// New instances of the controls that edit a task type: those marked with
 		/// MaintenanceTaskEditAttribute for it and those built on CoreBinableControl of it, by
-		/// class name.
+		/// class name; a typed base another of them derives from is left out.
 		/// </summary>
 		public static object[] DefinitionEditControls<T>()
 		{
-			return ProgramTypes
+			Type[] controls = ProgramTypes
 				.Where(t => !typeof(IEditUI).IsAssignableFrom(t) && t.GetConstructor(Type.EmptyTypes) != null)
 				.Where(t => t.GetCustomAttributes(typeof(MaintenanceTaskEditAttribute), true).Cast<MaintenanceTaskEditAttribute>().Any(a => a.TaskType == typeof(T))
 				            || GenericBases(t).Any(b => b.GetGenericTypeDefinition().Name == BinableControlName && b.GetGenericArguments()[0] == typeof(T)))
+				.ToArray();
+			return controls.Where(t => !controls.Any(c => c.IsSubclassOf(t)))
 				.OrderBy(t => t.Name)
 				.Select(Activator.CreateInstance)
 				.ToArray();

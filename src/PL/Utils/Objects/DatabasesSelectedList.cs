@@ -127,24 +127,17 @@ namespace Quest.MaintenancePlan.PL.Utils.Objects
 		}
 
 		/// <summary>
-		/// Opens the dialog of one pattern list; true when the user accepts. Cancel restores the
-		/// patterns.
+		/// Opens the dialog of one pattern list; true when the user accepts.
 		/// </summary>
 		public bool EditWildcard(WildcardSelectedType type)
 		{
 			Wildcard wildcard = type == WildcardSelectedType.IncludeWildcard ? IncludeWildcard
 				: type == WildcardSelectedType.IncludeRegex ? IncludeRegex
 				: type == WildcardSelectedType.ObjectName ? ExcludeWildcard : ExcludeRegex;
-			XmlElement saved = XmlHelper.AppendElement(XmlHelper.CreateXmlDocument(), "Wildcard");
-			wildcard.SaveTo(saved);
-			if (ReflectionUtils.EditGUI(wildcard, EditModeUI.Edit))
-			{
-				OnPropertyChanged(string.Empty);
-				return true;
-			}
-			int skipped = 0;
-			wildcard.LoadFrom(saved, ref skipped);
-			return false;
+			if (!ReflectionUtils.EditGUI(wildcard, EditModeUI.Edit))
+				return false;
+			OnPropertyChanged(string.Empty);
+			return true;
 		}
 		#endregion
 
@@ -592,6 +585,21 @@ namespace Quest.MaintenancePlan.PL.Utils.Objects
 		public override void LoadFrom(XmlElement node, ref int skipped)
 		{
 			base.LoadFrom(node, ref skipped);
+			LoadLists(node, ref skipped);
+		}
+
+		/// <summary>
+		/// A cancelled dialog puts the checked databases and the patterns back too.
+		/// </summary>
+		public override void RestoreFrom(XmlElement node)
+		{
+			base.RestoreFrom(node);
+			int skipped = 0;
+			LoadLists(node, ref skipped);
+		}
+
+		private void LoadLists(XmlElement node, ref int skipped)
+		{
 			databases.Clear();
 			excludedDatabases.Clear();
 			foreach (XmlElement child in node.ChildNodes.OfType<XmlElement>())

@@ -162,6 +162,15 @@ namespace Quest.MaintenancePlan.PL.Utils.Objects
 				(child.Name == "Pattern" ? patterns : history).Add(child.InnerText);
 			OnPropertyChanged("Array");
 		}
+
+		/// <summary>
+		/// A cancelled dialog puts the patterns and the history back.
+		/// </summary>
+		public override void RestoreFrom(XmlElement node)
+		{
+			int skipped = 0;
+			LoadFrom(node, ref skipped);
+		}
 		#endregion
 	}
 }
