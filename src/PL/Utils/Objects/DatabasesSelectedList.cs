@@ -63,11 +63,13 @@ namespace Quest.MaintenancePlan.PL.Utils.Objects
 			{
 				databaseSelectionType = value;
 				OnPropertyChanged("DatabaseSelectionType");
+				OnPropertyChanged(string.Empty);
 			}
 		}
 
 		/// <summary>
-		/// The six selection types with their names, in the order of the dialog's buttons.
+		/// The six selection types with their names, in the order of the dialog's buttons (the
+		/// pattern boxes sit under the fourth and the fifth).
 		/// </summary>
 		[XmlIgnore]
 		public NamedDescription[] ValueSelectionType
@@ -79,9 +81,9 @@ namespace Quest.MaintenancePlan.PL.Utils.Objects
 					new NamedDescription("All databases", DatabaseSelectionType.All),
 					new NamedDescription("System databases", DatabaseSelectionType.System),
 					new NamedDescription("All user databases", DatabaseSelectionType.User),
-					new NamedDescription("These databases", DatabaseSelectionType.AtLeastOne),
 					new NamedDescription("Databases matching wildcards", DatabaseSelectionType.ByListOfBD),
 					new NamedDescription("Databases matching regular expressions", DatabaseSelectionType.ByRegEx),
+					new NamedDescription("These databases", DatabaseSelectionType.AtLeastOne),
 				};
 			}
 		}
@@ -172,15 +174,18 @@ namespace Quest.MaintenancePlan.PL.Utils.Objects
 
 		/// <summary>
 		/// Databases the type selects can be left out: unchecked in the list, or matching the
-		/// exclude patterns.
+		/// exclude patterns. The list (read again on a DatabaseSelectionType change) and the
+		/// pattern switches follow it.
 		/// </summary>
 		public bool Excluded
 		{
 			get { return excluded; }
 			set
 			{
-				if (Set(ref excluded, value, "Excluded"))
-					OnPropertyChanged("IsListReadOnly");
+				if (!Set(ref excluded, value, "Excluded"))
+					return;
+				OnPropertyChanged("DatabaseSelectionType");
+				OnPropertyChanged(string.Empty);
 			}
 		}
 

@@ -93,15 +93,13 @@ namespace Quest.MaintenancePlan.UI.Components.Primitive
     #region Private methods
 		/// <summary>
 		/// Does nothing before the handle exists. Otherwise only this item's rectangle is
-		/// repainted, without erasing the background.
+		/// repainted.
 		/// </summary>
 		private void InvalidateItem(int index)
 		{
 			if (IsHandleCreated)
 			{
-				RECT r = new RECT();
-				SendMessage(new HandleRef(this, this.Handle), LB_GETITEMRECT, index, ref r);
-				InvalidateRect(new HandleRef(this, this.Handle), ref r, false);
+				Invalidate(GetItemRectangle(index));
 			}
 		}
 
