@@ -97,7 +97,7 @@ namespace Quest.MaintenancePlan.Tests
 			var task = NewTask<ShrinkTask>("Sales", "Inventory");
 			task.DatabaseSizeLimit = 100;
 			task.PercentLimit = 15;
-			Assert.Contains("USE [Sales]\r\nIF (SELECT SUM(CAST(size AS bigint)) * 8 / 1024 FROM sys.database_files) > 100\r\n\tDBCC SHRINKDATABASE(0, 15)\r\n", task.SqlBatchCommands);
+			Assert.Contains("USE [Sales]\r\nIF (SELECT SUM(CAST(size AS bigint)) * 8 / 1024 FROM sys.database_files) > 100\r\n    DBCC SHRINKDATABASE(0, 15)\r\n", task.SqlBatchCommands);
 			task.ReturnFreedSpace = ReturnFreedSpace.Retain;
 			Assert.Contains("DBCC SHRINKDATABASE(0, 15, NOTRUNCATE)", task.SqlBatchCommands);
 		}

@@ -68,7 +68,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceSubplan
 				{
 					sql.Append("WAITFOR DELAY '00:00:05'\r\n")
 						.Append("WHILE EXISTS (SELECT * FROM msdb.dbo.sysjobactivity WHERE job_id = @job_id AND start_execution_date IS NOT NULL AND stop_execution_date IS NULL)\r\n")
-						.Append("\tWAITFOR DELAY '00:00:05'\r\n");
+						.Append("    WAITFOR DELAY '00:00:05'\r\n");
 				}
 				return sql.ToString();
 			}

@@ -75,7 +75,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 			get
 			{
 				return ForEachDatabase(d => "IF (SELECT SUM(CAST(size AS bigint)) * 8 / 1024 FROM sys.database_files) > " + databaseSizeLimit + "\r\n"
-					+ "\tDBCC SHRINKDATABASE(0, " + percentLimit + (returnFreedSpace == ReturnFreedSpace.Retain ? ", NOTRUNCATE" : string.Empty) + ")\r\n");
+					+ "    DBCC SHRINKDATABASE(0, " + percentLimit + (returnFreedSpace == ReturnFreedSpace.Retain ? ", NOTRUNCATE" : string.Empty) + ")\r\n");
 			}
 		}
 
