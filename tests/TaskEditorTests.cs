@@ -9,6 +9,8 @@ using Quest.MaintenancePlan.PL.MaintenanceSubplan;
 using Quest.MaintenancePlan.PL.MaintenanceTask;
 using Quest.MaintenancePlan.PL.Utils.Exceptions;
 using Quest.MaintenancePlan.PL.Utils.Objects;
+using Quest.MaintenancePlan.UI.Dialogs;
+using Quest.MaintenancePlan.UI.EditForms;
 using Xunit;
 
 namespace Quest.MaintenancePlan.Tests
@@ -333,6 +335,54 @@ namespace Quest.MaintenancePlan.Tests
 			copy.LoadFrom(node, ref skipped);
 			Assert.Equal(task.SqlBatchCommands, copy.SqlBatchCommands);
 			Assert.Equal(30, copy.ReindexPercentage);
+		}
+		#endregion
+
+		#region Editors
+		/// <summary>
+		/// Opens a dialog on an object, lets the change act on its controls once shown, and
+		/// closes it with OK or Cancel.
+		/// </summary>
+		private static bool EditAndClose(CoreDialogEditUI form, object instance, Action<System.Windows.Forms.Form> change, bool ok)
+		{
+			using (form)
+			{
+				form.Shown += delegate
+				{
+					change(form);
+					form.DialogResult = ok ? System.Windows.Forms.DialogResult.OK : System.Windows.Forms.DialogResult.Cancel;
+				};
+				return form.Edit(instance, EditModeUI.Edit);
+			}
+		}
+
+		private static T Find<T>(System.Windows.Forms.Control form, string name) where T : System.Windows.Forms.Control
+		{
+			return (T)form.Controls.Find(name, true).Single();
+		}
+
+		[Fact]
+		public void EditorWritesToTheTaskOnOkAndCancelLeavesIt()
+		{
+			var task = NewTask<CheckIntegrityTask>("Sales");
+			Action<System.Windows.Forms.Form> uncheck = f => Find<DevExpress.XtraEditors.CheckEdit>(f, "chkIncludeIndex").Checked = false;
+			Assert.False(EditAndClose(new IntegrityEditUI(), task, uncheck, false));
+			Assert.True(task.IncludeIndexes);
+			Assert.True(EditAndClose(new IntegrityEditUI(), task, uncheck, true));
+			Assert.False(task.IncludeIndexes);
+			Assert.Contains("Exclude indexes", task.Description);
+		}
+
+		[Fact]
+		public void DatabaseDialogCancelPutsTheCheckedDatabasesBack()
+		{
+			var task = NewTask<CheckIntegrityTask>("Sales");
+			DatabasesSelectedList list = task.DatabasesSelectedList;
+			Action<System.Windows.Forms.Form> check = f => list.PermissibleDatabases.Single(i => i.Name == "Inventory").Checked = true;
+			EditAndClose(new DatabaseSelectForm(), list, check, false);
+			Assert.Equal(new[] { "Sales" }, Names(list));
+			EditAndClose(new DatabaseSelectForm(), list, check, true);
+			Assert.Equal(new[] { "Inventory", "Sales" }, Names(list));
 		}
 		#endregion
 	}
