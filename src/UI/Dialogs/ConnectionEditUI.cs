@@ -57,12 +57,15 @@ namespace Quest.MaintenancePlan.UI.Dialogs
 		private void OnInstanceFound(object sender, InstanceEnumEventArgs e)
 		{
 			string name = string.IsNullOrEmpty(e.InstanceName) || e.InstanceName == "MSSQLSERVER" ? e.ServerInfo.Name : e.ServerInfo.Name + "\\" + e.InstanceName;
-			if (IsHandleCreated)
-				BeginInvoke(new MethodInvoker(() =>
-				{
-					if (!cbServer.Items.Contains(name))
-						cbServer.Items.Add(name);
-				}));
+			MethodInvoker add = () =>
+			{
+				if (!cbServer.Items.Contains(name))
+					cbServer.Items.Add(name);
+			};
+			if (InvokeRequired)
+				BeginInvoke(add);
+			else
+				add();
 		}
 
 		private void btnTest_Click(object sender, EventArgs e)
