@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using ActiproSoftware.SyntaxEditor;
 using ActiproSoftware.SyntaxEditor.Addons.Dynamic;
-using Quest.MaintenancePlan.Plugin.Settings;
 using Quest.MaintenancePlan.Properties;
 using Quest.MaintenancePlan.UI.Components.Alias;
 
