@@ -15,6 +15,7 @@ using Xunit;
 
 namespace Quest.MaintenancePlan.Tests
 {
+	[Collection("WinForms")]
 	public class TaskEditorTests
 	{
 		/// <summary>
