@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Data.Common;
 using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using Quest.MaintenancePlan.Interfaces.Delegates;
 using Quest.MaintenancePlan.PL.Interfaces;
 using Quest.MaintenancePlan.PL.MaintenanceHead;
@@ -39,6 +41,11 @@ namespace Quest.MaintenancePlan.Tests
 			NotifyWorkCompleteArgs result = null;
 			worker.NotifyWorkComplete += state => result = (NotifyWorkCompleteArgs)state;
 			worker.Execute();
+			for (int i = 0; result == null && i < 500; i++)
+			{
+				Application.DoEvents();
+				Thread.Sleep(10);
+			}
 			return result;
 		}
 
@@ -145,6 +152,30 @@ namespace Quest.MaintenancePlan.Tests
 			Assert.False(server.UpgradePlanToLastVersion(upgraded));
 			Assert.False(server.LoadPlan("Weekly checks").HaveOldMaintenanceTask);
 			Assert.Equal(new[] { "Check Database Integrity Task" }, Steps("Weekly checks.Subplan_1").Select(r => r[0]));
+		}
+
+		[Fact]
+		public void ConnectionsAreAddedUnderNewNamesAndFollowTheirServer()
+		{
+			CoreMaintenancePlan plan = NewPlan("Connections test");
+			CoreSQLTask task = (CoreSQLTask)plan.SubPlanList[0].MakeNew(typeof(ShrinkTask));
+			CoreConnection added = plan.MakeNewConnection();
+			added.ServerName = "NOSUCHSERVER";
+			added.Parent = plan;
+			task.TaskConnectionName = added.Name;
+			Assert.Same(added, task.TaskConnection);
+			Assert.False(added.ServerInfo.IsAccessible);
+
+			added.ServerName = ConfigurationManager.AppSettings["ServerName"];
+			Assert.True(added.ServerInfo.IsAccessible);
+			CoreConnection twin = plan.MakeNewConnection();
+			Assert.NotEqual(added.Name, twin.Name);
+			twin.Name = added.Name;
+			Assert.Throws<MaintenancePlanException>(() => twin.Parent = plan);
+			Assert.Equal(2, plan.ConnectionList.Count);
+
+			added.Delete();
+			Assert.Same(plan.LocalServerConnection, task.TaskConnection);
 		}
 	}
 }
