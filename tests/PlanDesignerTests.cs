@@ -280,6 +280,7 @@ namespace Quest.MaintenancePlan.Tests
 
 			Call(planControl, "btnPastePlan_Click", null, EventArgs.Empty);
 			Assert.Equal("MaintenancePlan", Plan.Name);
+			Assert.Equal(string.Empty, Plan.Owner);
 			Assert.Single(Surface.Controls.OfType<MoveResize>());
 
 			Call(planControl, "btnCopySubplan_Click", null, EventArgs.Empty);

@@ -17,7 +17,10 @@ namespace Quest.MaintenancePlan.UI
 		{
 			Binding old = control.DataBindings[property];
 			if (old != null)
+			{
+				Stop(old);
 				control.DataBindings.Remove(old);
+			}
 			if (source == null)
 				return null;
 			Binding binding = control.DataBindings.Add(property, source, member, true, DataSourceUpdateMode.OnPropertyChanged);
@@ -147,10 +150,20 @@ namespace Quest.MaintenancePlan.UI
 		}
 
 		/// <summary>
+		/// Mono leaves a removed binding listening to its control, so it writes no more.
+		/// </summary>
+		private static void Stop(Binding binding)
+		{
+			binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+		}
+
+		/// <summary>
 		/// Drops the bindings of a control and of the controls inside it.
 		/// </summary>
 		public static void ClearBinding(Control control)
 		{
+			foreach (Binding binding in control.DataBindings)
+				Stop(binding);
 			control.DataBindings.Clear();
 			foreach (Control child in control.Controls)
 				ClearBinding(child);

@@ -165,13 +165,13 @@ namespace Quest.MaintenancePlan.UI.PlanControls
 		private void ClearBinding()
 		{
 		    if (this.textName.DataBindings.Count > 0)
-				this.textName.DataBindings.Clear();
+				BindingUtils.ClearBinding(this.textName);
 			if (this.textDescription.DataBindings.Count > 0)
-				this.textDescription.DataBindings.Clear();
+				BindingUtils.ClearBinding(this.textDescription);
 			if (this.gridSubplans.DataBindings.Count > 0)
-				this.gridSubplans.DataBindings.Clear();
+				BindingUtils.ClearBinding(this.gridSubplans);
             if (this.txtOwner.DataBindings.Count > 0)
-                this.txtOwner.DataBindings.Clear();
+                BindingUtils.ClearBinding(this.txtOwner);
 		}
 		
 		public DialogResult Save() 
