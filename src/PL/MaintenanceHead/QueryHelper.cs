@@ -159,6 +159,15 @@ namespace Quest.MaintenancePlan.PL.MaintenanceHead
 		}
 
 		/// <summary>
+		/// A property of the server (SERVERPROPERTY), null where it has none.
+		/// </summary>
+		public string GetServerProperty(string name)
+		{
+			var values = Read(null, "SELECT SERVERPROPERTY(@name) AS value", r => r.IsDBNull(0) ? null : Convert.ToString(r.GetValue(0)), "@name", name);
+			return values.Count == 0 ? null : values[0];
+		}
+
+		/// <summary>
 		/// The names of the plans saved on the server.
 		/// </summary>
 		public List<string> GetPlans()

@@ -230,7 +230,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 	/// <summary>
 	/// The two backup tasks: a subplan holds at most one of them.
 	/// </summary>
-	public abstract class BackupTask : CoreSQLTask
+	public abstract partial class BackupTask : CoreSQLTask
 	{
 	}
 

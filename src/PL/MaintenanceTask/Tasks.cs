@@ -3,12 +3,12 @@ using System.ComponentModel;
 namespace Quest.MaintenancePlan.PL.MaintenanceTask
 {
 	[Description("Back Up Database Task")]
-	public class LiteSpeedBackupTask : BackupTask
+	public partial class LiteSpeedBackupTask : BackupTask
 	{
 	}
 
 	[Description("Differential Backup Task")]
-	public class SmartDiffTask : BackupTask
+	public partial class SmartDiffTask : LiteSpeedBackupTask
 	{
 	}
 

@@ -1,0 +1,631 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Globalization;
+using System.Linq;
+using System.Text;
+using System.Xml;
+using System.Xml.Serialization;
+using Quest.MaintenancePlan.Interfaces.Enumerations;
+using Quest.MaintenancePlan.PL.Attributes;
+using Quest.MaintenancePlan.PL.Core;
+using Quest.MaintenancePlan.PL.Interfaces;
+using Quest.MaintenancePlan.PL.MaintenanceHead;
+using Quest.MaintenancePlan.PL.Utils;
+using Quest.MaintenancePlan.PL.Utils.Objects;
+
+namespace Quest.MaintenancePlan.PL.MaintenanceTask
+{
+	/// <summary>
+	/// What a backup does with the backup sets already on a file or tape it writes to.
+	/// </summary>
+	public enum FileWriteMode
+	{
+		Append,
+		Overwrite
+	}
+
+	/// <summary>
+	/// The server's own backup compression (SQL Server 2008 and later).
+	/// </summary>
+	public enum CompressionOption
+	{
+		ServerDefault,
+		Compress,
+		NoCompress
+	}
+
+	/// <summary>
+	/// An age: so many hours, days, weeks or months.
+	/// </summary>
+	public class OlderThanTime : Element, IOlderThanTimeUnits
+	{
+		private TimeUnit unitType = TimeUnit.Weeks;
+		private int units = 4;
+
+		public TimeUnit OlderThanTimeUnitType
+		{
+			get { return unitType; }
+			set { Set(ref unitType, value, "OlderThanTimeUnitType"); }
+		}
+
+		public int OlderThanTimeUnits
+		{
+			get { return units; }
+			set { Set(ref units, value, "OlderThanTimeUnits"); }
+		}
+
+		[Browsable(false), XmlIgnore]
+		public IList ValueTimeUnit
+		{
+			get { return Enum.GetValues(typeof(TimeUnit)).Cast<TimeUnit>().Select(u => new NamedDescription(u.ToString(), u)).ToArray(); }
+		}
+
+		/// <summary>
+		/// T-SQL for the moment that age ago, at the time the statement runs.
+		/// </summary>
+		internal string SqlMoment()
+		{
+			string part = unitType == TimeUnit.Hours ? "hour" : unitType == TimeUnit.Days ? "day" : unitType == TimeUnit.Weeks ? "week" : "month";
+			return "DATEADD(" + part + ", -" + units + ", GETDATE())";
+		}
+	}
+
+	/// <summary>
+	/// What the two backup tasks share: the databases, where the backups go, how their files are
+	/// named, and the T-SQL that makes them.
+	/// </summary>
+	public abstract partial class BackupTask
+	{
+		#region Fields
+		private static readonly Dictionary<Type, XmlElement> defaults = new Dictionary<Type, XmlElement>();
+
+		private readonly ArrayList selectedDatabases = new ArrayList();
+		private ArrayList destinationBackupList = new ArrayList();
+		private EnumBackupDeviceType deviceType = EnumBackupDeviceType.Disk;
+		private bool autoCreationType = true;
+		private bool createSubFolder;
+		private string destinationAutoFolderPath = string.Empty;
+		private string backupFileExtension = "bak";
+		private string timestampSuffix = CustomSuffix.DefaultFormat;
+		private string backupFileTemplate = DefaultTemplate;
+		private FileWriteMode existingBackupsAction = FileWriteMode.Append;
+		#endregion
+
+		/// <summary>
+		/// The file name template Reset gives back.
+		/// </summary>
+		public const string DefaultTemplate = "%D_%T_%DATETIME%.%EXT%";
+
+		/// <summary>
+		/// Takes the settings SaveDefaultValues kept for the task's type; called by the type's
+		/// constructor once its sub-objects are there.
+		/// </summary>
+		protected void ApplyDefaults()
+		{
+			XmlElement saved;
+			if (defaults.TryGetValue(GetType(), out saved))
+			{
+				int skipped = 0;
+				LoadFrom(saved, ref skipped);
+			}
+		}
+
+		#region Databases
+		/// <summary>
+		/// The names of the databases the task backs up.
+		/// </summary>
+		[Browsable(false), XmlIgnore]
+		public ArrayList SelectedDatabases
+		{
+			get { return selectedDatabases; }
+		}
+
+		/// <summary>
+		/// The selected databases as the server describes them; those it doesn't know are left out.
+		/// </summary>
+		protected List<DatabaseDescription> SelectedDescriptions()
+		{
+			CoreConnection connection = TaskConnection;
+			if (connection == null || selectedDatabases.Count == 0)
+				return new List<DatabaseDescription>();
+			return connection.QueryHelper.GetDatabases().Where(d => selectedDatabases.Contains(d.Name)).ToList();
+		}
+
+		/// <summary>
+		/// Whether a database can have this task's backup: a log backup needs a recovery model
+		/// other than simple.
+		/// </summary>
+		protected virtual bool IsValidForBackup(DatabaseDescription database)
+		{
+			return true;
+		}
+
+		/// <summary>
+		/// False when a selected database can't have this kind of backup.
+		/// </summary>
+		public bool CheckDatabaseValidForBackup()
+		{
+			return SelectedDescriptions().All(IsValidForBackup);
+		}
+
+		/// <summary>
+		/// Drops from the selection the databases that can't have this kind of backup.
+		/// </summary>
+		public bool RemoveNotValidDatabaseForBackup()
+		{
+			foreach (DatabaseDescription database in SelectedDescriptions().Where(d => !IsValidForBackup(d)))
+				selectedDatabases.Remove(database.Name);
+			OnPropertyChanged("SelectedDatabases");
+			return CheckDatabaseValidForBackup();
+		}
+
+		/// <summary>
+		/// False when a selected database is not online (offline, or restoring as a secondary
+		/// replica), so that the server can't back it up now.
+		/// </summary>
+		public bool CheckDatabaseValidForAgBackup()
+		{
+			return SelectedDescriptions().All(d => d.State == "ONLINE");
+		}
+		#endregion
+
+		#region Destination
+		public EnumBackupDeviceType BackupPhisycalDestinationType
+		{
+			get { return deviceType; }
+			set
+			{
+				if (!Set(ref deviceType, value, "BackupPhisycalDestinationType"))
+					return;
+				OnPropertyChanged("TapeControlVisible");
+				OnPropertyChanged("DiskControlVisible");
+				OnPropertyChanged("CanChangeExpiration");
+			}
+		}
+
+		/// <summary>
+		/// The device types offered: the server's disks and tapes, and the engine's destinations
+		/// while the task runs on the engine.
+		/// </summary>
+		[Browsable(false), XmlIgnore]
+		public NamedDescription[] DeviceTypeList
+		{
+			get
+			{
+				var list = new List<NamedDescription> { new NamedDescription("Disk", EnumBackupDeviceType.Disk), new NamedDescription("Tape", EnumBackupDeviceType.Tape) };
+				if (LiteSpeedEnabled)
+					list.AddRange(EngineDeviceTypes);
+				return list.ToArray();
+			}
+		}
+
+		protected abstract NamedDescription[] EngineDeviceTypes { get; }
+
+		[Browsable(false), XmlIgnore]
+		public bool TapeControlVisible
+		{
+			get { return deviceType == EnumBackupDeviceType.Tape; }
+		}
+
+		[Browsable(false), XmlIgnore]
+		public bool DiskControlVisible
+		{
+			get { return !TapeControlVisible; }
+		}
+
+		/// <summary>
+		/// The files, tapes or backup devices one backup of all the databases goes to, striped.
+		/// </summary>
+		[Browsable(false), XmlIgnore]
+		public ArrayList DestinationBackupList
+		{
+			get { return destinationBackupList; }
+			set { Set(ref destinationBackupList, value ?? new ArrayList(), "DestinationBackupList"); }
+		}
+
+		/// <summary>
+		/// The server's backup devices, by their logical names.
+		/// </summary>
+		[Browsable(false), XmlIgnore]
+		public ArrayList BackupDeviceList
+		{
+			get
+			{
+				var list = new ArrayList();
+				if (TaskConnection != null)
+					foreach (BackupMedia media in TaskConnection.QueryHelper.GetBackupDevices())
+						list.Add(new ReadWriteBackupDevice(media.Name, media.PhysicalLocation, media.Type) { IsLogical = true, DeviceType = deviceType });
+				return list;
+			}
+		}
+
+		/// <summary>
+		/// The server's tape drives.
+		/// </summary>
+		[Browsable(false), XmlIgnore]
+		public ArrayList BackupTapeList
+		{
+			get { return TaskConnection == null ? new ArrayList() : new ArrayList(TaskConnection.QueryHelper.GetTapes()); }
+		}
+
+		/// <summary>
+		/// One backup of all databases to the chosen files or devices.
+		/// </summary>
+		[XmlIgnore]
+		public bool ManualCreationType
+		{
+			get { return !AutoCreationType; }
+			set { AutoCreationType = !value; }
+		}
+
+		/// <summary>
+		/// A file per database in a folder, named with a time stamp; always on disk.
+		/// </summary>
+		public bool AutoCreationType
+		{
+			get { return autoCreationType; }
+			set
+			{
+				if (!Set(ref autoCreationType, value, "AutoCreationType"))
+					return;
+				if (value)
+					BackupPhisycalDestinationType = EnumBackupDeviceType.Disk;
+				foreach (string name in new[] { "ManualCreationType", "ManualCreationTypeEnabled", "AutoCreationTypeEnabled", "CanChangeTimeStamp", "CanEnabledCreateSubFolder" })
+					OnPropertyChanged(name);
+			}
+		}
+
+		[Browsable(false), XmlIgnore]
+		public virtual bool ManualCreationTypeEnabled
+		{
+			get { return ManualCreationType; }
+		}
+
+		[Browsable(false), XmlIgnore]
+		public bool AutoCreationTypeEnabled
+		{
+			get { return AutoCreationType; }
+		}
+
+		[Browsable(false), XmlIgnore]
+		public virtual bool CanEnabledCreateSubFolder
+		{
+			get { return AutoCreationType; }
+		}
+
+		/// <summary>
+		/// Each database's files go to a subfolder named after it.
+		/// </summary>
+		public bool CreateSubFolder
+		{
+			get { return createSubFolder; }
+			set { Set(ref createSubFolder, value, "CreateSubFolder"); }
+		}
+
+		public string DestinationAutoFolderPath
+		{
+			get { return destinationAutoFolderPath; }
+			set { Set(ref destinationAutoFolderPath, (value ?? string.Empty).TrimEnd('\\'), "DestinationAutoFolderPath"); }
+		}
+
+		public string BackupFileExtension
+		{
+			get { return backupFileExtension; }
+			set
+			{
+				if (Set(ref backupFileExtension, (value ?? string.Empty).Trim().TrimStart('.'), "BackupFileExtension"))
+					OnPropertyChanged("BackupFileFormat");
+			}
+		}
+
+		public FileWriteMode ExistingBackupsAction
+		{
+			get { return existingBackupsAction; }
+			set { Set(ref existingBackupsAction, value, "ExistingBackupsAction"); }
+		}
+
+		[Browsable(false), XmlIgnore]
+		public NamedDescription[] FileWriteModeList
+		{
+			get { return new[] { new NamedDescription("Append", FileWriteMode.Append), new NamedDescription("Overwrite", FileWriteMode.Overwrite) }; }
+		}
+
+		/// <summary>
+		/// Paths may hold the template's %-tokens.
+		/// </summary>
+		[Browsable(false), XmlIgnore]
+		public virtual bool UseTemplateEnabled
+		{
+			get { return true; }
+		}
+
+		[Browsable(false), XmlIgnore]
+		public DestinationCreationType DestinationCreationType
+		{
+			get
+			{
+				switch (deviceType)
+				{
+					case EnumBackupDeviceType.TSM:
+					case EnumBackupDeviceType.TSMArchieve:
+					case EnumBackupDeviceType.Pipe:
+					case EnumBackupDeviceType.LSVirtualDisk:
+					case EnumBackupDeviceType.LSVirtualTape:
+						return DestinationCreationType.Tsm;
+					case EnumBackupDeviceType.SmartDisk:
+						return DestinationCreationType.SmartDisk;
+					default:
+						return DestinationCreationType.None;
+				}
+			}
+		}
+		#endregion
+
+		#region File names
+		/// <summary>
+		/// The time stamp of made file names, as a .NET date format (see CustomSuffix).
+		/// </summary>
+		public string TimestampSuffix
+		{
+			get { return timestampSuffix; }
+			set
+			{
+				if (Set(ref timestampSuffix, string.IsNullOrEmpty(value) ? CustomSuffix.DefaultFormat : value, "TimestampSuffix"))
+					OnPropertyChanged("BackupFileFormat");
+			}
+		}
+
+		/// <summary>
+		/// A made file's name with {0} for the time stamp, for showing.
+		/// </summary>
+		[Browsable(false), XmlIgnore]
+		public string BackupFileFormat
+		{
+			get
+			{
+				string database = selectedDatabases.Count > 0 ? selectedDatabases[0].ToString() : "DatabaseName";
+				return (database + "_backup_{0}." + backupFileExtension).Replace("{", "{{").Replace("}", "}}").Replace("{{0}}", "{0}");
+			}
+		}
+
+		[Browsable(false), XmlIgnore]
+		public bool CanChangeTimeStamp
+		{
+			get { return AutoCreationType; }
+		}
+
+		/// <summary>
+		/// Made files are named by the template rather than name and time stamp.
+		/// </summary>
+		[Browsable(false), XmlIgnore]
+		public bool UseBackupFileFormat
+		{
+			get { return LiteSpeedEnabled; }
+		}
+
+		/// <summary>
+		/// The file name template, with the %-tokens ExpandTemplate knows.
+		/// </summary>
+		public string BackupFileTemplate
+		{
+			get { return backupFileTemplate; }
+			set { Set(ref backupFileTemplate, value ?? string.Empty, "BackupFileTemplate"); }
+		}
+
+		[Browsable(false), XmlIgnore]
+		public string BackupFileFormatTemplate
+		{
+			get { return DefaultTemplate; }
+		}
+
+		/// <summary>
+		/// The short name of a kind of backup, as %T gives it.
+		/// </summary>
+		protected static string TypeToken(PlanBackupType type)
+		{
+			return type == PlanBackupType.Full ? "Full" : type == PlanBackupType.Differential ? "Diff" : "TLog";
+		}
+
+		/// <summary>
+		/// Replaces the template's %-tokens: strftime's letters for the moment, %D the database,
+		/// %T the kind of backup, and the named tokens for the server.
+		/// </summary>
+		public string ExpandTemplate(string template, string database, PlanBackupType type, DateTime time)
+		{
+			CultureInfo culture = CultureInfo.InvariantCulture;
+			var named = new Dictionary<string, Func<string>>
+			{
+				{ "%DATETIME%", () => time.ToString("yyyyMMddHHmmss", culture) },
+				{ "%DATE%", () => time.ToString("yyyyMMdd", culture) },
+				{ "%TIME%", () => time.ToString("HHmmss", culture) },
+				{ "%DEFAULTDIR%", () => ServerProperty("InstanceDefaultBackupPath").TrimEnd('\\') },
+				{ "%SERVER%", () => ServerProperty("MachineName") },
+				{ "%INSTANCE%", () => ServerProperty("InstanceName") },
+				{ "%EXT%", () => backupFileExtension },
+			};
+			var result = new StringBuilder();
+			for (int i = 0; i < template.Length; i++)
+			{
+				string token = template[i] == '%' ? named.Keys.FirstOrDefault(k => string.CompareOrdinal(template, i, k, 0, k.Length) == 0) : null;
+				if (token != null)
+				{
+					result.Append(named[token]());
+					i += token.Length - 1;
+				}
+				else if (template[i] == '%' && i + 1 < template.Length)
+				{
+					result.Append(Letter(template[++i], database, type, time));
+				}
+				else
+				{
+					result.Append(template[i]);
+				}
+			}
+			return result.ToString();
+		}
+
+		private static string Letter(char letter, string database, PlanBackupType type, DateTime time)
+		{
+			CultureInfo culture = CultureInfo.InvariantCulture;
+			switch (letter)
+			{
+				case 'a': return time.ToString("ddd", culture);
+				case 'A': return time.ToString("dddd", culture);
+				case 'b': return time.ToString("MMM", culture);
+				case 'B': return time.ToString("MMMM", culture);
+				case 'd': return time.ToString("dd", culture);
+				case 'H': return time.ToString("HH", culture);
+				case 'I': return time.ToString("hh", culture);
+				case 'j': return time.DayOfYear.ToString("000", culture);
+				case 'm': return time.ToString("MM", culture);
+				case 'M': return time.ToString("mm", culture);
+				case 'p': return time.ToString("tt", culture);
+				case 'S': return time.ToString("ss", culture);
+				case 'U': return ((time.DayOfYear + 6 - (int)time.DayOfWeek) / 7).ToString("00", culture);
+				case 'w': return ((int)time.DayOfWeek).ToString(culture);
+				case 'W': return ((time.DayOfYear + 6 - ((int)time.DayOfWeek + 6) % 7) / 7).ToString("00", culture);
+				case 'y': return time.ToString("yy", culture);
+				case 'Y': return time.ToString("yyyy", culture);
+				case 'Z': return TimeZoneInfo.Local.StandardName;
+				case 'z': return time.ToString("yyyyMMddHHmmss", culture);
+				case 'D': return database;
+				case 'T': return TypeToken(type);
+				case '%': return "%";
+				default: return "%" + letter;
+			}
+		}
+
+		private string ServerProperty(string name)
+		{
+			return TaskConnection == null ? string.Empty : TaskConnection.QueryHelper.GetServerProperty(name) ?? string.Empty;
+		}
+
+		/// <summary>
+		/// The file a database's backup is made in when the task makes a file per database.
+		/// </summary>
+		protected string MadeFileName(string folder, string database, PlanBackupType type, DateTime time)
+		{
+			if (UseTemplateEnabled)
+				folder = ExpandTemplate(folder, database, type, time);
+			folder = folder.TrimEnd('\\');
+			if (createSubFolder)
+				folder += "\\" + database;
+			string name = UseBackupFileFormat && backupFileTemplate.Length > 0
+				? ExpandTemplate(backupFileTemplate, database, type, time)
+				: database + "_backup_" + new CustomSuffix { FormatDate = timestampSuffix }.Expand(time) + "." + backupFileExtension;
+			return folder + "\\" + name;
+		}
+		#endregion
+
+		#region Options
+		/// <summary>
+		/// The engine's settings are kept with the task, but its T-SQL is the server's own while
+		/// the engine's licence is refused.
+		/// </summary>
+		[Browsable(false), XmlIgnore]
+		public bool CreateOldStyle
+		{
+			get { return Plan != null && Plan.CreateOldStyle; }
+		}
+		#endregion
+
+		#region Defaults
+		/// <summary>
+		/// Keeps this task's settings, but not its name, place, connection and databases, for the
+		/// next new task of its type.
+		/// </summary>
+		public void SaveDefaultValues()
+		{
+			XmlElement node = XmlHelper.AppendElement(XmlHelper.CreateXmlDocument(), "Defaults");
+			SaveTo(node);
+			foreach (string name in new[] { "Name", "Position", "TaskConnectionName", "Enabled" })
+				node.RemoveAttribute(name);
+			defaults[GetType()] = node;
+		}
+		#endregion
+
+		#region XML
+		public override void SaveTo(XmlElement node)
+		{
+			base.SaveTo(node);
+			foreach (string database in selectedDatabases)
+				XmlHelper.AppendElement(node, "Database").SetAttribute("Name", database);
+			foreach (ReadWriteBackupDevice device in destinationBackupList)
+			{
+				XmlElement child = XmlHelper.AppendElement(node, "Destination");
+				child.SetAttribute("Name", device.Name);
+				child.SetAttribute("PhysicalLocation", device.PhysicalLocation);
+				child.SetAttribute("Type", device.Type.ToString());
+				child.SetAttribute("Logical", device.IsLogical.ToString());
+				child.SetAttribute("DeviceType", device.DeviceType.ToString());
+			}
+		}
+
+		public override void LoadFrom(XmlElement node, ref int skipped)
+		{
+			base.LoadFrom(node, ref skipped);
+			selectedDatabases.Clear();
+			foreach (XmlElement child in node.SelectNodes("Database"))
+				selectedDatabases.Add(child.GetAttribute("Name"));
+			var devices = new ArrayList();
+			foreach (XmlElement child in node.SelectNodes("Destination"))
+				devices.Add(new ReadWriteBackupDevice(child.GetAttribute("Name"), child.GetAttribute("PhysicalLocation"),
+					(LiteSpeedBackupDeviceType)Enum.Parse(typeof(LiteSpeedBackupDeviceType), child.GetAttribute("Type")))
+				{
+					IsLogical = bool.Parse(child.GetAttribute("Logical")),
+					DeviceType = (EnumBackupDeviceType)Enum.Parse(typeof(EnumBackupDeviceType), child.GetAttribute("DeviceType"))
+				});
+			DestinationBackupList = devices;
+		}
+		#endregion
+
+		#region T-SQL
+		/// <summary>
+		/// The statements the task runs, file names stamped with the present moment.
+		/// </summary>
+		[Browsable(false), XmlIgnore]
+		public virtual string SqlBatchCommands
+		{
+			get { return BuildSql(DateTime.Now); }
+		}
+
+		/// <summary>
+		/// The statements the task runs, its file names stamped with the given moment.
+		/// </summary>
+		public abstract string BuildSql(DateTime time);
+
+		/// <summary>
+		/// The devices of the destination list, as BACKUP ... TO names them.
+		/// </summary>
+		protected string DestinationDevices()
+		{
+			return string.Join(", ", destinationBackupList.Cast<ReadWriteBackupDevice>().Select(d => d.ToSql()).ToArray());
+		}
+
+		/// <summary>
+		/// RESTORE VERIFYONLY of the database's newest backup set on the devices.
+		/// </summary>
+		protected static string VerifyStatement(string database, string devices)
+		{
+			string name = SqlText.String(database);
+			return "DECLARE @backupSetId AS int\r\n" +
+				"SELECT @backupSetId = position FROM msdb.dbo.backupset WHERE database_name = " + name +
+				" AND backup_set_id = (SELECT MAX(backup_set_id) FROM msdb.dbo.backupset WHERE database_name = " + name + ")\r\n" +
+				"IF @backupSetId IS NULL BEGIN RAISERROR(N'Verify failed. Backup information for database ''" + database.Replace("'", "''''") + "'' not found.', 16, 1) END\r\n" +
+				"RESTORE VERIFYONLY FROM " + devices + " WITH FILE = @backupSetId, NOUNLOAD, NOREWIND\r\n";
+		}
+
+		/// <summary>
+		/// Deletes the backup files with the extension in the folder (and, with subfolders, in
+		/// its first level of subfolders) made before the moment.
+		/// </summary>
+		protected static string CleanupStatement(string folder, string extension, bool subfolders, string moment)
+		{
+			return "DECLARE @olderThan AS datetime = " + moment + "\r\n" +
+				"EXECUTE master.dbo.xp_delete_file 0, " + SqlText.String(folder) + ", " + SqlText.String(extension) + ", @olderThan, " + (subfolders ? 1 : 0) + "\r\nGO\r\n";
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,252 @@
+using System;
+using System.Collections;
+using System.Linq;
+using Quest.MaintenancePlan.Interfaces.Enumerations;
+using Quest.MaintenancePlan.PL.MaintenanceHead;
+using Quest.MaintenancePlan.PL.MaintenancePlan;
+using Quest.MaintenancePlan.PL.MaintenanceSubplan;
+using Quest.MaintenancePlan.PL.MaintenanceTask;
+using Quest.MaintenancePlan.PL.Utils.Objects;
+using Xunit;
+
+namespace Quest.MaintenancePlan.Tests
+{
+	public class BackupTaskTests
+	{
+		private static readonly DateTime Moment = new DateTime(2026, 12, 14, 7, 5, 9);
+
+		private static T NewTask<T>(params string[] databases) where T : BackupTask
+		{
+			CoreMaintenancePlan plan = new CoreMaintenancePlan();
+			CoreConnection connection = plan.MakeNewConnection();
+			connection.ServerName = "(local)";
+			connection.Parent = plan;
+			CoreMaintenanceSubplan subplan = (CoreMaintenanceSubplan)plan.MakeNew();
+			T task = (T)subplan.MakeNew(typeof(T));
+			task.SelectedDatabases.AddRange(databases);
+			return task;
+		}
+
+		private static ReadWriteBackupDevice File(string path)
+		{
+			return new ReadWriteBackupDevice(path, path, LiteSpeedBackupDeviceType.SQLiteSpeed) { DeviceType = EnumBackupDeviceType.Disk };
+		}
+
+		private static LiteSpeedBackupTask ToFiles(params string[] paths)
+		{
+			LiteSpeedBackupTask task = NewTask<LiteSpeedBackupTask>("Sales");
+			task.ManualCreationType = true;
+			task.DestinationBackupList = new ArrayList(paths.Select(File).ToArray());
+			return task;
+		}
+
+		[Fact]
+		public void FullDifferentialAndLogBackupsOfTheSelectedDatabases()
+		{
+			LiteSpeedBackupTask task = NewTask<LiteSpeedBackupTask>("Sales", "Staging");
+			task.DestinationAutoFolderPath = @"C:\Backup\";
+			string sql = task.BuildSql(Moment);
+			Assert.Contains(@"BACKUP DATABASE [Sales] TO DISK = N'C:\Backup\Sales_backup_2026_12_14_070509.bak' WITH NOFORMAT, NOINIT, NAME = N'Sales_backup_2026_12_14_070509'", sql);
+			Assert.Contains("BACKUP DATABASE [Staging] TO", sql);
+
+			task.PlanBackupType = PlanBackupType.Differential;
+			Assert.Contains("[Sales] TO DISK = N'C:\\Backup\\Sales_backup_2026_12_14_070509.bak' WITH DIFFERENTIAL, ", task.BuildSql(Moment));
+			task.PlanBackupType = PlanBackupType.TransactionLog;
+			task.BackupTailLog = true;
+			Assert.Contains("BACKUP LOG [Sales] TO DISK = N'C:\\Backup\\Sales_backup_2026_12_14_070509.bak' WITH NO_TRUNCATE, NORECOVERY, ", task.BuildSql(Moment));
+			Assert.Equal(task.BuildSql(DateTime.Now).Length, task.SqlBatchCommands.Length);
+		}
+
+		[Fact]
+		public void FileAndFilegroupBackupNamesTheChosenParts()
+		{
+			LiteSpeedBackupTask task = ToFiles(@"C:\Backup\Sales.bak");
+			Assert.True(task.CanSelectBackupComponent);
+			Assert.Equal(new[] { "ARCHIVE", "PRIMARY" }, task.FileGroupList.Select(f => f.Name));
+			task.IsFileGroupBackupAction = true;
+			task.FileGroupsFiles = "[PRIMARY], [ARCHIVE.Sales_Archive]";
+			Assert.Contains("BACKUP DATABASE [Sales] FILEGROUP = N'PRIMARY', FILE = N'Sales_Archive' TO DISK", task.BuildSql(Moment));
+			task.PlanBackupType = PlanBackupType.TransactionLog;
+			Assert.False(task.IsFileGroupBackupAction);
+			Assert.False(task.CanSelectBackupComponent);
+		}
+
+		[Fact]
+		public void DestinationsOfFilesTapesAndDevices()
+		{
+			LiteSpeedBackupTask task = ToFiles(@"C:\Backup\a.bak", @"D:\Backup\b.bak");
+			Assert.Contains(@"TO DISK = N'C:\Backup\a.bak', DISK = N'D:\Backup\b.bak' WITH", task.BuildSql(Moment));
+
+			task.BackupPhisycalDestinationType = EnumBackupDeviceType.Tape;
+			Assert.True(task.TapeControlVisible);
+			string tape = ((BackupMedia)task.BackupTapeList[0]).Name;
+			task.DestinationBackupList = new ArrayList { new ReadWriteBackupDevice(tape, tape, LiteSpeedBackupDeviceType.SQLiteSpeed) { DeviceType = EnumBackupDeviceType.Tape } };
+			Assert.Contains(@"TO TAPE = N'\\.\Tape0' WITH", task.BuildSql(Moment));
+
+			ReadWriteBackupDevice device = task.BackupDeviceList.Cast<ReadWriteBackupDevice>().First(d => d.Name == "SalesDevice");
+			task.DestinationBackupList = new ArrayList { device };
+			Assert.Contains("TO [SalesDevice] WITH", task.BuildSql(Moment));
+			IBackupMediaSetContent(task, device);
+		}
+
+		/// <summary>
+		/// What the content form shows for a destination: the medium's sets as the server reads them.
+		/// </summary>
+		private static void IBackupMediaSetContent(BackupTask task, ReadWriteBackupDevice device)
+		{
+			var mediaSet = task.TaskConnection.QueryHelper.GetMediaSet(new BackupMedia(device.Name, device.PhysicalLocation, device.Type));
+			Assert.Equal("SalesDevice", mediaSet.Name);
+			Assert.Equal("Inventory", mediaSet.BackupContent.Single().DatabaseName);
+		}
+
+		[Fact]
+		public void FilePerDatabaseInSubfoldersWithTimeStampOrTemplate()
+		{
+			LiteSpeedBackupTask task = NewTask<LiteSpeedBackupTask>("Sales");
+			task.DestinationAutoFolderPath = @"%DEFAULTDIR%\%SERVER%";
+			task.CreateSubFolder = true;
+			task.BackupFileExtension = ".full";
+			task.TimestampSuffix = "yy-M-d";
+			Assert.Contains(@"TO DISK = N'C:\Backup\SQLHOST\Sales\Sales_backup_26-12-14.full'", task.BuildSql(Moment));
+
+			Assert.Equal("Sales_Diff_20261214070509_Mon_Dec_348_07_12_50.bak",
+				task.ExpandTemplate("%D_%T_%DATETIME%_%a_%b_%j_%I_%m_%W.%EXT%".Replace(".%EXT%", ".bak"), "Sales", PlanBackupType.Differential, Moment));
+			task.LiteSpeedEnabled = true;
+			Assert.True(task.UseBackupFileFormat);
+			Assert.Contains(@"\Sales\Sales_Full_20261214070509.full'", task.BuildSql(Moment));
+		}
+
+		[Fact]
+		public void TimeStampSuffixReadsBackItsParts()
+		{
+			CustomSuffix suffix = new CustomSuffix { FormatDate = "yyMMMd" };
+			Assert.False(suffix.UseCharDivider);
+			Assert.Equal(SuffixType.Date, suffix.SuffixType);
+			Assert.Equal(new[] { "yy", "MMM", "d" }, new[] { suffix.FmtYear, suffix.FmtMonth, suffix.FmtDay });
+			suffix.UseCharDivider = true;
+			suffix.CharDivider = "-";
+			suffix.SuffixType = SuffixType.DateTime;
+			Assert.Equal("26-Dec-14-070509", suffix.Expand(Moment));
+			suffix.Display = "Sales_backup_{0}.bak";
+			suffix.SetToDefault();
+			Assert.Matches(@"^Sales_backup_\d{4}_\d\d_\d\d_\d{6}\.bak$", suffix.ToString());
+		}
+
+		[Fact]
+		public void ExpirationVerifyAndCleanupOfOlderFiles()
+		{
+			LiteSpeedBackupTask task = ToFiles(@"C:\Backup\Sales.bak");
+			task.UseExpiration = true;
+			task.RetainDays = 30;
+			Assert.Contains("RETAINDAYS = 30,", task.BuildSql(Moment));
+			task.InDays = false;
+			task.ExpireDate = new DateTime(2027, 1, 31);
+			Assert.True(task.OnUseExpirationDate);
+			Assert.Contains("EXPIREDATE = N'2027-01-31T00:00:00',", task.BuildSql(Moment));
+
+			task.VerifyIntegrity = true;
+			Assert.Contains(@"RESTORE VERIFYONLY FROM DISK = N'C:\Backup\Sales.bak' WITH FILE = @backupSetId", task.BuildSql(Moment));
+
+			task.RemoveOlderThan = true;
+			Assert.DoesNotContain("xp_delete_file", task.BuildSql(Moment));
+			task.Plan.CreateOldStyle = true;
+			task.OlderThanTimeUnit.OlderThanTimeUnitType = TimeUnit.Days;
+			Assert.Contains("DATEADD(day, -4, GETDATE())\r\nEXECUTE master.dbo.xp_delete_file 0, N'C:\\Backup', N'bak', @olderThan, 0", task.BuildSql(Moment));
+		}
+
+		[Fact]
+		public void AppendOrOverwriteOnlyForChosenFiles()
+		{
+			LiteSpeedBackupTask task = ToFiles(@"C:\Backup\Sales.bak");
+			task.ExistingBackupsAction = FileWriteMode.Overwrite;
+			Assert.Contains("NOFORMAT, INIT,", task.BuildSql(Moment));
+			task.AutoCreationType = true;
+			Assert.False(task.ManualCreationTypeEnabled);
+			Assert.Contains("NOFORMAT, NOINIT,", task.BuildSql(Moment));
+		}
+
+		[Fact]
+		public void LogBackupOfSimpleRecoveryDatabasesIsRefused()
+		{
+			LiteSpeedBackupTask task = NewTask<LiteSpeedBackupTask>("Sales", "Inventory", "Reports");
+			Assert.True(task.CheckDatabaseValidForBackup());
+			Assert.False(task.CheckDatabaseValidForAgBackup());
+			task.PlanBackupType = PlanBackupType.TransactionLog;
+			Assert.False(task.CheckDatabaseValidForBackup());
+			Assert.DoesNotContain("[Inventory]", task.BuildSql(Moment));
+			Assert.True(task.RemoveNotValidDatabaseForBackup());
+			Assert.Equal(new[] { "Sales", "Reports" }, task.SelectedDatabases.Cast<string>());
+		}
+
+		[Fact]
+		public void DifferentialTaskDecidesOnFullBackupsAndNotifies()
+		{
+			SmartDiffTask task = NewTask<SmartDiffTask>("Sales");
+			Assert.IsAssignableFrom<LiteSpeedBackupTask>(task);
+			Assert.Equal(string.Empty, task.BuildSql(Moment));
+			task.DestinationBackupList = new ArrayList { new ReadWriteBackupDevice(@"C:\Diff", @"C:\Diff", LiteSpeedBackupDeviceType.Disk) };
+			task.FullBackupUnits = 3;
+			task.PercentChanged = 20;
+			task.DaysOfWeekSelector.Monday = true;
+			task.Notification = SmartDiffNotification.OnFailure;
+			task.AgentOperator = "DBA Team";
+			task.Verification = SmartDiffVerification.FullAndLast;
+			task.UseBackupCleanup = task.UseFullDiffBackupRetention = true;
+			string sql = task.BuildSql(Moment);
+			Assert.Contains("DATENAME(weekday, GETDATE()) NOT IN (N'Monday') AND (DATEDIFF(day, (SELECT MAX(backup_finish_date) FROM msdb.dbo.backupset WHERE database_name = N'Sales' AND type = 'D'), GETDATE()) >= 3", sql);
+			Assert.Contains("[Sales].sys.dm_db_file_space_usage) >= 20) SET @full = 1", sql);
+			Assert.Contains(@"IF @full = 1" + "\r\n\tBACKUP DATABASE [Sales] TO DISK = N'C:\\Diff\\Sales_Full_2026_12_14_070509.bak' WITH INIT,", sql);
+			Assert.Contains(@"ELSE" + "\r\n\tBACKUP DATABASE [Sales] TO DISK = N'C:\\Diff\\Sales_Diff_2026_12_14_070509.bak' WITH DIFFERENTIAL, INIT,", sql);
+			Assert.Contains("RESTORE VERIFYONLY FROM DISK = @verify", sql);
+			Assert.Contains("BEGIN CATCH\r\n\tEXECUTE msdb.dbo.sp_notify_operator @name = N'DBA Team'", sql);
+			Assert.Contains("N'C:\\Diff', N'bak', @olderThan", sql);
+			Assert.False(task.CheckWarningDaysOfWeek);
+			Assert.True(task.ShowLicenseMessage);
+		}
+
+		[Fact]
+		public void EngineSettingsStayOutOfTheSqlWhileItsLicenceIsRefused()
+		{
+			LiteSpeedBackupTask task = ToFiles(@"C:\Backup\Sales.bak");
+			Assert.Equal(new object[] { EnumBackupDeviceType.Disk, EnumBackupDeviceType.Tape }, task.DeviceTypeList.Select(d => d.Value));
+			Assert.False(task.CanChangeCompression || task.CanChangeDlbClick || task.IsReliability || task.AdvancedOptions.DiskIOFlagCanChange);
+			Assert.Empty(task.TSMManagementClassList);
+			task.Checksum = true;
+			task.EncryptionType = EncryptionType.AES_256;
+			task.CompressionLevel = 7;
+			task.AdvancedOptions.BackupThreads = 4;
+			task.AdvancedOptions.BackupThreadsChange = true;
+			task.BackupCompressionOption = CompressionOption.Compress;
+			string sql = task.BuildSql(Moment);
+			Assert.Contains("SKIP, REWIND, NOUNLOAD, COMPRESSION, STATS = 10", sql);
+			foreach (string engine in new[] { "xp_backup", "CHECKSUM", "ENCRYPT", "THREADS", "@" })
+				Assert.DoesNotContain(engine, sql);
+		}
+
+		[Fact]
+		public void SavedDefaultsAndDestinationsComeBack()
+		{
+			LiteSpeedBackupTask fresh = NewTask<LiteSpeedBackupTask>();
+			LiteSpeedBackupTask task = ToFiles(@"C:\Backup\Sales.bak");
+			task.DestinationAutoFolderPath = @"E:\Nightly";
+			task.SaveDefaultValues();
+			try
+			{
+				Assert.Equal(@"E:\Nightly", NewTask<LiteSpeedBackupTask>().DestinationAutoFolderPath);
+				Assert.Equal(string.Empty, NewTask<SmartDiffTask>().DestinationAutoFolderPath);
+			}
+			finally
+			{
+				fresh.SaveDefaultValues();
+			}
+			var node = PL.Utils.XmlHelper.AppendElement(PL.Utils.XmlHelper.CreateXmlDocument(), "Task");
+			task.SaveTo(node);
+			LiteSpeedBackupTask copy = new LiteSpeedBackupTask();
+			int skipped = 0;
+			copy.LoadFrom(node, ref skipped);
+			Assert.Equal(new[] { "Sales" }, copy.SelectedDatabases.Cast<string>());
+			Assert.Equal(@"C:\Backup\Sales.bak", copy.DestinationBackupList.Cast<ReadWriteBackupDevice>().Single().PhysicalLocation);
+			Assert.True(copy.ManualCreationType);
+		}
+	}
+}
