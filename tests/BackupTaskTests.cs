@@ -23,7 +23,9 @@ namespace Quest.MaintenancePlan.Tests
 			connection.Parent = plan;
 			CoreMaintenanceSubplan subplan = (CoreMaintenanceSubplan)plan.MakeNew();
 			T task = (T)subplan.MakeNew(typeof(T));
-			task.SelectedDatabases.AddRange(databases);
+			task.DatabasesSelectedList.DatabaseSelectionType = DatabaseSelectionType.Less;
+			foreach (StateDescriptor item in task.DatabasesSelectedList.PermissibleDatabases.Where(d => databases.Contains(d.Name)))
+				item.Checked = true;
 			return task;
 		}
 
@@ -175,7 +177,7 @@ namespace Quest.MaintenancePlan.Tests
 			Assert.False(task.CheckDatabaseValidForBackup());
 			Assert.DoesNotContain("[Inventory]", task.BuildSql(Moment));
 			Assert.True(task.RemoveNotValidDatabaseForBackup());
-			Assert.Equal(new[] { "Sales", "Reports" }, task.SelectedDatabases.Cast<string>());
+			Assert.Equal(new[] { "Reports", "Sales" }, task.SelectedDatabases.Cast<string>());
 		}
 
 		[Fact]
@@ -244,7 +246,7 @@ namespace Quest.MaintenancePlan.Tests
 			LiteSpeedBackupTask copy = new LiteSpeedBackupTask();
 			int skipped = 0;
 			copy.LoadFrom(node, ref skipped);
-			Assert.Equal(new[] { "Sales" }, copy.SelectedDatabases.Cast<string>());
+			Assert.Equal(new[] { "Sales" }, copy.DatabasesSelectedList.PermissibleDatabases.Where(d => d.Checked).Select(d => d.Name));
 			Assert.Equal(@"C:\Backup\Sales.bak", copy.DestinationBackupList.Cast<ReadWriteBackupDevice>().Single().PhysicalLocation);
 			Assert.True(copy.ManualCreationType);
 		}

@@ -81,7 +81,6 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		#region Fields
 		private static readonly Dictionary<Type, XmlElement> defaults = new Dictionary<Type, XmlElement>();
 
-		private readonly ArrayList selectedDatabases = new ArrayList();
 		private ArrayList destinationBackupList = new ArrayList();
 		private EnumBackupDeviceType deviceType = EnumBackupDeviceType.Disk;
 		private bool autoCreationType = true;
@@ -113,24 +112,29 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		}
 
 		#region Databases
+		[Browsable(false)]
+		public override bool TaskAllowesDatbaseSelection
+		{
+			get { return true; }
+		}
+
 		/// <summary>
 		/// The names of the databases the task backs up.
 		/// </summary>
 		[Browsable(false), XmlIgnore]
 		public ArrayList SelectedDatabases
 		{
-			get { return selectedDatabases; }
+			get { return new ArrayList(DatabasesSelectedList.DatabaseNames); }
 		}
 
 		/// <summary>
-		/// The selected databases as the server describes them; those it doesn't know are left out.
+		/// The selected databases as the server describes them.
 		/// </summary>
 		protected List<DatabaseDescription> SelectedDescriptions()
 		{
-			CoreConnection connection = TaskConnection;
-			if (connection == null || selectedDatabases.Count == 0)
-				return new List<DatabaseDescription>();
-			return connection.QueryHelper.GetDatabases().Where(d => selectedDatabases.Contains(d.Name)).ToList();
+			List<DatabaseDescription> server = DatabasesSelectedList.ServerDatabases();
+			return DatabasesSelectedList.DatabaseNames.Select(n => server.FirstOrDefault(d => string.Equals(d.Name, n, StringComparison.OrdinalIgnoreCase)))
+				.Where(d => d != null).ToList();
 		}
 
 		/// <summary>
@@ -151,13 +155,16 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		}
 
 		/// <summary>
-		/// Drops from the selection the databases that can't have this kind of backup.
+		/// Takes out of the selection the databases that can't have this kind of backup.
 		/// </summary>
 		public bool RemoveNotValidDatabaseForBackup()
 		{
-			foreach (DatabaseDescription database in SelectedDescriptions().Where(d => !IsValidForBackup(d)))
-				selectedDatabases.Remove(database.Name);
-			OnPropertyChanged("SelectedDatabases");
+			string[] invalid = SelectedDescriptions().Where(d => !IsValidForBackup(d)).Select(d => d.Name).ToArray();
+			if (DatabasesSelectedList.IsExcludedMode)
+				DatabasesSelectedList.Excluded = true;
+			foreach (StateDescriptor item in DatabasesSelectedList.PermissibleDatabases.Where(i => invalid.Contains(i.Name) && i.CanModifyState))
+				item.Checked = false;
+			OnOwnedChanged();
 			return CheckDatabaseValidForBackup();
 		}
 
@@ -385,7 +392,8 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		{
 			get
 			{
-				string database = selectedDatabases.Count > 0 ? selectedDatabases[0].ToString() : "DatabaseName";
+				ArrayList databases = SelectedDatabases;
+				string database = databases.Count > 0 ? databases[0].ToString() : "DatabaseName";
 				return (database + "_backup_{0}." + backupFileExtension).Replace("{", "{{").Replace("}", "}}").Replace("{{0}}", "{0}");
 			}
 		}
@@ -519,18 +527,6 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		}
 		#endregion
 
-		#region Options
-		/// <summary>
-		/// The engine's settings are kept with the task, but its T-SQL is the server's own while
-		/// the engine's licence is refused.
-		/// </summary>
-		[Browsable(false), XmlIgnore]
-		public bool CreateOldStyle
-		{
-			get { return Plan != null && Plan.CreateOldStyle; }
-		}
-		#endregion
-
 		#region Defaults
 		/// <summary>
 		/// Keeps this task's settings, but not its name, place, connection and databases, for the
@@ -550,8 +546,6 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		public override void SaveTo(XmlElement node)
 		{
 			base.SaveTo(node);
-			foreach (string database in selectedDatabases)
-				XmlHelper.AppendElement(node, "Database").SetAttribute("Name", database);
 			foreach (ReadWriteBackupDevice device in destinationBackupList)
 			{
 				XmlElement child = XmlHelper.AppendElement(node, "Destination");
@@ -566,9 +560,6 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		public override void LoadFrom(XmlElement node, ref int skipped)
 		{
 			base.LoadFrom(node, ref skipped);
-			selectedDatabases.Clear();
-			foreach (XmlElement child in node.SelectNodes("Database"))
-				selectedDatabases.Add(child.GetAttribute("Name"));
 			var devices = new ArrayList();
 			foreach (XmlElement child in node.SelectNodes("Destination"))
 				devices.Add(new ReadWriteBackupDevice(child.GetAttribute("Name"), child.GetAttribute("PhysicalLocation"),
@@ -586,7 +577,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		/// The statements the task runs, file names stamped with the present moment.
 		/// </summary>
 		[Browsable(false), XmlIgnore]
-		public virtual string SqlBatchCommands
+		public override string SqlBatchCommands
 		{
 			get { return BuildSql(DateTime.Now); }
 		}
@@ -595,6 +586,17 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		/// The statements the task runs, its file names stamped with the given moment.
 		/// </summary>
 		public abstract string BuildSql(DateTime time);
+
+		/// <summary>
+		/// A database's statements as one batch, run under the selection's run condition.
+		/// </summary>
+		protected string InDatabase(string database, string body)
+		{
+			string condition = DatabasesSelectedList.RunCondition;
+			if (condition == null)
+				return body + "GO\r\n";
+			return "USE " + Quote(database) + "\r\nIF " + condition + "\r\nBEGIN\r\n" + body + "END\r\nGO\r\n";
+		}
 
 		/// <summary>
 		/// The devices of the destination list, as BACKUP ... TO names them.
@@ -609,7 +611,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		/// </summary>
 		protected static string VerifyStatement(string database, string devices)
 		{
-			string name = SqlText.String(database);
+			string name = Literal(database);
 			return "DECLARE @backupSetId AS int\r\n" +
 				"SELECT @backupSetId = position FROM msdb.dbo.backupset WHERE database_name = " + name +
 				" AND backup_set_id = (SELECT MAX(backup_set_id) FROM msdb.dbo.backupset WHERE database_name = " + name + ")\r\n" +
@@ -624,7 +626,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		protected static string CleanupStatement(string folder, string extension, bool subfolders, string moment)
 		{
 			return "DECLARE @olderThan AS datetime = " + moment + "\r\n" +
-				"EXECUTE master.dbo.xp_delete_file 0, " + SqlText.String(folder) + ", " + SqlText.String(extension) + ", @olderThan, " + (subfolders ? 1 : 0) + "\r\nGO\r\n";
+				"EXECUTE master.dbo.xp_delete_file 0, " + Literal(folder) + ", " + Literal(extension) + ", @olderThan, " + (subfolders ? 1 : 0) + "\r\nGO\r\n";
 		}
 		#endregion
 	}

@@ -243,17 +243,17 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 			{
 				string name = database.Name;
 				string devices = AutoCreationType
-					? "DISK = " + SqlText.String(MadeFileName(DestinationAutoFolderPath, name, planBackupType, time))
+					? "DISK = " + Literal(MadeFileName(DestinationAutoFolderPath, name, planBackupType, time))
 					: DestinationDevices();
 				if (devices.Length == 0)
 					continue;
-				sql.Append(planBackupType == PlanBackupType.TransactionLog ? "BACKUP LOG " : "BACKUP DATABASE ").Append(SqlText.Name(name));
+				var body = new StringBuilder(planBackupType == PlanBackupType.TransactionLog ? "BACKUP LOG " : "BACKUP DATABASE ").Append(Quote(name));
 				if (isFileGroupBackupAction && planBackupType != PlanBackupType.TransactionLog)
-					sql.Append(FileGroupsSql());
-				sql.Append(" TO ").Append(devices).Append(" WITH ").Append(string.Join(", ", Options(name, time).ToArray())).Append("\r\n");
+					body.Append(FileGroupsSql());
+				body.Append(" TO ").Append(devices).Append(" WITH ").Append(string.Join(", ", Options(name, time).ToArray())).Append("\r\n");
 				if (verifyIntegrity)
-					sql.Append(VerifyStatement(name, devices));
-				sql.Append("GO\r\n");
+					body.Append(VerifyStatement(name, devices));
+				sql.Append(InDatabase(name, body.ToString()));
 			}
 			if (removeOlderThan && (CreateOldStyle || LiteSpeedEnabled) && DestinationCreationType == Attributes.DestinationCreationType.None)
 				foreach (string[] folder in CleanupFolders())
@@ -273,7 +273,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 				if (item.Length == 0)
 					continue;
 				int dot = item.IndexOf('.');
-				parts.Add(dot < 0 ? "FILEGROUP = " + SqlText.String(item) : "FILE = " + SqlText.String(item.Substring(dot + 1)));
+				parts.Add(dot < 0 ? "FILEGROUP = " + Literal(item) : "FILE = " + Literal(item.Substring(dot + 1)));
 			}
 			return " " + string.Join(", ", parts.ToArray());
 		}
@@ -287,10 +287,10 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 			if (backupTailLog && BackupTailLogEnabled)
 				yield return "NO_TRUNCATE, NORECOVERY";
 			if (useExpiration && CanChangeExpiration)
-				yield return inDays ? "RETAINDAYS = " + retainDays : "EXPIREDATE = " + SqlText.String(expireDate.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture));
+				yield return inDays ? "RETAINDAYS = " + retainDays : "EXPIREDATE = " + Literal(expireDate.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture));
 			yield return "NOFORMAT";
 			yield return ManualCreationType && ExistingBackupsAction == FileWriteMode.Overwrite ? "INIT" : "NOINIT";
-			yield return "NAME = " + SqlText.String(database + "_backup_" + new CustomSuffix { FormatDate = TimestampSuffix }.Expand(time));
+			yield return "NAME = " + Literal(database + "_backup_" + new CustomSuffix { FormatDate = TimestampSuffix }.Expand(time));
 			yield return "SKIP, REWIND, NOUNLOAD";
 			if (CompressionOptionEnabled && backupCompressionOption != CompressionOption.ServerDefault)
 				yield return backupCompressionOption == CompressionOption.Compress ? "COMPRESSION" : "NO_COMPRESSION";

@@ -334,24 +334,26 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 			foreach (DatabaseDescription database in SelectedDescriptions().Where(d => d.State == "ONLINE"))
 			{
 				string name = database.Name;
-				sql.Append("DECLARE @full AS bit = 0\r\nDECLARE @file AS nvarchar(260)\r\n");
-				sql.Append(FullCondition(name));
-				sql.Append("BEGIN TRY\r\n");
-				sql.Append("IF @full = 1\r\n\t").Append(Backup(name, folders, "Full", time, "INIT")).Append("\r\nELSE\r\n");
+				var body = new StringBuilder();
+				body.Append("DECLARE @full AS bit = 0\r\nDECLARE @file AS nvarchar(260)\r\n");
+				body.Append(FullCondition(name));
+				body.Append("BEGIN TRY\r\n");
+				body.Append("IF @full = 1\r\n\t").Append(Backup(name, folders, "Full", time, "INIT")).Append("\r\nELSE\r\n");
 				if (backupSet == SmartDiffBackupSet.AppendToFull)
-					sql.Append("BEGIN\r\n\tSELECT TOP 1 @file = mf.physical_device_name FROM msdb.dbo.backupset AS bs JOIN msdb.dbo.backupmediafamily AS mf ON mf.media_set_id = bs.media_set_id " +
-						"WHERE bs.database_name = ").Append(SqlText.String(name)).Append(" AND bs.type = 'D' ORDER BY bs.backup_finish_date DESC\r\n")
-						.Append("\tBACKUP DATABASE ").Append(SqlText.Name(name)).Append(" TO DISK = @file WITH DIFFERENTIAL, NOINIT, NAME = ").Append(SetName(name, "Diff", time)).Append("\r\nEND\r\n");
+					body.Append("BEGIN\r\n\tSELECT TOP 1 @file = mf.physical_device_name FROM msdb.dbo.backupset AS bs JOIN msdb.dbo.backupmediafamily AS mf ON mf.media_set_id = bs.media_set_id " +
+						"WHERE bs.database_name = ").Append(Literal(name)).Append(" AND bs.type = 'D' ORDER BY bs.backup_finish_date DESC\r\n")
+						.Append("\tBACKUP DATABASE ").Append(Quote(name)).Append(" TO DISK = @file WITH DIFFERENTIAL, NOINIT, NAME = ").Append(SetName(name, "Diff", time)).Append("\r\nEND\r\n");
 				else
-					sql.Append("\t").Append(Backup(name, folders, "Diff", time, "DIFFERENTIAL, INIT")).Append("\r\n");
+					body.Append("\t").Append(Backup(name, folders, "Diff", time, "DIFFERENTIAL, INIT")).Append("\r\n");
 				if (verification != SmartDiffVerification.None)
-					sql.Append(Verify(name));
+					body.Append(Verify(name));
 				if (notification == SmartDiffNotification.OnSuccess || notification == SmartDiffNotification.Always)
-					sql.Append(Notify(name, "succeeded"));
-				sql.Append("END TRY\r\nBEGIN CATCH\r\n");
+					body.Append(Notify(name, "succeeded"));
+				body.Append("END TRY\r\nBEGIN CATCH\r\n");
 				if (notification == SmartDiffNotification.OnFailure || notification == SmartDiffNotification.Always)
-					sql.Append(Notify(name, "failed"));
-				sql.Append("\tTHROW\r\nEND CATCH\r\nGO\r\n");
+					body.Append(Notify(name, "failed"));
+				body.Append("\t;THROW\r\nEND CATCH\r\n");
+				sql.Append(InDatabase(name, body.ToString()));
 			}
 			if (useBackupCleanup && CanModifyCleanupOption)
 				foreach (string folder in folders)
@@ -369,15 +371,15 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		/// </summary>
 		private string FullCondition(string database)
 		{
-			string name = SqlText.String(database);
+			string name = Literal(database);
 			string last = "(SELECT MAX(backup_finish_date) FROM msdb.dbo.backupset WHERE database_name = " + name + " AND type = 'D')";
 			string change = isDatabasePagesChanged
-				? "(SELECT 100.0 * SUM(modified_extent_page_count) / NULLIF(SUM(allocated_extent_page_count), 0) FROM " + SqlText.Name(database) + ".sys.dm_db_file_space_usage)"
+				? "(SELECT 100.0 * SUM(modified_extent_page_count) / NULLIF(SUM(allocated_extent_page_count), 0) FROM " + Quote(database) + ".sys.dm_db_file_space_usage)"
 				: "(SELECT 100.0 * MAX(CASE WHEN type = 'I' THEN backup_size END) / NULLIF(MAX(CASE WHEN type = 'D' THEN backup_size END), 0) FROM msdb.dbo.backupset " +
 				  "WHERE database_name = " + name + " AND backup_set_id IN (SELECT MAX(backup_set_id) FROM msdb.dbo.backupset WHERE database_name = " + name + " GROUP BY type))";
 			var excluded = Enum.GetValues(typeof(DayOfWeek)).Cast<DayOfWeek>()
 				.Where(d => (DaysOfWeekSelector.Mask & (1 << (int)d)) != 0)
-				.Select(d => SqlText.String(CultureInfo.InvariantCulture.DateTimeFormat.GetDayName(d))).ToArray();
+				.Select(d => Literal(CultureInfo.InvariantCulture.DateTimeFormat.GetDayName(d))).ToArray();
 			var sql = new StringBuilder();
 			if (backupEscalation)
 				sql.Append("IF ").Append(last).Append(" IS NULL SET @full = 1\r\n");
@@ -391,13 +393,13 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		{
 			string stamp = new CustomSuffix { FormatDate = TimestampSuffix }.Expand(time);
 			string devices = string.Join(", ", folders.Select(f =>
-				"DISK = " + SqlText.String(f + (CreateSubFolder ? "\\" + database : string.Empty) + "\\" + database + "_" + kind + "_" + stamp + "." + BackupFileExtension)).ToArray());
-			return "BACKUP DATABASE " + SqlText.Name(database) + " TO " + devices + " WITH " + options + ", NAME = " + SetName(database, kind, time);
+				"DISK = " + Literal(f + (CreateSubFolder ? "\\" + database : string.Empty) + "\\" + database + "_" + kind + "_" + stamp + "." + BackupFileExtension)).ToArray());
+			return "BACKUP DATABASE " + Quote(database) + " TO " + devices + " WITH " + options + ", NAME = " + SetName(database, kind, time);
 		}
 
 		private string SetName(string database, string kind, DateTime time)
 		{
-			return SqlText.String(database + "_" + kind + "_" + new CustomSuffix { FormatDate = TimestampSuffix }.Expand(time));
+			return Literal(database + "_" + kind + "_" + new CustomSuffix { FormatDate = TimestampSuffix }.Expand(time));
 		}
 
 		/// <summary>
@@ -405,7 +407,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		/// </summary>
 		private string Verify(string database)
 		{
-			string name = SqlText.String(database);
+			string name = Literal(database);
 			string sets = "SELECT DISTINCT mf.physical_device_name FROM msdb.dbo.backupset AS bs JOIN msdb.dbo.backupmediafamily AS mf ON mf.media_set_id = bs.media_set_id " +
 				"WHERE bs.backup_set_id IN (SELECT MAX(backup_set_id) FROM msdb.dbo.backupset WHERE database_name = " + name +
 				(verification == SmartDiffVerification.FullAndLast ? " UNION SELECT MAX(backup_set_id) FROM msdb.dbo.backupset WHERE database_name = " + name + " AND type = 'D'" : string.Empty) + ")";
@@ -416,8 +418,8 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		private string Notify(string database, string outcome)
 		{
 			string subject = "Differential backup of " + database + " " + outcome;
-			return "\tEXECUTE msdb.dbo.sp_notify_operator @name = " + SqlText.String(agentOperator) + ", @subject = " + SqlText.String(subject) +
-				", @body = " + SqlText.String(subject + " on " + (TaskConnection == null ? string.Empty : TaskConnection.ServerName) + ".") + "\r\n";
+			return "\tEXECUTE msdb.dbo.sp_notify_operator @name = " + Literal(agentOperator) + ", @subject = " + Literal(subject) +
+				", @body = " + Literal(subject + " on " + (TaskConnection == null ? string.Empty : TaskConnection.ServerName) + ".") + "\r\n";
 		}
 		#endregion
 	}

@@ -1,5 +1,6 @@
 using Quest.MaintenancePlan.Interfaces.Enumerations;
 using Quest.MaintenancePlan.Interfaces.TSM;
+using Quest.MaintenancePlan.PL.MaintenanceTask;
 
 namespace Quest.MaintenancePlan.PL.Utils.Objects
 {
@@ -45,8 +46,8 @@ namespace Quest.MaintenancePlan.PL.Utils.Objects
 		internal string ToSql()
 		{
 			if (IsLogical)
-				return SqlText.Name(Name);
-			return (Type == LiteSpeedBackupDeviceType.Tape ? "TAPE = " : "DISK = ") + SqlText.String(PhysicalLocation);
+				return CorePlanTask.Quote(Name);
+			return (Type == LiteSpeedBackupDeviceType.Tape ? "TAPE = " : "DISK = ") + CorePlanTask.Literal(PhysicalLocation);
 		}
 
 		public override string ToString()
