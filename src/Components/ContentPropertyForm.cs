@@ -2,15 +2,12 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Quest.MaintenancePlan.Components.Resources;
-using Quest.MaintenancePlan.Forms;
 using Quest.MaintenancePlan.Interfaces.Enumerations;
 using Quest.MaintenancePlan.Interfaces.TSM;
 using Quest.MaintenancePlan.PL;
-using Quest.MaintenancePlan.PL.SQLDocument;
 using Quest.MaintenancePlan.Properties;
 using Quest.MaintenancePlan.Utils;
 using Quest.MaintenancePlan.Utils.GlobalizedProperties;
-using Quest.MaintenancePlan.Utils.Providers;
 
 namespace Quest.MaintenancePlan.Components
 {

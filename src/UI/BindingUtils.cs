@@ -83,6 +83,15 @@ namespace Quest.MaintenancePlan.UI
 			BindEnabled(control, source, enabledMember, "Value", valueMember);
 		}
 
+		/// <summary>
+		/// Binds a file list control's files and Enabled; its browser picks in the given mode.
+		/// </summary>
+		public static void BindFileList(Components.Backup.SelectFileList control, object source, Quest.MaintenancePlan.Components.BrowserMode mode, string enabledMember, string listMember)
+		{
+			control.Mode = mode;
+			BindEnabled(control, source, enabledMember, "FileList", listMember);
+		}
+
 		private static void BindEnabled(IBindableComponent control, object source, string enabledMember, string property, string member)
 		{
 			Bind(control, EnabledProperty, source, enabledMember);

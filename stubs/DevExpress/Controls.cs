@@ -68,6 +68,8 @@ namespace DevExpress.XtraEditors
 		void ISupportInitialize.BeginInit() { }
 		void ISupportInitialize.EndInit() { }
 		public ListBoxControl() { Appearance.Attach(this); }
+		protected override ObjectCollection CreateItemCollection() { return new ListBoxItemCollection(this); }
+		public new ListBoxItemCollection Items { get { return (ListBoxItemCollection)base.Items; } }
 		public new AppearanceObject Appearance { get; } = new AppearanceObject();
 
 		public new BorderStyles BorderStyle
@@ -87,6 +89,15 @@ namespace DevExpress.XtraEditors
 	}
 
 	/// <summary>An item of an image list box: the value it shows and the image it shows beside it.</summary>
+	/// <summary>The list's items; an update batch repaints once.</summary>
+	public class ListBoxItemCollection : ListBox.ObjectCollection
+	{
+		readonly ListBox owner;
+		public ListBoxItemCollection(ListBox owner) : base(owner) { this.owner = owner; }
+		public void BeginUpdate() { owner.BeginUpdate(); }
+		public void EndUpdate() { owner.EndUpdate(); }
+	}
+
 	public class ImageListBoxItem
 	{
 		public ImageListBoxItem(object value, int imageIndex) { Value = value; ImageIndex = imageIndex; }

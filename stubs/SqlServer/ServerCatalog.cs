@@ -196,6 +196,8 @@ namespace Stubs.SqlServer
 				case "master.dbo.xp_get_tape_devices":
 					CatalogTable tapes = Find("master", "dbo.tape_devices");
 					return Result.FromRows(tapes.Rows, tapes.Columns);
+				case "master.dbo.sp_addumpdevice":
+					return AddDumpDevice(values);
 				case "msdb.dbo.sp_add_job":
 					return AddJob(values, parameters);
 				case "msdb.dbo.sp_add_jobstep":
@@ -215,6 +217,19 @@ namespace Stubs.SqlServer
 				default:
 					throw new StandInException(2812, "Could not find stored procedure '" + name + "'.");
 			}
+		}
+
+		private static Result AddDumpDevice(Dictionary<string, object> values)
+		{
+			CatalogTable devices = Find("master", "sys.backup_devices");
+			string name = (string)values["logicalname"];
+			if (devices.Rows.Any(r => string.Equals((string)r["name"], name, StringComparison.OrdinalIgnoreCase)))
+			{
+				throw new StandInException(15026, "Logical device '" + name + "' already exists.");
+			}
+			bool tape = string.Equals((string)values["devtype"], "tape", StringComparison.OrdinalIgnoreCase);
+			devices.Insert(new Dictionary<string, object> { { "name", name }, { "type", tape ? 5 : 2 }, { "type_desc", tape ? "TAPE" : "DISK" }, { "physical_name", values["physicalname"] } });
+			return new Result { RecordsAffected = 1 };
 		}
 
 		private static Result AddJob(Dictionary<string, object> values, DbParameterCollection parameters)

@@ -246,6 +246,14 @@ namespace Quest.MaintenancePlan.PL.MaintenanceHead
 				.Concat(schedule.AgentSchedule()).ToArray());
 		}
 
+		/// <summary>
+		/// Adds a backup device to the server: a file, or a tape drive.
+		/// </summary>
+		public void AddBackupDevice(bool tape, string name, string physicalName)
+		{
+			Execute("master.dbo.sp_addumpdevice", "@devtype", tape ? "tape" : "disk", "@logicalname", name, "@physicalname", physicalName);
+		}
+
 		public void DeleteJob(string name)
 		{
 			Execute("msdb.dbo.sp_delete_job", "@job_name", name);

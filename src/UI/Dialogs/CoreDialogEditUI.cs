@@ -36,6 +36,11 @@ namespace Quest.MaintenancePlan.UI.Dialogs
 		{
 			get { return instance; }
 		}
+
+		protected Button OkButton
+		{
+			get { return btnOK; }
+		}
 		#endregion
 
 		#region IEditUI

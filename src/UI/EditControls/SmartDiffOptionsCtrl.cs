@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Quest.MaintenancePlan.UI.Components.Alias;
-using Quest.MaintenancePlan.UI.Components.Alias.Interfaces;
 
 namespace Quest.MaintenancePlan.UI.EditControls {
     public partial class SmartDiffOptionsCtrl : SmartDiffOptionsAbstractCtrl {

@@ -18,5 +18,19 @@ namespace Quest.MaintenancePlan.UI.Components.Primitive
 		{
 			container.Add(this);
 		}
+
+		/// <summary>
+		/// Text that is not a number keeps the focus in the editor until it is mended.
+		/// </summary>
+		[DefaultValue(true)]
+		public bool CheckValid { get; set; } = true;
+
+		protected override void OnValidating(CancelEventArgs e)
+		{
+			decimal value;
+			if (CheckValid && !decimal.TryParse(Text, out value))
+				e.Cancel = true;
+			base.OnValidating(e);
+		}
 	}
 }
