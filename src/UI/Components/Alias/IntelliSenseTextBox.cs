@@ -18,6 +18,7 @@ namespace Quest.MaintenancePlan.UI.Components.Alias
 			AutoCompleteToken = '%';
 			ShowIntelliSense = true;
 			Font = CacheFont.Font;
+			Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
 		}
 
 		[DefaultValue('%')]
