@@ -23,7 +23,7 @@ namespace Quest.MaintenancePlan.Tests
 			connection.Parent = plan;
 			CoreMaintenanceSubplan subplan = (CoreMaintenanceSubplan)plan.MakeNew();
 			T task = (T)subplan.MakeNew(typeof(T));
-			task.DatabasesSelectedList.DatabaseSelectionType = DatabaseSelectionType.Less;
+			task.DatabasesSelectedList.DatabaseSelectionType = DatabaseSelectionType.AtLeastOne;
 			foreach (StateDescriptor item in task.DatabasesSelectedList.PermissibleDatabases.Where(d => databases.Contains(d.Name)))
 				item.Checked = true;
 			return task;

@@ -179,6 +179,19 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		#endregion
 
 		#region Destination
+		/// <summary>
+		/// The kinds of backup the task offers.
+		/// </summary>
+		[Browsable(false), XmlIgnore]
+		public NamedDescription[] PlanBackupTypeList
+		{
+			get
+			{
+				return new[] { new NamedDescription("Full", PlanBackupType.Full), new NamedDescription("Differential", PlanBackupType.Differential),
+					new NamedDescription("Transaction Log", PlanBackupType.TransactionLog) };
+			}
+		}
+
 		public EnumBackupDeviceType BackupPhisycalDestinationType
 		{
 			get { return deviceType; }

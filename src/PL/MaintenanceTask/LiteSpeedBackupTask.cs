@@ -57,16 +57,6 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 			}
 		}
 
-		[Browsable(false), XmlIgnore]
-		public NamedDescription[] PlanBackupTypeList
-		{
-			get
-			{
-				return new[] { new NamedDescription("Full", PlanBackupType.Full), new NamedDescription("Differential", PlanBackupType.Differential),
-					new NamedDescription("Transaction Log", PlanBackupType.TransactionLog) };
-			}
-		}
-
 		protected override bool IsValidForBackup(DatabaseDescription database)
 		{
 			return planBackupType != PlanBackupType.TransactionLog || database.RecoveryModel != RecoveryModel.SIMPLE;

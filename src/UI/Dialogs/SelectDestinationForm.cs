@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Quest.MaintenancePlan.PL.MaintenanceTask;
 using Quest.MaintenancePlan.PL.Utils.Objects;
-using Quest.MaintenancePlan.UI.Forms;
 using Quest.MaintenancePlan.Components;
 
 namespace Quest.MaintenancePlan.UI.Dialogs

@@ -5,7 +5,6 @@ using DevExpress.XtraEditors;
 using Quest.MaintenancePlan.UI.Components;
 using Quest.MaintenancePlan.UI.EditControls;
 using Quest.MaintenancePlan.UI.Components.Primitive;
-using Quest.MaintenancePlan.UI.WindowModels;
 
 namespace Quest.MaintenancePlan.UI.EditForms
 {

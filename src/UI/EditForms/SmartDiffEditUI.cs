@@ -7,7 +7,6 @@ using Quest.MaintenancePlan.UI.Components;
 using Quest.MaintenancePlan.UI.EditControls;
 using Quest.MaintenancePlan.UI.Components.Primitive;
 using Quest.MaintenancePlan.PL.MaintenanceTask;
-using Quest.MaintenancePlan.UI.WindowModels;
 
 namespace Quest.MaintenancePlan.UI.EditForms
 {

@@ -17,5 +17,17 @@ namespace Quest.MaintenancePlan.UI.Components.Alias
 		{
 			container.Add(this);
 		}
+
+		/// <summary>
+		/// Raised as the list drops down, so that its items can be read then.
+		/// </summary>
+		public event System.EventHandler FillDataSource;
+
+		protected override void OnDropDown(System.EventArgs e)
+		{
+			if (FillDataSource != null)
+				FillDataSource(this, e);
+			base.OnDropDown(e);
+		}
 	}
 }

@@ -30,5 +30,14 @@ namespace Quest.MaintenancePlan.UI.Components.Primitive
 			get { return !ReadOnly; }
 			set { ReadOnly = !value; }
 		}
+
+		/// <summary>
+		/// The text can't be typed, only set through the button.
+		/// </summary>
+		public bool TextReadOnly
+		{
+			get { return !TextEnabled; }
+			set { TextEnabled = !value; }
+		}
 	}
 }
