@@ -528,7 +528,9 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		/// </summary>
 		protected string MadeFileName(string folder, string database, PlanBackupType type, DateTime time)
 		{
-			if (UseTemplateEnabled)
+			if (folder.Length == 0)
+				folder = ServerProperty("InstanceDefaultBackupPath");
+			else if (UseTemplateEnabled)
 				folder = ExpandTemplate(folder, database, type, time);
 			folder = folder.TrimEnd('\\');
 			if (createSubFolder)
