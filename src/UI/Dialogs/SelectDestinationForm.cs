@@ -78,7 +78,11 @@ namespace Quest.MaintenancePlan.UI.Dialogs
         public string PhisycalLocation
         {
             get { return this.phisycalLocation; }
-            set { this.phisycalLocation = value; }
+            set
+            {
+                this.phisycalLocation = value;
+                BindingUtils.SafeReadValue(OkButton, "Enabled");
+            }
         }
 
         /// <summary>
