@@ -85,7 +85,9 @@ namespace Quest.MaintenancePlan.Tests
 			task.DestinationBackupList = new ArrayList { new ReadWriteBackupDevice(tape, tape, LiteSpeedBackupDeviceType.SQLiteSpeed) { DeviceType = EnumBackupDeviceType.Tape } };
 			Assert.Contains(@"TO TAPE = N'\\.\Tape0' WITH", task.BuildSql(Moment));
 
-			ReadWriteBackupDevice device = task.BackupDeviceList.Cast<ReadWriteBackupDevice>().First(d => d.Name == "SalesDevice");
+			Assert.Equal(new[] { "TapeDevice" }, task.BackupDeviceList.Cast<ReadWriteBackupDevice>().Select(d => d.Name));
+			task.BackupPhisycalDestinationType = EnumBackupDeviceType.Disk;
+			ReadWriteBackupDevice device = task.BackupDeviceList.Cast<ReadWriteBackupDevice>().Single();
 			task.DestinationBackupList = new ArrayList { device };
 			Assert.Contains("TO [SalesDevice] WITH", task.BuildSql(Moment));
 			IBackupMediaSetContent(task, device);

@@ -246,7 +246,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		}
 
 		/// <summary>
-		/// The server's backup devices, by their logical names.
+		/// The server's backup devices of the chosen device type, by their logical names.
 		/// </summary>
 		[Browsable(false), XmlIgnore]
 		public ArrayList BackupDeviceList
@@ -255,7 +255,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 			{
 				var list = new ArrayList();
 				if (TaskConnection != null)
-					foreach (BackupMedia media in TaskConnection.QueryHelper.GetBackupDevices())
+					foreach (BackupMedia media in TaskConnection.QueryHelper.GetBackupDevices().Where(m => (m.Type == LiteSpeedBackupDeviceType.Tape) == TapeControlVisible))
 						list.Add(new ReadWriteBackupDevice(media.Name, media.PhysicalLocation, media.Type) { IsLogical = true, DeviceType = deviceType });
 				return list;
 			}
