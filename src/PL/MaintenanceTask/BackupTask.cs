@@ -528,17 +528,24 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		/// </summary>
 		protected string MadeFileName(string folder, string database, PlanBackupType type, DateTime time)
 		{
-			if (folder.Length == 0)
-				folder = ServerProperty("InstanceDefaultBackupPath");
-			else if (UseTemplateEnabled)
-				folder = ExpandTemplate(folder, database, type, time);
-			folder = folder.TrimEnd('\\');
+			folder = MadeFolder(folder, database, type, time);
 			if (createSubFolder)
 				folder += "\\" + database;
 			string name = UseBackupFileFormat && backupFileTemplate.Length > 0
 				? ExpandTemplate(backupFileTemplate, database, type, time)
 				: database + "_backup_" + new CustomSuffix { FormatDate = timestampSuffix }.Expand(time) + "." + backupFileExtension;
 			return folder + "\\" + name;
+		}
+		/// <summary>
+		/// The folder files are made in: the server's default backup folder where none is given.
+		/// </summary>
+		protected string MadeFolder(string folder, string database, PlanBackupType type, DateTime time)
+		{
+			if (folder.Length == 0)
+				folder = ServerProperty("InstanceDefaultBackupPath");
+			else if (UseTemplateEnabled)
+				folder = ExpandTemplate(folder, database, type, time);
+			return folder.TrimEnd('\\');
 		}
 		#endregion
 

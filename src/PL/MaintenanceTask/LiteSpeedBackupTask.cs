@@ -246,7 +246,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 				sql.Append(InDatabase(name, body.ToString()));
 			}
 			if (removeOlderThan && (CreateOldStyle || LiteSpeedEnabled) && DestinationCreationType == Attributes.DestinationCreationType.None)
-				foreach (string[] folder in CleanupFolders())
+				foreach (string[] folder in CleanupFolders(time))
 					sql.Append(CleanupStatement(folder[0], folder[1], AutoCreationType && CreateSubFolder, OlderThanTimeUnit.SqlMoment()));
 			return sql.ToString();
 		}
@@ -290,10 +290,10 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		/// <summary>
 		/// The folders and extensions the cleanup deletes old backup files from.
 		/// </summary>
-		private IEnumerable<string[]> CleanupFolders()
+		private IEnumerable<string[]> CleanupFolders(DateTime time)
 		{
 			if (AutoCreationType)
-				return new[] { new[] { DestinationAutoFolderPath, BackupFileExtension } };
+				return new[] { new[] { MadeFolder(DestinationAutoFolderPath, string.Empty, planBackupType, time), BackupFileExtension } };
 			return DestinationBackupList.Cast<ReadWriteBackupDevice>()
 				.Where(d => !d.IsLogical && d.Type == LiteSpeedBackupDeviceType.File && d.PhysicalLocation.Contains("\\"))
 				.Select(d => new[] { d.PhysicalLocation.Substring(0, d.PhysicalLocation.LastIndexOf('\\')), System.IO.Path.GetExtension(d.PhysicalLocation).TrimStart('.') })
