@@ -52,6 +52,7 @@ namespace Quest.MaintenancePlan.Tests
 			Assert.Contains("BACKUP DATABASE [Staging] TO", sql);
 
 			task.PlanBackupType = PlanBackupType.Differential;
+			Assert.Contains("Type: Differential", task.Description);
 			Assert.Contains("[Sales] TO DISK = N'C:\\Backup\\Sales_backup_2026_12_14_070509.bak' WITH DIFFERENTIAL, ", task.BuildSql(Moment));
 			task.PlanBackupType = PlanBackupType.TransactionLog;
 			task.BackupTailLog = true;

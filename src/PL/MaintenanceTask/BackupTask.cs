@@ -594,6 +594,21 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		}
 		#endregion
 
+		#region Look
+		public override string[] Description
+		{
+			get { return DescriptionWith(base.Description, TypeLine, "Destination: " + (AutoCreationType ? "a file per database" : deviceType.ToString())); }
+		}
+
+		/// <summary>
+		/// The box's line for the kind of backup; none where the run decides it.
+		/// </summary>
+		protected virtual string TypeLine
+		{
+			get { return null; }
+		}
+		#endregion
+
 		#region T-SQL
 		/// <summary>
 		/// The statements the task runs, file names stamped with the present moment.

@@ -57,6 +57,11 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 			}
 		}
 
+		protected override string TypeLine
+		{
+			get { return "Type: " + PlanBackupTypeList.First(t => (PlanBackupType)t.Value == planBackupType).Name; }
+		}
+
 		protected override bool IsValidForBackup(DatabaseDescription database)
 		{
 			return planBackupType != PlanBackupType.TransactionLog || database.RecoveryModel != RecoveryModel.SIMPLE;

@@ -76,6 +76,11 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 			}
 		}
 
+		protected override string TypeLine
+		{
+			get { return null; }
+		}
+
 		[Browsable(false), XmlIgnore]
 		public override bool ManualCreationTypeEnabled
 		{
