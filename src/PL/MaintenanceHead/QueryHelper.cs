@@ -165,6 +165,15 @@ namespace Quest.MaintenancePlan.PL.MaintenanceHead
 		}
 
 		/// <summary>
+		/// A property of the server (SERVERPROPERTY), null where it has none.
+		/// </summary>
+		public string GetServerProperty(string name)
+		{
+			var values = Read(null, "SELECT SERVERPROPERTY(@name) AS value", r => r.IsDBNull(0) ? null : Convert.ToString(r.GetValue(0)), "@name", name);
+			return values.Count == 0 ? null : values[0];
+		}
+
+		/// <summary>
 		/// The names of the plans saved on the server.
 		/// </summary>
 		public List<string> GetPlans()
@@ -235,6 +244,14 @@ namespace Quest.MaintenancePlan.PL.MaintenanceHead
 		{
 			Execute("msdb.dbo.sp_add_jobschedule", new object[] { "@job_id", jobId, "@name", schedule.Name, "@enabled", schedule.IsEnabled }
 				.Concat(schedule.AgentSchedule()).ToArray());
+		}
+
+		/// <summary>
+		/// Adds a backup device to the server: a file, or a tape drive.
+		/// </summary>
+		public void AddBackupDevice(bool tape, string name, string physicalName)
+		{
+			Execute("master.dbo.sp_addumpdevice", "@devtype", tape ? "tape" : "disk", "@logicalname", name, "@physicalname", physicalName);
 		}
 
 		public void DeleteJob(string name)

@@ -18,7 +18,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 	/// A task box of a subplan: where it sits, whether it runs, how it looks, and the links that
 	/// start from it.
 	/// </summary>
-	public abstract class CorePlanTask : ElementNamed
+	public abstract partial class CorePlanTask : ElementNamed
 	{
 		private Rectangle position;
 		private bool enabled = true;
@@ -240,7 +240,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 	/// <summary>
 	/// The two backup tasks: a subplan holds at most one of them.
 	/// </summary>
-	public abstract class BackupTask : CoreSQLTask
+	public abstract partial class BackupTask : CoreSQLTask
 	{
 	}
 

@@ -39,6 +39,11 @@ namespace Quest.MaintenancePlan.UI.Dialogs
 		{
 			get { return instance; }
 		}
+
+		protected Button OkButton
+		{
+			get { return btnOK; }
+		}
 		#endregion
 
 		#region IEditUI
