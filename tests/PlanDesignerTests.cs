@@ -317,5 +317,25 @@ namespace Quest.MaintenancePlan.Tests
 				File.Delete(file + ".mps");
 			}
 		}
+
+		[Fact]
+		public void ReportingOptionsAreEditedInTheirDialog()
+		{
+			OnDialog<ReportingFormEditUI>(form =>
+			{
+				UI.EditControls.ReportingCtrl ctrl = Get<UI.EditControls.ReportingCtrl>(form, "reportingCtrl");
+				Get<RadioButton>(ctrl, "rbAppend").Checked = true;
+				Get<CheckBox>(ctrl, "checkSendEmail").Checked = true;
+				Get<ListControl>(ctrl, "cbOperator").SelectedValue = "Night Shift";
+				Get<CheckBox>(ctrl, "checkLogExtendedInformation").Checked = false;
+				Get<Button>(form, "btnOK").PerformClick();
+			});
+			Call(planControl, "btnReporingAndLogging_Click", null, EventArgs.Empty);
+			ReportOptions options = Plan.ReportOptions;
+			Assert.True(options.AppendToFile);
+			Assert.True(options.SendEmail);
+			Assert.Equal("Night Shift", options.AgentOperator);
+			Assert.False(options.LogExtendedInfo);
+		}
 	}
 }
