@@ -210,7 +210,11 @@ namespace Quest.MaintenancePlan.Tests
 		public void EachTaskTypeDropsOntoTheSurfaceAsABox()
 		{
 			foreach (DefinedUtilizeTask defined in Plan.UtilizeTasks)
-				Assert.NotNull(Drop(defined.CoreClass));
+			{
+				MoveResize box = Drop(defined.CoreClass);
+				using (Bitmap image = new Bitmap(box.Width, box.Height))
+					box.DrawToBitmap(image, new Rectangle(Point.Empty, box.Size));
+			}
 			Assert.Equal(Plan.UtilizeTasks.Select(d => d.CoreClass), planControl.EditSubPlan.AllowedItems.Select(t => t.GetType()));
 		}
 

@@ -14,7 +14,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceSubplan
 	/// </summary>
 	[Description("Execute Subplan Task")]
 	[EditUI("SelectExecuteSubplan")]
-	public class ExecuteSubplan : CorePlanTask
+	public class ExecuteSubplan : CoreSQLTask
 	{
 		private string agentJobId = string.Empty;
 		private bool executeInBackground;
