@@ -8,13 +8,15 @@ using Quest.MaintenancePlan.Properties;
 using Quest.MaintenancePlan.UI.Components.ScriptViewer;
 using Xunit;
 
+// Mono's WinForms is not safe for forms on several threads at once: test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Quest.MaintenancePlan.Tests
 {
 	/// <summary>
 	/// The script viewer's jobs as a user does them: its buttons and menu open the dialogs, which a timer
 	/// fills in and closes.
 	/// </summary>
-	[Collection("WinForms")]
 	public class ScriptViewerTests
 	{
 		private const string Script = "SELECT name\r\nFROM sys.databases\r\nWHERE name = N'master'\r\nGO";
