@@ -69,9 +69,10 @@ namespace ActiproSoftware.SyntaxEditor
 		public FindReplaceResultSet Find(FindReplaceOptions options)
 		{
 			string text = m_Editor.Document.Text;
-			SetRange(options, text);
+			bool newRange = SetRange(options, text);
 			Regex regex = Build(options, options.SearchUp);
-			int from = Math.Max(m_RangeStart, Math.Min(m_RangeEnd, options.SearchUp ? m_Selection.StartOffset : m_Selection.EndOffset));
+			int from = newRange ? (options.SearchUp ? m_RangeEnd : m_RangeStart)
+				: Math.Max(m_RangeStart, Math.Min(m_RangeEnd, options.SearchUp ? m_Selection.StartOffset : m_Selection.EndOffset));
 			Match match = Next(regex, text, from);
 			bool wrapped = match == null;
 			if (wrapped) match = Next(regex, text, options.SearchUp ? m_RangeEnd : m_RangeStart);
@@ -124,22 +125,24 @@ namespace ActiproSoftware.SyntaxEditor
 
 		/// <summary>
 		/// The range searched: the selection when asked (kept while the selection is the last match found),
-		/// else the whole document.
+		/// else the whole document. True when the range is a newly selected one.
 		/// </summary>
-		private void SetRange(FindReplaceOptions options, string text)
+		private bool SetRange(FindReplaceOptions options, string text)
 		{
 			int start = m_Selection.StartOffset, end = m_Selection.EndOffset;
+			bool newRange = options.SearchInSelection && (start != m_MatchStart || end != m_MatchEnd) && end > start;
 			if (!options.SearchInSelection)
 			{
 				m_RangeStart = 0;
 				m_RangeEnd = text.Length;
 			}
-			else if ((start != m_MatchStart || end != m_MatchEnd) && end > start)
+			else if (newRange)
 			{
 				m_RangeStart = start;
 				m_RangeEnd = end;
 			}
 			m_RangeEnd = Math.Min(m_RangeEnd, text.Length);
+			return newRange;
 		}
 
 		/// <summary>

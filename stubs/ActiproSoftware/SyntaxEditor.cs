@@ -181,7 +181,7 @@ namespace ActiproSoftware.SyntaxEditor
 		private void Colour()
 		{
 			string text = m_Document.Text;
-			int start = m_Box.SelectionStart, length = m_Box.SelectionLength, done = 0;
+			int start = m_Box.SelectionStart, length = m_Box.SelectedText.Length, done = 0;
 			var rtf = new StringBuilder(@"{\rtf1\ansi{\colortbl;");
 			foreach (Color colour in new[] { ForeColor }.Concat(s_Colours))
 				rtf.AppendFormat(@"\red{0}\green{1}\blue{2};", colour.R, colour.G, colour.B);
@@ -219,7 +219,7 @@ namespace ActiproSoftware.SyntaxEditor
 		/// </summary>
 		private void ColourLine(DocumentLine line)
 		{
-			int start = m_Box.SelectionStart, length = m_Box.SelectionLength;
+			int start = m_Box.SelectionStart, length = m_Box.SelectedText.Length;
 			m_Box.Select(line.StartOffset, line.EndOffset - line.StartOffset);
 			m_Box.SelectionColor = ForeColor;
 			foreach (Match token in s_Token.Matches(m_Document.Text.Substring(line.StartOffset, line.EndOffset - line.StartOffset)))
@@ -252,7 +252,7 @@ namespace ActiproSoftware.SyntaxEditor
 		private void Box_SelectionChanged(object sender, EventArgs e)
 		{
 			if (m_Updating || SelectionChanged == null) return;
-			int caret = Math.Min(m_Document.Length, m_Box.SelectionStart + m_Box.SelectionLength);
+			int caret = Math.Min(m_Document.Length, SelectedView.Selection.EndOffset);
 			DocumentLine line = m_Document.Lines[m_Document.Lines.IndexOf(caret)];
 			int column = m_Document.Text.Substring(line.StartOffset, caret - line.StartOffset).Replace("\t", "    ").Length;
 			SelectionChanged(this, new SelectionEventArgs(new Position(line.Index + 1, caret - line.StartOffset + 1), column + 1));
@@ -344,7 +344,8 @@ namespace ActiproSoftware.SyntaxEditor
 
 		public int EndOffset
 		{
-			get { return m_Box.SelectionStart + m_Box.SelectionLength; }
+			// Mono's SelectionLength counts each line break twice; the selected text has them once.
+			get { return m_Box.SelectionStart + m_Box.SelectedText.Length; }
 			set { Select(StartOffset, value); }
 		}
 
