@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Xml.Serialization;
 using Quest.MaintenancePlan.PL.Core;
@@ -148,31 +147,13 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		}
 
 		/// <summary>
-		/// Draws a task type's picture: a rounded square in a colour of its own with the capitals
-		/// of its name.
+		/// A task type's picture: the program ships no task art, so it is a blank placeholder of the
+		/// size asked for.
 		/// </summary>
 		internal static Bitmap TypeBitmap(Type type, bool large)
 		{
 			int size = large ? 32 : 16;
-			string name = ReflectionUtils.ClassDescription(type);
-			string letters = new string(name.Where(char.IsUpper).Take(large ? 2 : 1).ToArray());
-			Bitmap bitmap = new Bitmap(size, size);
-			using (Graphics graphics = Graphics.FromImage(bitmap))
-			using (GraphicsPath path = new GraphicsPath())
-			using (Brush brush = new SolidBrush(Color.FromArgb(255, 40 + (name.Length * 37) % 160, 60 + (name[0] * 53) % 140, 120 + (name.Length * 11) % 120)))
-			using (Font font = new Font(FontFamily.GenericSansSerif, size / 3f, FontStyle.Bold, GraphicsUnit.Pixel))
-			{
-				graphics.SmoothingMode = SmoothingMode.AntiAlias;
-				int r = size / 4;
-				path.AddArc(0, 0, r, r, 180, 90);
-				path.AddArc(size - r - 1, 0, r, r, 270, 90);
-				path.AddArc(size - r - 1, size - r - 1, r, r, 0, 90);
-				path.AddArc(0, size - r - 1, r, r, 90, 90);
-				graphics.FillPath(brush, path);
-				StringFormat format = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
-				graphics.DrawString(letters, font, Brushes.White, new RectangleF(0, 0, size, size), format);
-			}
-			return bitmap;
+			return new Bitmap(size, size);
 		}
 		#endregion
 
