@@ -63,11 +63,13 @@ namespace Quest.MaintenancePlan.PL.Utils.Objects
 			{
 				databaseSelectionType = value;
 				OnPropertyChanged("DatabaseSelectionType");
+				OnPropertyChanged(string.Empty);
 			}
 		}
 
 		/// <summary>
-		/// The six selection types with their names, in the order of the dialog's buttons.
+		/// The six selection types with their names, in the order of the dialog's buttons (the
+		/// pattern boxes sit under the fourth and the fifth).
 		/// </summary>
 		[XmlIgnore]
 		public NamedDescription[] ValueSelectionType
@@ -79,9 +81,9 @@ namespace Quest.MaintenancePlan.PL.Utils.Objects
 					new NamedDescription("All databases", DatabaseSelectionType.All),
 					new NamedDescription("System databases", DatabaseSelectionType.System),
 					new NamedDescription("All user databases", DatabaseSelectionType.User),
-					new NamedDescription("These databases", DatabaseSelectionType.AtLeastOne),
 					new NamedDescription("Databases matching wildcards", DatabaseSelectionType.ByListOfBD),
 					new NamedDescription("Databases matching regular expressions", DatabaseSelectionType.ByRegEx),
+					new NamedDescription("These databases", DatabaseSelectionType.AtLeastOne),
 				};
 			}
 		}
@@ -127,24 +129,17 @@ namespace Quest.MaintenancePlan.PL.Utils.Objects
 		}
 
 		/// <summary>
-		/// Opens the dialog of one pattern list; true when the user accepts. Cancel restores the
-		/// patterns.
+		/// Opens the dialog of one pattern list; true when the user accepts.
 		/// </summary>
 		public bool EditWildcard(WildcardSelectedType type)
 		{
 			Wildcard wildcard = type == WildcardSelectedType.IncludeWildcard ? IncludeWildcard
 				: type == WildcardSelectedType.IncludeRegex ? IncludeRegex
 				: type == WildcardSelectedType.ObjectName ? ExcludeWildcard : ExcludeRegex;
-			XmlElement saved = XmlHelper.AppendElement(XmlHelper.CreateXmlDocument(), "Wildcard");
-			wildcard.SaveTo(saved);
-			if (ReflectionUtils.EditGUI(wildcard, EditModeUI.Edit))
-			{
-				OnPropertyChanged(string.Empty);
-				return true;
-			}
-			int skipped = 0;
-			wildcard.LoadFrom(saved, ref skipped);
-			return false;
+			if (!ReflectionUtils.EditGUI(wildcard, EditModeUI.Edit))
+				return false;
+			OnPropertyChanged(string.Empty);
+			return true;
 		}
 		#endregion
 
@@ -179,15 +174,18 @@ namespace Quest.MaintenancePlan.PL.Utils.Objects
 
 		/// <summary>
 		/// Databases the type selects can be left out: unchecked in the list, or matching the
-		/// exclude patterns.
+		/// exclude patterns. The list (read again on a DatabaseSelectionType change) and the
+		/// pattern switches follow it.
 		/// </summary>
 		public bool Excluded
 		{
 			get { return excluded; }
 			set
 			{
-				if (Set(ref excluded, value, "Excluded"))
-					OnPropertyChanged("IsListReadOnly");
+				if (!Set(ref excluded, value, "Excluded"))
+					return;
+				OnPropertyChanged("DatabaseSelectionType");
+				OnPropertyChanged(string.Empty);
 			}
 		}
 
@@ -592,6 +590,21 @@ namespace Quest.MaintenancePlan.PL.Utils.Objects
 		public override void LoadFrom(XmlElement node, ref int skipped)
 		{
 			base.LoadFrom(node, ref skipped);
+			LoadLists(node, ref skipped);
+		}
+
+		/// <summary>
+		/// A cancelled dialog puts the checked databases and the patterns back too.
+		/// </summary>
+		public override void RestoreFrom(XmlElement node)
+		{
+			base.RestoreFrom(node);
+			int skipped = 0;
+			LoadLists(node, ref skipped);
+		}
+
+		private void LoadLists(XmlElement node, ref int skipped)
+		{
 			databases.Clear();
 			excludedDatabases.Clear();
 			foreach (XmlElement child in node.ChildNodes.OfType<XmlElement>())
