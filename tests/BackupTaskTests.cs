@@ -179,6 +179,7 @@ namespace Quest.MaintenancePlan.Tests
 			task.PlanBackupType = PlanBackupType.TransactionLog;
 			Assert.False(task.CheckDatabaseValidForBackup());
 			Assert.DoesNotContain("[Inventory]", task.BuildSql(Moment));
+			Assert.DoesNotContain("[Reports]", task.BuildSql(Moment));
 			Assert.True(task.RemoveNotValidDatabaseForBackup());
 			Assert.Equal(new[] { "Reports", "Sales" }, task.SelectedDatabases.Cast<string>());
 		}

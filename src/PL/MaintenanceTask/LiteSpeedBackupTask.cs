@@ -234,7 +234,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		public override string BuildSql(DateTime time)
 		{
 			var sql = new StringBuilder();
-			foreach (DatabaseDescription database in SelectedDescriptions().Where(IsValidForBackup))
+			foreach (DatabaseDescription database in SelectedDescriptions().Where(d => IsValidForBackup(d) && d.State == "ONLINE"))
 			{
 				string name = database.Name;
 				string devices = AutoCreationType
