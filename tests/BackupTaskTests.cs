@@ -238,7 +238,9 @@ namespace Quest.MaintenancePlan.Tests
 			task.SaveDefaultValues();
 			try
 			{
-				Assert.Equal(@"E:\Nightly", NewTask<LiteSpeedBackupTask>().DestinationAutoFolderPath);
+				LiteSpeedBackupTask next = NewTask<LiteSpeedBackupTask>();
+				Assert.Equal(@"E:\Nightly", next.DestinationAutoFolderPath);
+				Assert.Empty(next.SelectedDatabases);
 				Assert.Equal(string.Empty, NewTask<SmartDiffTask>().DestinationAutoFolderPath);
 			}
 			finally

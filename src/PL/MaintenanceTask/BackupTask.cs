@@ -560,6 +560,8 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 			SaveTo(node);
 			foreach (string name in new[] { "Name", "Position", "TaskConnectionName", "Enabled" })
 				node.RemoveAttribute(name);
+			if (node["DatabasesSelectedList"] != null)
+				node.RemoveChild(node["DatabasesSelectedList"]);
 			defaults[GetType()] = node;
 		}
 		#endregion
