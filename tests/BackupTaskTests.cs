@@ -179,6 +179,7 @@ namespace Quest.MaintenancePlan.Tests
 			task.PlanBackupType = PlanBackupType.TransactionLog;
 			Assert.False(task.CheckDatabaseValidForBackup());
 			Assert.DoesNotContain("[Inventory]", task.BuildSql(Moment));
+			Assert.DoesNotContain("[Reports]", task.BuildSql(Moment));
 			Assert.True(task.RemoveNotValidDatabaseForBackup());
 			Assert.Equal(new[] { "Reports", "Sales" }, task.SelectedDatabases.Cast<string>());
 		}
@@ -237,7 +238,9 @@ namespace Quest.MaintenancePlan.Tests
 			task.SaveDefaultValues();
 			try
 			{
-				Assert.Equal(@"E:\Nightly", NewTask<LiteSpeedBackupTask>().DestinationAutoFolderPath);
+				LiteSpeedBackupTask next = NewTask<LiteSpeedBackupTask>();
+				Assert.Equal(@"E:\Nightly", next.DestinationAutoFolderPath);
+				Assert.Empty(next.SelectedDatabases);
 				Assert.Equal(string.Empty, NewTask<SmartDiffTask>().DestinationAutoFolderPath);
 			}
 			finally
