@@ -13,7 +13,7 @@ namespace Quest.MaintenancePlan.Tests
 {
 	public class BackupTaskTests
 	{
-		private static readonly DateTime Moment = new DateTime(2026, 12, 14, 7, 5, 9);
+		private const string Stamp = "FORMAT(@now, N'yyyy_MM_dd_HHmmss', N'en-US')";
 
 		private static T NewTask<T>(params string[] databases) where T : BackupTask
 		{
@@ -47,17 +47,20 @@ namespace Quest.MaintenancePlan.Tests
 		{
 			LiteSpeedBackupTask task = NewTask<LiteSpeedBackupTask>("Sales", "Staging");
 			task.DestinationAutoFolderPath = @"C:\Backup\";
-			string sql = task.BuildSql(Moment);
-			Assert.Contains(@"BACKUP DATABASE [Sales] TO DISK = N'C:\Backup\Sales_backup_2026_12_14_070509.bak' WITH NOFORMAT, NOINIT, NAME = N'Sales_backup_2026_12_14_070509'", sql);
+			string sql = task.SqlBatchCommands;
+			Assert.Contains("DECLARE @now AS datetime = GETDATE()\r\nDECLARE @file AS nvarchar(260) = N'C:\\Backup\\Sales_backup_' + " + Stamp + " + N'.bak'\r\n"
+				+ "DECLARE @name AS nvarchar(260) = N'Sales_backup_' + " + Stamp + "\r\nBACKUP DATABASE [Sales] TO DISK = @file WITH NOFORMAT, NOINIT, NAME = @name", sql);
 			Assert.Contains("BACKUP DATABASE [Staging] TO", sql);
 
 			task.PlanBackupType = PlanBackupType.Differential;
 			Assert.Contains("Type: Differential", task.Description);
-			Assert.Contains("[Sales] TO DISK = N'C:\\Backup\\Sales_backup_2026_12_14_070509.bak' WITH DIFFERENTIAL, ", task.BuildSql(Moment));
+			Assert.Contains("[Sales] TO DISK = @file WITH DIFFERENTIAL, ", task.SqlBatchCommands);
 			task.PlanBackupType = PlanBackupType.TransactionLog;
 			task.BackupTailLog = true;
-			Assert.Contains("BACKUP LOG [Sales] TO DISK = N'C:\\Backup\\Sales_backup_2026_12_14_070509.bak' WITH NO_TRUNCATE, NORECOVERY, ", task.BuildSql(Moment));
-			Assert.Equal(task.BuildSql(DateTime.Now).Length, task.SqlBatchCommands.Length);
+			Assert.Contains("BACKUP LOG [Sales] TO DISK = @file WITH NO_TRUNCATE, NORECOVERY, ", task.SqlBatchCommands);
+			sql = task.SqlBatchCommands;
+			System.Threading.Thread.Sleep(1100);
+			Assert.Equal(sql, task.SqlBatchCommands);
 		}
 
 		[Fact]
@@ -68,7 +71,7 @@ namespace Quest.MaintenancePlan.Tests
 			Assert.Equal(new[] { "ARCHIVE", "PRIMARY" }, task.FileGroupList.Select(f => f.Name));
 			task.IsFileGroupBackupAction = true;
 			task.FileGroupsFiles = "[PRIMARY], [ARCHIVE.Sales_Archive]";
-			Assert.Contains("BACKUP DATABASE [Sales] FILEGROUP = N'PRIMARY', FILE = N'Sales_Archive' TO DISK", task.BuildSql(Moment));
+			Assert.Contains("BACKUP DATABASE [Sales] FILEGROUP = N'PRIMARY', FILE = N'Sales_Archive' TO DISK", task.SqlBatchCommands);
 			task.PlanBackupType = PlanBackupType.TransactionLog;
 			Assert.False(task.IsFileGroupBackupAction);
 			Assert.False(task.CanSelectBackupComponent);
@@ -78,19 +81,19 @@ namespace Quest.MaintenancePlan.Tests
 		public void DestinationsOfFilesTapesAndDevices()
 		{
 			LiteSpeedBackupTask task = ToFiles(@"C:\Backup\a.bak", @"D:\Backup\b.bak");
-			Assert.Contains(@"TO DISK = N'C:\Backup\a.bak', DISK = N'D:\Backup\b.bak' WITH", task.BuildSql(Moment));
+			Assert.Contains(@"TO DISK = N'C:\Backup\a.bak', DISK = N'D:\Backup\b.bak' WITH", task.SqlBatchCommands);
 
 			task.BackupPhisycalDestinationType = EnumBackupDeviceType.Tape;
 			Assert.True(task.TapeControlVisible);
 			string tape = ((BackupMedia)task.BackupTapeList[0]).Name;
 			task.DestinationBackupList = new ArrayList { new ReadWriteBackupDevice(tape, tape, LiteSpeedBackupDeviceType.SQLiteSpeed) { DeviceType = EnumBackupDeviceType.Tape } };
-			Assert.Contains(@"TO TAPE = N'\\.\Tape0' WITH", task.BuildSql(Moment));
+			Assert.Contains(@"TO TAPE = N'\\.\Tape0' WITH", task.SqlBatchCommands);
 
 			Assert.Equal(new[] { "TapeDevice" }, task.BackupDeviceList.Cast<ReadWriteBackupDevice>().Select(d => d.Name));
 			task.BackupPhisycalDestinationType = EnumBackupDeviceType.Disk;
 			ReadWriteBackupDevice device = task.BackupDeviceList.Cast<ReadWriteBackupDevice>().Single();
 			task.DestinationBackupList = new ArrayList { device };
-			Assert.Contains("TO [SalesDevice] WITH", task.BuildSql(Moment));
+			Assert.Contains("TO [SalesDevice] WITH", task.SqlBatchCommands);
 			IBackupMediaSetContent(task, device);
 		}
 
@@ -112,13 +115,16 @@ namespace Quest.MaintenancePlan.Tests
 			task.CreateSubFolder = true;
 			task.BackupFileExtension = ".full";
 			task.TimestampSuffix = "yy-M-d";
-			Assert.Contains(@"TO DISK = N'C:\Backup\SQLHOST\Sales\Sales_backup_26-12-14.full'", task.BuildSql(Moment));
+			Assert.Contains(@"@file AS nvarchar(260) = N'C:\Backup\SQLHOST\Sales\Sales_backup_' + FORMAT(@now, N'yy-M-d', N'en-US') + N'.full'", task.SqlBatchCommands);
 
-			Assert.Equal("Sales_Diff_20261214070509_Mon_Dec_348_07_12_50.bak",
-				task.ExpandTemplate("%D_%T_%DATETIME%_%a_%b_%j_%I_%m_%W.%EXT%".Replace(".%EXT%", ".bak"), "Sales", PlanBackupType.Differential, Moment));
 			task.LiteSpeedEnabled = true;
 			Assert.True(task.UseBackupFileFormat);
-			Assert.Contains(@"\Sales\Sales_Full_20261214070509.full'", task.BuildSql(Moment));
+			Assert.Contains(@"\Sales\Sales_Full_' + FORMAT(@now, N'yyyyMMddHHmmss', N'en-US') + N'.full'", task.SqlBatchCommands);
+			task.BackupFileTemplate = "%D_%j_%W_%%.%T";
+			Assert.Contains(@"\Sales\Sales_' + FORMAT(DATEPART(dayofyear, @now), N'000') + N'_' + FORMAT((DATEPART(dayofyear, @now) + 6 - "
+				+ "((DATEPART(weekday, @now) + @@DATEFIRST - 1) % 7 + 6) % 7) / 7, N'00') + N'_%.Full'", task.SqlBatchCommands);
+			task.BackupFileTemplate = "%D_%T.%EXT%";
+			Assert.Contains(@"TO DISK = N'C:\Backup\SQLHOST\Sales\Sales_Full.full' WITH", task.SqlBatchCommands);
 		}
 
 		[Fact]
@@ -131,7 +137,7 @@ namespace Quest.MaintenancePlan.Tests
 			suffix.UseCharDivider = true;
 			suffix.CharDivider = "-";
 			suffix.SuffixType = SuffixType.DateTime;
-			Assert.Equal("26-Dec-14-070509", suffix.Expand(Moment));
+			Assert.Equal("26-Dec-14-070509", suffix.Expand(new DateTime(2026, 12, 14, 7, 5, 9)));
 			suffix.Display = "Sales_backup_{0}.bak";
 			suffix.SetToDefault();
 			Assert.Matches(@"^Sales_backup_\d{4}_\d\d_\d\d_\d{6}\.bak$", suffix.ToString());
@@ -143,20 +149,24 @@ namespace Quest.MaintenancePlan.Tests
 			LiteSpeedBackupTask task = ToFiles(@"C:\Backup\Sales.bak");
 			task.UseExpiration = true;
 			task.RetainDays = 30;
-			Assert.Contains("RETAINDAYS = 30,", task.BuildSql(Moment));
+			Assert.Contains("RETAINDAYS = 30,", task.SqlBatchCommands);
 			task.InDays = false;
 			task.ExpireDate = new DateTime(2027, 1, 31);
 			Assert.True(task.OnUseExpirationDate);
-			Assert.Contains("EXPIREDATE = N'2027-01-31T00:00:00',", task.BuildSql(Moment));
+			Assert.Contains("EXPIREDATE = N'2027-01-31T00:00:00',", task.SqlBatchCommands);
 
 			task.VerifyIntegrity = true;
-			Assert.Contains(@"RESTORE VERIFYONLY FROM DISK = N'C:\Backup\Sales.bak' WITH FILE = @backupSetId", task.BuildSql(Moment));
+			Assert.Contains(@"RESTORE VERIFYONLY FROM DISK = N'C:\Backup\Sales.bak' WITH FILE = @backupSetId", task.SqlBatchCommands);
+			task.AutoCreationType = true;
+			task.DestinationAutoFolderPath = @"C:\Backup\%Y";
+			Assert.Contains("RESTORE VERIFYONLY FROM DISK = @file WITH FILE = @backupSetId", task.SqlBatchCommands);
 
 			task.RemoveOlderThan = true;
-			Assert.DoesNotContain("xp_delete_file", task.BuildSql(Moment));
+			Assert.DoesNotContain("xp_delete_file", task.SqlBatchCommands);
 			task.Plan.CreateOldStyle = true;
 			task.OlderThanTimeUnit.OlderThanTimeUnitType = TimeUnit.Days;
-			Assert.Contains("DATEADD(day, -4, GETDATE())\r\nEXECUTE master.dbo.xp_delete_file 0, N'C:\\Backup', N'bak', @olderThan, 0", task.BuildSql(Moment));
+			Assert.Contains("DECLARE @folder AS nvarchar(260) = N'C:\\Backup\\' + FORMAT(@now, N'yyyy', N'en-US')\r\n"
+				+ "DECLARE @olderThan AS datetime = DATEADD(day, -4, GETDATE())\r\nEXECUTE master.dbo.xp_delete_file 0, @folder, N'bak', @olderThan, 0", task.SqlBatchCommands);
 		}
 
 		[Fact]
@@ -164,10 +174,10 @@ namespace Quest.MaintenancePlan.Tests
 		{
 			LiteSpeedBackupTask task = ToFiles(@"C:\Backup\Sales.bak");
 			task.ExistingBackupsAction = FileWriteMode.Overwrite;
-			Assert.Contains("NOFORMAT, INIT,", task.BuildSql(Moment));
+			Assert.Contains("NOFORMAT, INIT,", task.SqlBatchCommands);
 			task.AutoCreationType = true;
 			Assert.False(task.ManualCreationTypeEnabled);
-			Assert.Contains("NOFORMAT, NOINIT,", task.BuildSql(Moment));
+			Assert.Contains("NOFORMAT, NOINIT,", task.SqlBatchCommands);
 		}
 
 		[Fact]
@@ -178,8 +188,8 @@ namespace Quest.MaintenancePlan.Tests
 			Assert.False(task.CheckDatabaseValidForAgBackup());
 			task.PlanBackupType = PlanBackupType.TransactionLog;
 			Assert.False(task.CheckDatabaseValidForBackup());
-			Assert.DoesNotContain("[Inventory]", task.BuildSql(Moment));
-			Assert.DoesNotContain("[Reports]", task.BuildSql(Moment));
+			Assert.DoesNotContain("[Inventory]", task.SqlBatchCommands);
+			Assert.DoesNotContain("[Reports]", task.SqlBatchCommands);
 			Assert.True(task.RemoveNotValidDatabaseForBackup());
 			Assert.Equal(new[] { "Reports", "Sales" }, task.SelectedDatabases.Cast<string>());
 		}
@@ -189,7 +199,7 @@ namespace Quest.MaintenancePlan.Tests
 		{
 			SmartDiffTask task = NewTask<SmartDiffTask>("Sales");
 			Assert.IsAssignableFrom<LiteSpeedBackupTask>(task);
-			Assert.Equal(string.Empty, task.BuildSql(Moment));
+			Assert.Equal(string.Empty, task.SqlBatchCommands);
 			task.DestinationBackupList = new ArrayList { new ReadWriteBackupDevice(@"C:\Diff", @"C:\Diff", LiteSpeedBackupDeviceType.Disk) };
 			task.FullBackupUnits = 3;
 			task.PercentChanged = 20;
@@ -198,11 +208,12 @@ namespace Quest.MaintenancePlan.Tests
 			task.AgentOperator = "DBA Team";
 			task.Verification = SmartDiffVerification.FullAndLast;
 			task.UseBackupCleanup = task.UseFullDiffBackupRetention = true;
-			string sql = task.BuildSql(Moment);
+			string sql = task.SqlBatchCommands;
 			Assert.Contains("DATENAME(weekday, GETDATE()) NOT IN (N'Monday') AND (DATEDIFF(day, (SELECT MAX(backup_finish_date) FROM msdb.dbo.backupset WHERE database_name = N'Sales' AND type = 'D'), GETDATE()) >= 3", sql);
 			Assert.Contains("[Sales].sys.dm_db_file_space_usage) >= 20) SET @full = 1", sql);
-			Assert.Contains(@"IF @full = 1" + "\r\n\tBACKUP DATABASE [Sales] TO DISK = N'C:\\Diff\\Sales_Full_2026_12_14_070509.bak' WITH INIT,", sql);
-			Assert.Contains(@"ELSE" + "\r\n\tBACKUP DATABASE [Sales] TO DISK = N'C:\\Diff\\Sales_Diff_2026_12_14_070509.bak' WITH DIFFERENTIAL, INIT,", sql);
+			Assert.Contains("DECLARE @FullFile1 AS nvarchar(260) = N'C:\\Diff\\Sales_Full_' + " + Stamp + " + N'.bak'\r\nDECLARE @FullName AS nvarchar(260) = N'Sales_Full_' + " + Stamp, sql);
+			Assert.Contains("IF @full = 1\r\n\tBACKUP DATABASE [Sales] TO DISK = @FullFile1 WITH INIT, NAME = @FullName\r\n", sql);
+			Assert.Contains("ELSE\r\n\tBACKUP DATABASE [Sales] TO DISK = @DiffFile1 WITH DIFFERENTIAL, INIT, NAME = @DiffName", sql);
 			Assert.Contains("RESTORE VERIFYONLY FROM DISK = @verify", sql);
 			Assert.Contains("BEGIN CATCH\r\n\tEXECUTE msdb.dbo.sp_notify_operator @name = N'DBA Team'", sql);
 			Assert.Contains("N'C:\\Diff', N'bak', @olderThan", sql);
@@ -223,9 +234,9 @@ namespace Quest.MaintenancePlan.Tests
 			task.AdvancedOptions.BackupThreads = 4;
 			task.AdvancedOptions.BackupThreadsChange = true;
 			task.BackupCompressionOption = CompressionOption.Compress;
-			string sql = task.BuildSql(Moment);
+			string sql = task.SqlBatchCommands;
 			Assert.Contains("SKIP, REWIND, NOUNLOAD, COMPRESSION, STATS = 10", sql);
-			foreach (string engine in new[] { "xp_backup", "CHECKSUM", "ENCRYPT", "THREADS", "@" })
+			foreach (string engine in new[] { "xp_backup", "CHECKSUM", "ENCRYPT", "THREADS" })
 				Assert.DoesNotContain(engine, sql);
 		}
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Xml;
@@ -450,17 +449,16 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		}
 
 		/// <summary>
-		/// Replaces the template's %-tokens: strftime's letters for the moment, %D the database,
-		/// %T the kind of backup, and the named tokens for the server.
+		/// Replaces the template's %-tokens: strftime's letters for the run's moment, %D the
+		/// database, %T the kind of backup, and the named tokens for the server.
 		/// </summary>
-		public string ExpandTemplate(string template, string database, PlanBackupType type, DateTime time)
+		private string ExpandTemplate(string template, string database, PlanBackupType type)
 		{
-			CultureInfo culture = CultureInfo.InvariantCulture;
 			var named = new Dictionary<string, Func<string>>
 			{
-				{ "%DATETIME%", () => time.ToString("yyyyMMddHHmmss", culture) },
-				{ "%DATE%", () => time.ToString("yyyyMMdd", culture) },
-				{ "%TIME%", () => time.ToString("HHmmss", culture) },
+				{ "%DATETIME%", () => Stamp("yyyyMMddHHmmss") },
+				{ "%DATE%", () => Stamp("yyyyMMdd") },
+				{ "%TIME%", () => Stamp("HHmmss") },
 				{ "%DEFAULTDIR%", () => ServerProperty("InstanceDefaultBackupPath").TrimEnd('\\') },
 				{ "%SERVER%", () => ServerProperty("MachineName") },
 				{ "%INSTANCE%", () => ServerProperty("InstanceName") },
@@ -477,7 +475,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 				}
 				else if (template[i] == '%' && i + 1 < template.Length)
 				{
-					result.Append(Letter(template[++i], database, type, time));
+					result.Append(Letter(template[++i], database, type));
 				}
 				else
 				{
@@ -487,30 +485,30 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 			return result.ToString();
 		}
 
-		private static string Letter(char letter, string database, PlanBackupType type, DateTime time)
+		private static string Letter(char letter, string database, PlanBackupType type)
 		{
-			CultureInfo culture = CultureInfo.InvariantCulture;
+			const string weekday = "(DATEPART(weekday, @now) + @@DATEFIRST - 1) % 7";
 			switch (letter)
 			{
-				case 'a': return time.ToString("ddd", culture);
-				case 'A': return time.ToString("dddd", culture);
-				case 'b': return time.ToString("MMM", culture);
-				case 'B': return time.ToString("MMMM", culture);
-				case 'd': return time.ToString("dd", culture);
-				case 'H': return time.ToString("HH", culture);
-				case 'I': return time.ToString("hh", culture);
-				case 'j': return time.DayOfYear.ToString("000", culture);
-				case 'm': return time.ToString("MM", culture);
-				case 'M': return time.ToString("mm", culture);
-				case 'p': return time.ToString("tt", culture);
-				case 'S': return time.ToString("ss", culture);
-				case 'U': return ((time.DayOfYear + 6 - (int)time.DayOfWeek) / 7).ToString("00", culture);
-				case 'w': return ((int)time.DayOfWeek).ToString(culture);
-				case 'W': return ((time.DayOfYear + 6 - ((int)time.DayOfWeek + 6) % 7) / 7).ToString("00", culture);
-				case 'y': return time.ToString("yy", culture);
-				case 'Y': return time.ToString("yyyy", culture);
+				case 'a': return Stamp("ddd");
+				case 'A': return Stamp("dddd");
+				case 'b': return Stamp("MMM");
+				case 'B': return Stamp("MMMM");
+				case 'd': return Stamp("dd");
+				case 'H': return Stamp("HH");
+				case 'I': return Stamp("hh");
+				case 'j': return AtRunTime("FORMAT(DATEPART(dayofyear, @now), N'000')");
+				case 'm': return Stamp("MM");
+				case 'M': return Stamp("mm");
+				case 'p': return Stamp("tt");
+				case 'S': return Stamp("ss");
+				case 'U': return AtRunTime("FORMAT((DATEPART(dayofyear, @now) + 6 - " + weekday + ") / 7, N'00')");
+				case 'w': return AtRunTime("CAST(" + weekday + " AS nvarchar(1))");
+				case 'W': return AtRunTime("FORMAT((DATEPART(dayofyear, @now) + 6 - (" + weekday + " + 6) % 7) / 7, N'00')");
+				case 'y': return Stamp("yy");
+				case 'Y': return Stamp("yyyy");
 				case 'Z': return TimeZoneInfo.Local.StandardName;
-				case 'z': return time.ToString("yyyyMMddHHmmss", culture);
+				case 'z': return Stamp("yyyyMMddHHmmss");
 				case 'D': return database;
 				case 'T': return TypeToken(type);
 				case '%': return "%";
@@ -526,26 +524,70 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		/// <summary>
 		/// The file a database's backup is made in when the task makes a file per database.
 		/// </summary>
-		protected string MadeFileName(string folder, string database, PlanBackupType type, DateTime time)
+		protected string MadeFileName(string folder, string database, PlanBackupType type)
 		{
-			folder = MadeFolder(folder, database, type, time);
-			if (createSubFolder)
-				folder += "\\" + database;
-			string name = UseBackupFileFormat && backupFileTemplate.Length > 0
-				? ExpandTemplate(backupFileTemplate, database, type, time)
-				: database + "_backup_" + new CustomSuffix { FormatDate = timestampSuffix }.Expand(time) + "." + backupFileExtension;
-			return folder + "\\" + name;
+			return InFolder(MadeFolder(folder, database, type), database, UseBackupFileFormat && backupFileTemplate.Length > 0
+				? ExpandTemplate(backupFileTemplate, database, type)
+				: SetName(database, "backup") + "." + backupFileExtension);
 		}
+
+		/// <summary>
+		/// A made file's path in the folder, in the database's subfolder where chosen.
+		/// </summary>
+		protected string InFolder(string folder, string database, string name)
+		{
+			return folder + (createSubFolder ? "\\" + database : string.Empty) + "\\" + name;
+		}
+
+		/// <summary>
+		/// The name of a backup set, and of its file where no template names it: the database,
+		/// the kind of backup and the time stamp of the run.
+		/// </summary>
+		protected string SetName(string database, string kind)
+		{
+			return database + "_" + kind + "_" + Stamp(timestampSuffix);
+		}
+
 		/// <summary>
 		/// The folder files are made in: the server's default backup folder where none is given.
 		/// </summary>
-		protected string MadeFolder(string folder, string database, PlanBackupType type, DateTime time)
+		protected string MadeFolder(string folder, string database, PlanBackupType type)
 		{
 			if (folder.Length == 0)
 				folder = ServerProperty("InstanceDefaultBackupPath");
 			else if (UseTemplateEnabled)
-				folder = ExpandTemplate(folder, database, type, time);
+				folder = ExpandTemplate(folder, database, type);
 			return folder.TrimEnd('\\');
+		}
+
+		/// <summary>
+		/// Marks a T-SQL expression of the run's moment @now inside a made name (see RunTimeValue).
+		/// </summary>
+		private static string AtRunTime(string expression)
+		{
+			return "\0" + expression + "\0";
+		}
+
+		/// <summary>
+		/// The run's moment in a .NET date format, as the server's FORMAT gives it.
+		/// </summary>
+		private static string Stamp(string format)
+		{
+			return AtRunTime("FORMAT(@now, " + Literal(format) + ", N'en-US')");
+		}
+
+		/// <summary>
+		/// A made name as T-SQL: its literal, or, where it holds parts of the run's moment, the
+		/// variable that the declarations compute it in when the batch runs.
+		/// </summary>
+		protected static string RunTimeValue(StringBuilder declarations, string variable, string name)
+		{
+			if (name.IndexOf('\0') < 0)
+				return Literal(name);
+			string[] parts = name.Split('\0');
+			declarations.Append("DECLARE ").Append(variable).Append(" AS nvarchar(260) = ")
+				.Append(string.Join(" + ", parts.Select((p, i) => i % 2 == 1 ? p : p.Length > 0 ? Literal(p) : null).Where(p => p != null).ToArray())).Append("\r\n");
+			return variable;
 		}
 		#endregion
 
@@ -613,24 +655,26 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 
 		#region T-SQL
 		/// <summary>
-		/// The statements the task runs, file names stamped with the present moment.
+		/// The statements the task runs; the file names are stamped when they run.
 		/// </summary>
 		[Browsable(false), XmlIgnore]
 		public override string SqlBatchCommands
 		{
-			get { return BuildSql(DateTime.Now); }
+			get { return BuildSql(); }
 		}
 
 		/// <summary>
-		/// The statements the task runs, its file names stamped with the given moment.
+		/// The statements the task runs.
 		/// </summary>
-		public abstract string BuildSql(DateTime time);
+		public abstract string BuildSql();
 
 		/// <summary>
-		/// A database's statements as one batch, run under the selection's run condition.
+		/// A database's statements as one batch, run under the selection's run condition, with
+		/// @now the moment it runs.
 		/// </summary>
 		protected string InDatabase(string database, string body)
 		{
+			body = "DECLARE @now AS datetime = GETDATE()\r\n" + body;
 			string condition = DatabasesSelectedList.RunCondition;
 			if (condition == null)
 				return body + "GO\r\n";
@@ -660,12 +704,15 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 
 		/// <summary>
 		/// Deletes the backup files with the extension in the folder (and, with subfolders, in
-		/// its first level of subfolders) made before the moment.
+		/// its first level of subfolders) made before the moment; a made folder is named as the
+		/// run names it.
 		/// </summary>
 		protected static string CleanupStatement(string folder, string extension, bool subfolders, string moment)
 		{
-			return "DECLARE @olderThan AS datetime = " + moment + "\r\n" +
-				"EXECUTE master.dbo.xp_delete_file 0, " + Literal(folder) + ", " + Literal(extension) + ", @olderThan, " + (subfolders ? 1 : 0) + "\r\nGO\r\n";
+			var sql = new StringBuilder("DECLARE @now AS datetime = GETDATE()\r\n");
+			string path = RunTimeValue(sql, "@folder", folder);
+			return sql.Append("DECLARE @olderThan AS datetime = " + moment + "\r\n" +
+				"EXECUTE master.dbo.xp_delete_file 0, " + path + ", " + Literal(extension) + ", @olderThan, " + (subfolders ? 1 : 0) + "\r\nGO\r\n").ToString();
 		}
 		#endregion
 	}

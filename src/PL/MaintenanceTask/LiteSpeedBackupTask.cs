@@ -231,27 +231,29 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		#endregion
 
 		#region T-SQL
-		public override string BuildSql(DateTime time)
+		public override string BuildSql()
 		{
 			var sql = new StringBuilder();
 			foreach (DatabaseDescription database in SelectedDescriptions().Where(d => IsValidForBackup(d) && d.State == "ONLINE"))
 			{
 				string name = database.Name;
+				var body = new StringBuilder();
 				string devices = AutoCreationType
-					? "DISK = " + Literal(MadeFileName(DestinationAutoFolderPath, name, planBackupType, time))
+					? "DISK = " + RunTimeValue(body, "@file", MadeFileName(DestinationAutoFolderPath, name, planBackupType))
 					: DestinationDevices();
 				if (devices.Length == 0)
 					continue;
-				var body = new StringBuilder(planBackupType == PlanBackupType.TransactionLog ? "BACKUP LOG " : "BACKUP DATABASE ").Append(Quote(name));
+				string setName = RunTimeValue(body, "@name", SetName(name, "backup"));
+				body.Append(planBackupType == PlanBackupType.TransactionLog ? "BACKUP LOG " : "BACKUP DATABASE ").Append(Quote(name));
 				if (isFileGroupBackupAction && planBackupType != PlanBackupType.TransactionLog)
 					body.Append(FileGroupsSql());
-				body.Append(" TO ").Append(devices).Append(" WITH ").Append(string.Join(", ", Options(name, time).ToArray())).Append("\r\n");
+				body.Append(" TO ").Append(devices).Append(" WITH ").Append(string.Join(", ", Options(setName).ToArray())).Append("\r\n");
 				if (verifyIntegrity)
 					body.Append(VerifyStatement(name, devices));
 				sql.Append(InDatabase(name, body.ToString()));
 			}
 			if (removeOlderThan && (CreateOldStyle || LiteSpeedEnabled) && DestinationCreationType == Attributes.DestinationCreationType.None)
-				foreach (string[] folder in CleanupFolders(time))
+				foreach (string[] folder in CleanupFolders())
 					sql.Append(CleanupStatement(folder[0], folder[1], AutoCreationType && CreateSubFolder, OlderThanTimeUnit.SqlMoment()));
 			return sql.ToString();
 		}
@@ -273,7 +275,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 			return " " + string.Join(", ", parts.ToArray());
 		}
 
-		private IEnumerable<string> Options(string database, DateTime time)
+		private IEnumerable<string> Options(string setName)
 		{
 			if (planBackupType == PlanBackupType.Differential)
 				yield return "DIFFERENTIAL";
@@ -285,7 +287,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 				yield return inDays ? "RETAINDAYS = " + retainDays : "EXPIREDATE = " + Literal(expireDate.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture));
 			yield return "NOFORMAT";
 			yield return ManualCreationType && ExistingBackupsAction == FileWriteMode.Overwrite ? "INIT" : "NOINIT";
-			yield return "NAME = " + Literal(database + "_backup_" + new CustomSuffix { FormatDate = TimestampSuffix }.Expand(time));
+			yield return "NAME = " + setName;
 			yield return "SKIP, REWIND, NOUNLOAD";
 			if (CompressionOptionEnabled && backupCompressionOption != CompressionOption.ServerDefault)
 				yield return backupCompressionOption == CompressionOption.Compress ? "COMPRESSION" : "NO_COMPRESSION";
@@ -295,10 +297,10 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		/// <summary>
 		/// The folders and extensions the cleanup deletes old backup files from.
 		/// </summary>
-		private IEnumerable<string[]> CleanupFolders(DateTime time)
+		private IEnumerable<string[]> CleanupFolders()
 		{
 			if (AutoCreationType)
-				return new[] { new[] { MadeFolder(DestinationAutoFolderPath, string.Empty, planBackupType, time), BackupFileExtension } };
+				return new[] { new[] { MadeFolder(DestinationAutoFolderPath, string.Empty, planBackupType), BackupFileExtension } };
 			return DestinationBackupList.Cast<ReadWriteBackupDevice>()
 				.Where(d => !d.IsLogical && d.Type == LiteSpeedBackupDeviceType.File && d.PhysicalLocation.Contains("\\"))
 				.Select(d => new[] { d.PhysicalLocation.Substring(0, d.PhysicalLocation.LastIndexOf('\\')), System.IO.Path.GetExtension(d.PhysicalLocation).TrimStart('.') })

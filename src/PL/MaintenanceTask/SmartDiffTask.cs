@@ -330,7 +330,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		#endregion
 
 		#region T-SQL
-		public override string BuildSql(DateTime time)
+		public override string BuildSql()
 		{
 			var sql = new StringBuilder();
 			var folders = DestinationBackupList.Cast<ReadWriteBackupDevice>().Select(d => d.PhysicalLocation).ToArray();
@@ -339,17 +339,17 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 			foreach (DatabaseDescription database in SelectedDescriptions().Where(d => d.State == "ONLINE"))
 			{
 				string name = database.Name;
+				var declarations = new StringBuilder("DECLARE @full AS bit = 0\r\nDECLARE @file AS nvarchar(260)\r\n");
 				var body = new StringBuilder();
-				body.Append("DECLARE @full AS bit = 0\r\nDECLARE @file AS nvarchar(260)\r\n");
 				body.Append(FullCondition(name));
 				body.Append("BEGIN TRY\r\n");
-				body.Append("IF @full = 1\r\n\t").Append(Backup(name, folders, "Full", time, "INIT")).Append("\r\nELSE\r\n");
+				body.Append("IF @full = 1\r\n\t").Append(Backup(declarations, name, folders, "Full", "INIT")).Append("\r\nELSE\r\n");
 				if (backupSet == SmartDiffBackupSet.AppendToFull)
 					body.Append("BEGIN\r\n\tSELECT TOP 1 @file = mf.physical_device_name FROM msdb.dbo.backupset AS bs JOIN msdb.dbo.backupmediafamily AS mf ON mf.media_set_id = bs.media_set_id " +
 						"WHERE bs.database_name = ").Append(Literal(name)).Append(" AND bs.type = 'D' ORDER BY bs.backup_finish_date DESC\r\n")
-						.Append("\tBACKUP DATABASE ").Append(Quote(name)).Append(" TO DISK = @file WITH DIFFERENTIAL, NOINIT, NAME = ").Append(SetName(name, "Diff", time)).Append("\r\nEND\r\n");
+						.Append("\tBACKUP DATABASE ").Append(Quote(name)).Append(" TO DISK = @file WITH DIFFERENTIAL, NOINIT, NAME = ").Append(RunTimeValue(declarations, "@DiffName", SetName(name, "Diff"))).Append("\r\nEND\r\n");
 				else
-					body.Append("\t").Append(Backup(name, folders, "Diff", time, "DIFFERENTIAL, INIT")).Append("\r\n");
+					body.Append("\t").Append(Backup(declarations, name, folders, "Diff", "DIFFERENTIAL, INIT")).Append("\r\n");
 				if (verification != SmartDiffVerification.None)
 					body.Append(Verify(name));
 				if (notification == SmartDiffNotification.OnSuccess || notification == SmartDiffNotification.Always)
@@ -358,7 +358,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 				if (notification == SmartDiffNotification.OnFailure || notification == SmartDiffNotification.Always)
 					body.Append(Notify(name, "failed"));
 				body.Append("\t;THROW\r\nEND CATCH\r\n");
-				sql.Append(InDatabase(name, body.ToString()));
+				sql.Append(InDatabase(name, declarations.Append(body).ToString()));
 			}
 			if (useBackupCleanup && CanModifyCleanupOption)
 				foreach (string folder in folders)
@@ -394,17 +394,15 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 			return sql.ToString();
 		}
 
-		private string Backup(string database, string[] folders, string kind, DateTime time, string options)
+		/// <summary>
+		/// The backup of the kind to a file in each folder, its names declared as the run makes them.
+		/// </summary>
+		private string Backup(StringBuilder declarations, string database, string[] folders, string kind, string options)
 		{
-			string stamp = new CustomSuffix { FormatDate = TimestampSuffix }.Expand(time);
-			string devices = string.Join(", ", folders.Select(f =>
-				"DISK = " + Literal(f + (CreateSubFolder ? "\\" + database : string.Empty) + "\\" + database + "_" + kind + "_" + stamp + "." + BackupFileExtension)).ToArray());
-			return "BACKUP DATABASE " + Quote(database) + " TO " + devices + " WITH " + options + ", NAME = " + SetName(database, kind, time);
-		}
-
-		private string SetName(string database, string kind, DateTime time)
-		{
-			return Literal(database + "_" + kind + "_" + new CustomSuffix { FormatDate = TimestampSuffix }.Expand(time));
+			string setName = SetName(database, kind);
+			string devices = string.Join(", ", folders.Select((f, i) =>
+				"DISK = " + RunTimeValue(declarations, "@" + kind + "File" + (i + 1), InFolder(f, database, setName + "." + BackupFileExtension))).ToArray());
+			return "BACKUP DATABASE " + Quote(database) + " TO " + devices + " WITH " + options + ", NAME = " + RunTimeValue(declarations, "@" + kind + "Name", setName);
 		}
 
 		/// <summary>
