@@ -136,6 +136,8 @@ namespace Quest.MaintenancePlan.Tests
 			Assert.Equal("Nightly", Plan.Name);
 			Assert.Equal("Checks every night", Plan.Description);
 			Assert.Equal("sa", Plan.Owner);
+			Plan.Name = "Weekly";
+			Assert.Equal("Weekly", Get<Control>(planControl, "textName").Text);
 		}
 
 		[Fact]

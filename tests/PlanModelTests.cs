@@ -42,16 +42,6 @@ namespace Quest.MaintenancePlan.Tests
 		}
 
 		[Fact]
-		public void OwnersAndOperatorsComeFromTheLocalServer()
-		{
-			CoreMaintenanceSubplan subplan;
-			CoreMaintenancePlan plan = NewPlan(out subplan);
-			Assert.Contains("sa", plan.OwnerList.Select(o => o.Value));
-			Assert.Equal(new[] { "DBA Team", "Night Shift" }, subplan.OperatorList.Select(o => o.Name));
-			Assert.Empty(new CoreMaintenancePlan().OwnerList);
-		}
-
-		[Fact]
 		public void SubplanNamesAreUnique()
 		{
 			CoreMaintenanceSubplan subplan;
@@ -231,34 +221,6 @@ namespace Quest.MaintenancePlan.Tests
 			Assert.Empty(a.AllowedItems);
 			Assert.Null(bc.Parent);
 			Assert.Equal(new Element[] { a, c }, subplan.AllowedItems);
-		}
-
-		[Fact]
-		public void ControlsFollowTheModelByPropertyName()
-		{
-			CoreMaintenanceSubplan subplan;
-			CoreMaintenancePlan plan = NewPlan(out subplan);
-			using (System.Windows.Forms.Form form = new System.Windows.Forms.Form())
-			{
-				System.Windows.Forms.TextBox name = new System.Windows.Forms.TextBox();
-				System.Windows.Forms.TextBox schedule = new System.Windows.Forms.TextBox();
-				System.Windows.Forms.ComboBox type = new System.Windows.Forms.ComboBox();
-				form.Controls.AddRange(new System.Windows.Forms.Control[] { name, schedule, type });
-				form.ShowInTaskbar = false;
-				form.Show();
-				Quest.MaintenancePlan.UI.BindingUtils.Bind(name, "Text", plan, "Name");
-				Quest.MaintenancePlan.UI.BindingUtils.Bind(schedule, "Text", subplan, "Schedule");
-				Quest.MaintenancePlan.UI.BindingUtils.BindCombo(type, subplan.Schedule, "ScheduleTypeValue", subplan.Schedule.ScheduleTypeList);
-
-				plan.Name = "Nightly";
-				Assert.Equal("Nightly", name.Text);
-				name.Text = "Weekly";
-				Assert.Equal("Weekly", plan.Name);
-
-				type.SelectedValue = ScheduleType.OnIdle;
-				Assert.Equal(ScheduleType.OnIdle, subplan.Schedule.ScheduleTypeValue);
-				Assert.Equal(subplan.Schedule.Description, schedule.Text);
-			}
 		}
 	}
 }

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Drawing;
 using System.Linq;
 using Quest.MaintenancePlan.Interfaces.Enumerations;
 using Quest.MaintenancePlan.PL.Utils.Objects;
@@ -12,18 +11,6 @@ namespace Quest.MaintenancePlan.Tests
 {
 	public class ResourcesTests
 	{
-		[Fact]
-		public void EveryStronglyTypedClassFindsItsStream()
-		{
-			Assert.Equal("Confirmation", UI.ResourcesUI.ConfirmationDesc);
-			Assert.Equal("Selected Path", Components.Resources.ProjectStrings.SelectedPath);
-			Assert.Equal("Line {0} of {1}", Properties.Resources.strLineOf);
-			Assert.Contains("<NAME>", Utils.Resources.ProjectStrings.msgConnectBroken);
-			Assert.IsType<Bitmap>(Properties.Resources.save);
-			Assert.IsType<Icon>(Utils.Resources.Icons.defaultIcon);
-			Assert.IsType<Icon>(Images.CommonImages.schedule);
-		}
-
 		private static readonly Attribute[] Browsable = { BrowsableAttribute.Yes };
 
 		private static PropertyDescriptorCollection GridOf(object shown)

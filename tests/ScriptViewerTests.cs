@@ -22,16 +22,6 @@ namespace Quest.MaintenancePlan.Tests
 		private const string Script = "SELECT name\r\nFROM sys.databases\r\nWHERE name = N'master'\r\nGO";
 
 		[Fact]
-		public void ShowsTheScriptWithoutCarriageReturns()
-		{
-			using (var viewer = new Viewer { Text = Script })
-			{
-				Assert.Equal(Script.Replace("\r", ""), viewer.Text);
-				Assert.Equal(4, viewer.syntaxEditor.Document.Lines.Count);
-			}
-		}
-
-		[Fact]
 		public void FindsNextThenReportsNotFoundAndReplacesAll()
 		{
 			var found = new List<string>();

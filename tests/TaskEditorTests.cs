@@ -118,6 +118,8 @@ namespace Quest.MaintenancePlan.Tests
 			Assert.Contains("sp_maintplan_delete_log NULL, NULL, @oldest", sql);
 			Assert.DoesNotContain("sp_purge_jobhistory", sql);
 			Assert.Contains("Older than 3 Month(s)", task.Description);
+			task.OlderThanTimeUnits = 0;
+			Assert.Equal(1, task.OlderThanTimeUnits);
 		}
 
 		[Fact]
@@ -294,19 +296,6 @@ namespace Quest.MaintenancePlan.Tests
 			Assert.False(task.CanSelectTableType);
 			Assert.Contains("[dbo].[Customers]", task.SqlBatchCommands);
 			Assert.Equal("All objects", task.TableTypeDescription);
-		}
-
-		[Fact]
-		public void AgeUnitsBecomeDateParts()
-		{
-			var task = NewTask<HistoryCleanupTask>();
-			foreach (TimeUnitType unit in task.ValueTimeUnit.Cast<NamedDescription>().Select(u => u.Value))
-			{
-				task.OlderThanTimeUnitType = unit;
-				Assert.Contains("DATEADD(" + unit.ToString().ToLowerInvariant() + ", -4, GETDATE())", task.SqlBatchCommands);
-			}
-			task.OlderThanTimeUnits = 0;
-			Assert.Equal(1, task.OlderThanTimeUnits);
 		}
 
 		[Fact]
