@@ -264,6 +264,7 @@ namespace Quest.MaintenancePlan.PL.Core
 			{
 				EndInit();
 			}
+			LoadContents(node, ref skipped);
 		}
 
 		/// <summary>
@@ -283,6 +284,15 @@ namespace Quest.MaintenancePlan.PL.Core
 				EndInit();
 			}
 			OnPropertyChanged(string.Empty);
+			LoadContents(node, ref skipped);
+		}
+
+		/// <summary>
+		/// Reads what an element's SaveTo writes beyond its properties, sub-objects and children;
+		/// LoadFrom and RestoreFrom call it last.
+		/// </summary>
+		protected virtual void LoadContents(XmlElement node, ref int skipped)
+		{
 		}
 
 		private void LoadProperties(XmlElement node, ref int skipped, bool children)

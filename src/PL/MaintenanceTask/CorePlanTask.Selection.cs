@@ -300,23 +300,10 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 					XmlHelper.AppendElement(node, property.Name).InnerText = name.ToString();
 		}
 
-		public override void LoadFrom(XmlElement node, ref int skipped)
-		{
-			base.LoadFrom(node, ref skipped);
-			LoadSelection(node, ref skipped);
-		}
-
 		/// <summary>
 		/// A cancelled dialog puts the selection and the name lists back too.
 		/// </summary>
-		public override void RestoreFrom(XmlElement node)
-		{
-			base.RestoreFrom(node);
-			int skipped = 0;
-			LoadSelection(node, ref skipped);
-		}
-
-		private void LoadSelection(XmlElement node, ref int skipped)
+		protected override void LoadContents(XmlElement node, ref int skipped)
 		{
 			if (node["DatabasesSelectedList"] != null)
 				DatabasesSelectedList.LoadFrom(node["DatabasesSelectedList"], ref skipped);

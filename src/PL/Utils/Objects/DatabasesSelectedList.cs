@@ -587,23 +587,10 @@ namespace Quest.MaintenancePlan.PL.Utils.Objects
 			yield return new KeyValuePair<string, Wildcard>("ExcludeRegex", ExcludeRegex);
 		}
 
-		public override void LoadFrom(XmlElement node, ref int skipped)
-		{
-			base.LoadFrom(node, ref skipped);
-			LoadLists(node, ref skipped);
-		}
-
 		/// <summary>
 		/// A cancelled dialog puts the checked databases and the patterns back too.
 		/// </summary>
-		public override void RestoreFrom(XmlElement node)
-		{
-			base.RestoreFrom(node);
-			int skipped = 0;
-			LoadLists(node, ref skipped);
-		}
-
-		private void LoadLists(XmlElement node, ref int skipped)
+		protected override void LoadContents(XmlElement node, ref int skipped)
 		{
 			databases.Clear();
 			excludedDatabases.Clear();
