@@ -21,7 +21,6 @@ namespace DevExpress.XtraEditors
 	{
 		public SimpleButton() { Appearance.Attach(this); }
 		public new AppearanceObject Appearance { get; } = new AppearanceObject();
-		public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
 	}
 
 	/// <summary>A scrollable panel.</summary>
@@ -36,7 +35,6 @@ namespace DevExpress.XtraEditors
 		}
 
 		public new AppearanceObject Appearance { get; } = new AppearanceObject();
-		public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
 
 		public new BorderStyles BorderStyle
 		{

@@ -78,10 +78,10 @@ namespace DevExpress.XtraEditors
 
 		public event ButtonPressedEventHandler ButtonClick;
 
-		protected virtual void OnClickButton(EditorButton button)
+		void OnClickButton()
 		{
-			ButtonClick?.Invoke(this, new ButtonPressedEventArgs(button));
-			Properties.RaiseButtonClick(this, button);
+			ButtonClick?.Invoke(this, new ButtonPressedEventArgs());
+			Properties.RaiseButtonClick(this);
 		}
 
 		internal override void OnPropertiesChanged()
@@ -93,7 +93,6 @@ namespace DevExpress.XtraEditors
 			foreach (EditorButton eb in Properties.Buttons)
 			{
 				if (!eb.Visible) continue;
-				EditorButton pressed = eb;
 				Button b = new Button
 				{
 					Text = eb.Image == null ? eb.Glyph : "",
@@ -104,7 +103,7 @@ namespace DevExpress.XtraEditors
 					TabStop = false,
 					Cursor = Cursors.Default,
 				};
-				b.Click += delegate { OnClickButton(pressed); };
+				b.Click += delegate { OnClickButton(); };
 				buttons.Add(b);
 				Controls.Add(b);
 			}
@@ -189,7 +188,7 @@ namespace DevExpress.XtraEditors
 		{
 			base.OnDropDown(e);
 			if (Properties.ReadOnly) DroppedDown = false;
-			ButtonClick?.Invoke(this, new ButtonPressedEventArgs(Properties.Buttons.Count > 0 ? Properties.Buttons[0] : new EditorButton(ButtonPredefines.Combo)));
+			ButtonClick?.Invoke(this, new ButtonPressedEventArgs());
 		}
 	}
 

@@ -32,8 +32,6 @@ namespace DevExpress.XtraEditors.Controls
 			Visible = visible;
 			IsLeft = isLeft;
 			Image = image;
-			ToolTip = toolTip;
-			Tag = tag;
 		}
 
 		public ButtonPredefines Kind { get; set; }
@@ -43,8 +41,6 @@ namespace DevExpress.XtraEditors.Controls
 		public bool Visible { get; set; } = true;
 		public bool IsLeft { get; set; }
 		public Image Image { get; set; }
-		public string ToolTip { get; set; }
-		public object Tag { get; set; }
 
 		/// <summary>The text the button shows for its kind.</summary>
 		internal string Glyph
@@ -85,8 +81,6 @@ namespace DevExpress.XtraEditors.Controls
 
 	public class ButtonPressedEventArgs : EventArgs
 	{
-		public ButtonPressedEventArgs(EditorButton button) { Button = button; }
-		public EditorButton Button { get; }
 	}
 
 	public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);

@@ -8,6 +8,5 @@ namespace DevExpress.LookAndFeel
 	{
 		public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
 		public bool UseDefaultLookAndFeel { get; set; } = true;
-		public bool UseWindowsXPTheme { get; set; }
 	}
 }

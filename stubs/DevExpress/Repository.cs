@@ -4,7 +4,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 
@@ -32,7 +31,6 @@ namespace DevExpress.XtraEditors.Repository
 
 		public string Name { get; set; }
 		public AppearanceObject Appearance { get; } = new AppearanceObject();
-		public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
 		public BorderStyles BorderStyle { get; set; }
 		public bool ReadOnly { get { return readOnly; } set { readOnly = value; OnPropertiesChanged(); } }
 		public FormatInfo DisplayFormat { get; } = new FormatInfo();
@@ -74,7 +72,7 @@ namespace DevExpress.XtraEditors.Repository
 		public TextEditStyles TextEditStyle { get { return textEditStyle; } set { textEditStyle = value; OnPropertiesChanged(); } }
 
 		public event ButtonPressedEventHandler ButtonClick;
-		internal void RaiseButtonClick(object sender, EditorButton button) { ButtonClick?.Invoke(sender, new ButtonPressedEventArgs(button)); }
+		internal void RaiseButtonClick(object sender) { ButtonClick?.Invoke(sender, new ButtonPressedEventArgs()); }
 	}
 
 	/// <summary>Settings of an editor with a drop-down.</summary>
@@ -128,8 +126,6 @@ namespace DevExpress.XtraEditors.Repository
 		public bool ShowClear { get; set; } = true;
 		public RepositoryItemTimeEdit VistaTimeProperties { get; } = new RepositoryItemTimeEdit();
 	}
-
-	public class RepositoryItemMemoEdit : RepositoryItemTextEdit { }
 
 	public class RepositoryItemCheckEdit : RepositoryItem
 	{

@@ -17,13 +17,6 @@ namespace DevExpress.Utils
 	{
 		public FormatType FormatType { get; set; }
 		public string FormatString { get; set; } = "";
-
-		internal string Format(object value)
-		{
-			if (value == null) return "";
-			if (!string.IsNullOrEmpty(FormatString) && value is IFormattable f) return f.ToString(FormatString, null);
-			return value.ToString();
-		}
 	}
 
 	/// <summary>Which of an appearance's settings are in force.</summary>
@@ -117,8 +110,7 @@ namespace DevExpress.Utils
 	/// <summary>A keyboard shortcut.</summary>
 	public class KeyShortcut
 	{
-		public KeyShortcut(Keys key) { Key = key; }
-		public Keys Key { get; }
+		public KeyShortcut(Keys key) { }
 	}
 }
 

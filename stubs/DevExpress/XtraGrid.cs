@@ -116,7 +116,6 @@ namespace DevExpress.XtraGrid.Columns
 		public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
 		public UnboundColumnType UnboundType { get; set; }
 		public ShowButtonModeEnum ShowButtonMode { get; set; }
-		public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
 	}
 
 	public class GridColumnCollection : Stubs.NotifyingList<GridColumn> { }
@@ -128,13 +127,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
 	public class FocusedRowChangedEventArgs : EventArgs
 	{
-		public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
-		{
-			PrevFocusedRowHandle = prevFocusedRowHandle;
-			FocusedRowHandle = focusedRowHandle;
-		}
-		public int PrevFocusedRowHandle { get; }
-		public int FocusedRowHandle { get; }
 	}
 
 	public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
@@ -208,9 +200,8 @@ namespace DevExpress.XtraGrid.Views.Base
 		void SetFocused(int value)
 		{
 			if (value == focused) return;
-			int prev = focused;
 			focused = value;
-			FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, value));
+			FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs());
 		}
 
 		public event FocusedRowChangedEventHandler FocusedRowChanged;
@@ -356,7 +347,7 @@ namespace DevExpress.XtraGrid.Views.Base
 			GridColumn c = shown[e.ColumnIndex];
 			if (c.ColumnEdit is RepositoryItemCheckEdit check) ToggleCheck(check, c, e.RowIndex);
 			else if (c.ColumnEdit is RepositoryItemButtonEdit button && !(c.ColumnEdit is RepositoryItemComboBox))
-				button.RaiseButtonClick(grid, button.Buttons.Count > 0 ? button.Buttons[0] : new EditorButton());
+				button.RaiseButtonClick(grid);
 		}
 
 		void OnGridKeyDown(object sender, KeyEventArgs e)

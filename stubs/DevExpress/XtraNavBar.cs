@@ -158,7 +158,7 @@ namespace DevExpress.XtraNavBar
 				Rectangle r = l.Value;
 				Rectangle image = new Rectangle(r.X + 4, r.Y + (r.Height - 16) / 2, 16, 16);
 				ObjectState state = link == pressed ? ObjectState.Pressed : link == hot ? ObjectState.Hot : ObjectState.Normal;
-				CustomDrawLink?.Invoke(this, new CustomDrawNavBarElementEventArgs(e.Graphics, new NavLinkInfoArgs(link, state, image), r, hotAppearance));
+				CustomDrawLink?.Invoke(this, new CustomDrawNavBarElementEventArgs(e.Graphics, new NavLinkInfoArgs(state, image), r, hotAppearance));
 				if (link.Item.SmallImage != null) e.Graphics.DrawImage(link.Item.SmallImage, image);
 				TextRenderer.DrawText(e.Graphics, link.Item.Caption, Font, new Rectangle(image.Right + 4, r.Y, r.Right - image.Right - 4, r.Height),
 					ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
@@ -207,13 +207,11 @@ namespace DevExpress.XtraNavBar.ViewInfo
 	/// <summary>How one link is being drawn: its state and where its image goes.</summary>
 	public class NavLinkInfoArgs
 	{
-		internal NavLinkInfoArgs(NavBarItemLink link, ObjectState state, Rectangle imageRectangle)
+		internal NavLinkInfoArgs(ObjectState state, Rectangle imageRectangle)
 		{
-			Link = link;
 			State = state;
 			ImageRectangle = imageRectangle;
 		}
-		public NavBarItemLink Link { get; }
 		public ObjectState State { get; }
 		public Rectangle ImageRectangle { get; }
 	}

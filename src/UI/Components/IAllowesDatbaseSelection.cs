@@ -1,10 +1,9 @@
 namespace Quest.MaintenancePlan.UI.Components
 {
 	/// <summary>
-	/// An edit control that shows its own database selector, which its dialog may hide.
+	/// An edit control that shows its own database selector.
 	/// </summary>
 	public interface IAllowesDatbaseSelection
 	{
-		bool AllowesDatbaseSelection { get; set; }
 	}
 }
