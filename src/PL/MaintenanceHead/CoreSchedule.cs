@@ -148,15 +148,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceHead
 		[Browsable(false)]
 		public NamedDescription[] ScheduleSubTypeList
 		{
-			get
-			{
-				return new[]
-				{
-					new NamedDescription("Daily", ScheduleSubType.Daily),
-					new NamedDescription("Weekly", ScheduleSubType.Weekly),
-					new NamedDescription("Monthly", ScheduleSubType.Monthly),
-				};
-			}
+			get { return FrequencyOccursMonthly.EnumList(typeof(ScheduleSubType)); }
 		}
 
 		[Browsable(false)]

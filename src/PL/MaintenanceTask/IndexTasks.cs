@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Linq;
+using Quest.MaintenancePlan.PL.MaintenanceHead;
 using Quest.MaintenancePlan.PL.Utils.Objects;
 
 namespace Quest.MaintenancePlan.PL.MaintenanceTask
@@ -243,14 +244,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		[Browsable(false)]
 		public NamedDescription[] UpdateScanList
 		{
-			get
-			{
-				return new[]
-				{
-					new NamedDescription("Percent", UpdateScanType.Percent),
-					new NamedDescription("Rows", UpdateScanType.Rows),
-				};
-			}
+			get { return FrequencyOccursMonthly.EnumList(typeof(UpdateScanType)); }
 		}
 
 		public int MaxUpdateSampleValue

@@ -200,7 +200,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		[Browsable(false), XmlIgnore]
 		public NamedDescription[] AdaptiveCompressionValueList
 		{
-			get { return new[] { new NamedDescription("Speed", AdaptiveCompression.Speed), new NamedDescription("Size", AdaptiveCompression.Size) }; }
+			get { return FrequencyOccursMonthly.EnumList(typeof(AdaptiveCompression)); }
 		}
 
 		public EngineLogging Logging

@@ -245,15 +245,7 @@ namespace Quest.MaintenancePlan.PL.Utils.Objects
 		[XmlIgnore]
 		public NamedDescription[] AgBackupExcludeList
 		{
-			get
-			{
-				return new[]
-				{
-					new NamedDescription("None", AgBackupExclude.None),
-					new NamedDescription("Primary", AgBackupExclude.Primary),
-					new NamedDescription("Secondary", AgBackupExclude.Secondary),
-				};
-			}
+			get { return FrequencyOccursMonthly.EnumList(typeof(AgBackupExclude)); }
 		}
 
 		/// <summary>
