@@ -1,8 +1,7 @@
-using System.Collections;
 using System.ComponentModel;
 using Quest.MaintenancePlan.PL.Core;
-using Quest.MaintenancePlan.PL.Interfaces;
 using Quest.MaintenancePlan.PL.MaintenancePlan;
+using Quest.MaintenancePlan.PL.MaintenanceTask;
 using Quest.MaintenancePlan.PL.Utils;
 using Quest.MaintenancePlan.PL.Utils.Objects;
 
@@ -29,15 +28,14 @@ namespace Quest.MaintenancePlan.PL.MaintenanceHead
 	}
 
 	/// <summary>
-	/// A report file of the extended reporting: its folder, and whether older files are deleted.
+	/// A report file of the extended reporting: its folder, and whether files older than its age
+	/// are deleted.
 	/// </summary>
-	public class ReportFileOptions : Element, IOlderThanTimeUnits
+	public class ReportFileOptions : OlderThanTime
 	{
 		private bool enabled;
 		private string fileName = string.Empty;
 		private bool deleteEnabled;
-		private TimeUnit unitType = TimeUnit.Weeks;
-		private int units = 4;
 
 		public bool Enabled
 		{
@@ -69,24 +67,6 @@ namespace Quest.MaintenancePlan.PL.MaintenanceHead
 		public bool ThanTimeEnabled
 		{
 			get { return enabled && deleteEnabled; }
-		}
-
-		public TimeUnit OlderThanTimeUnitType
-		{
-			get { return unitType; }
-			set { Set(ref unitType, value, "OlderThanTimeUnitType"); }
-		}
-
-		public int OlderThanTimeUnits
-		{
-			get { return units; }
-			set { Set(ref units, value, "OlderThanTimeUnits"); }
-		}
-
-		[Browsable(false)]
-		public IList ValueTimeUnit
-		{
-			get { return FrequencyOccursMonthly.EnumList(typeof(TimeUnit)); }
 		}
 	}
 
