@@ -90,14 +90,6 @@ namespace Quest.MaintenancePlan.PL.Core
 		}
 
 		/// <summary>
-		/// Makes a new child, attached to this element.
-		/// </summary>
-		public virtual ElementNamed MakeNew()
-		{
-			throw new NotSupportedException(GetType().Name);
-		}
-
-		/// <summary>
 		/// Deletes the children, detaches the element and tells its controls.
 		/// </summary>
 		public virtual void Delete()

@@ -101,7 +101,7 @@ namespace Quest.MaintenancePlan.PL.MaintenancePlan
 		/// <summary>
 		/// Adds a new subplan with a name no other subplan has.
 		/// </summary>
-		public override ElementNamed MakeNew()
+		public ElementNamed MakeNew()
 		{
 			CoreMaintenanceSubplan subplan = new CoreMaintenanceSubplan();
 			int i = AllowedItems.Count + 1;

@@ -175,7 +175,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		/// <summary>
 		/// Makes a new link from this task; its target is set afterwards.
 		/// </summary>
-		public override ElementNamed MakeNew()
+		public ElementNamed MakeNew()
 		{
 			CorePlanLink link = new CorePlanLink();
 			link.Parent = this;
