@@ -5,6 +5,5 @@ namespace Quest.MaintenancePlan.Interfaces
 	/// </summary>
 	public interface IPlanEdit2005
 	{
-		string Name { get; }
 	}
 }
