@@ -90,14 +90,6 @@ namespace Quest.MaintenancePlan.PL.Core
 		}
 
 		/// <summary>
-		/// Makes a new child, attached to this element.
-		/// </summary>
-		public virtual ElementNamed MakeNew()
-		{
-			throw new NotSupportedException(GetType().Name);
-		}
-
-		/// <summary>
 		/// Deletes the children, detaches the element and tells its controls.
 		/// </summary>
 		public virtual void Delete()
@@ -264,6 +256,7 @@ namespace Quest.MaintenancePlan.PL.Core
 			{
 				EndInit();
 			}
+			LoadContents(node, ref skipped);
 		}
 
 		/// <summary>
@@ -283,6 +276,15 @@ namespace Quest.MaintenancePlan.PL.Core
 				EndInit();
 			}
 			OnPropertyChanged(string.Empty);
+			LoadContents(node, ref skipped);
+		}
+
+		/// <summary>
+		/// Reads what an element's SaveTo writes beyond its properties, sub-objects and children;
+		/// LoadFrom and RestoreFrom call it last.
+		/// </summary>
+		protected virtual void LoadContents(XmlElement node, ref int skipped)
+		{
 		}
 
 		private void LoadProperties(XmlElement node, ref int skipped, bool children)

@@ -245,15 +245,7 @@ namespace Quest.MaintenancePlan.PL.Utils.Objects
 		[XmlIgnore]
 		public NamedDescription[] AgBackupExcludeList
 		{
-			get
-			{
-				return new[]
-				{
-					new NamedDescription("None", AgBackupExclude.None),
-					new NamedDescription("Primary", AgBackupExclude.Primary),
-					new NamedDescription("Secondary", AgBackupExclude.Secondary),
-				};
-			}
+			get { return FrequencyOccursMonthly.EnumList(typeof(AgBackupExclude)); }
 		}
 
 		/// <summary>
@@ -587,23 +579,10 @@ namespace Quest.MaintenancePlan.PL.Utils.Objects
 			yield return new KeyValuePair<string, Wildcard>("ExcludeRegex", ExcludeRegex);
 		}
 
-		public override void LoadFrom(XmlElement node, ref int skipped)
-		{
-			base.LoadFrom(node, ref skipped);
-			LoadLists(node, ref skipped);
-		}
-
 		/// <summary>
 		/// A cancelled dialog puts the checked databases and the patterns back too.
 		/// </summary>
-		public override void RestoreFrom(XmlElement node)
-		{
-			base.RestoreFrom(node);
-			int skipped = 0;
-			LoadLists(node, ref skipped);
-		}
-
-		private void LoadLists(XmlElement node, ref int skipped)
+		protected override void LoadContents(XmlElement node, ref int skipped)
 		{
 			databases.Clear();
 			excludedDatabases.Clear();
