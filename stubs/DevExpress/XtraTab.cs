@@ -44,6 +44,23 @@ namespace DevExpress.XtraTab
 			base.OnTextChanged(e);
 			TabControl?.Invalidate();
 		}
+
+		/// <summary>A page on a tab control always fills its display area, whatever bounds are set on it.</summary>
+		protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+		{
+			if (TabControl != null)
+			{
+				Rectangle r = TabControl.DisplayRectangle;
+				x = r.X; y = r.Y; width = r.Width; height = r.Height; specified = BoundsSpecified.All;
+			}
+			base.SetBoundsCore(x, y, width, height, specified);
+		}
+
+		protected override void OnParentChanged(EventArgs e)
+		{
+			base.OnParentChanged(e);
+			if (TabControl != null) Bounds = TabControl.DisplayRectangle;
+		}
 	}
 
 	public class XtraTabPageCollection : Stubs.NotifyingList<XtraTabPage> { }
@@ -67,13 +84,13 @@ namespace DevExpress.XtraTab
 		public XtraTabPageCollection TabPages { get; } = new XtraTabPageCollection();
 		public AppearanceObject Appearance { get; } = new AppearanceObject();
 		public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-		public BorderStyles BorderStyle { get { return borderStyle; } set { borderStyle = value; PerformLayout(); Invalidate(); } }
+		public BorderStyles BorderStyle { get { return borderStyle; } set { borderStyle = value; PlacePages(); Invalidate(); } }
 		BorderStyles borderStyle;
 
 		public DefaultBoolean ShowTabHeader
 		{
 			get { return showTabHeader; }
-			set { showTabHeader = value; PerformLayout(); Invalidate(); }
+			set { showTabHeader = value; PlacePages(); Invalidate(); }
 		}
 		DefaultBoolean showTabHeader = DefaultBoolean.Default;
 
@@ -117,7 +134,7 @@ namespace DevExpress.XtraTab
 
 		void ShowSelected()
 		{
-			PerformLayout();
+			PlacePages();
 			for (int i = 0; i < TabPages.Count; i++) TabPages[i].Visible = i == selected;
 			Invalidate();
 		}
@@ -132,9 +149,21 @@ namespace DevExpress.XtraTab
 			}
 		}
 
-		protected override void OnLayout(LayoutEventArgs levent)
+		/// <summary>Puts every page in the display area, also while layout is suspended.</summary>
+		void PlacePages()
 		{
 			foreach (XtraTabPage page in TabPages) page.Bounds = DisplayRectangle;
+		}
+
+		protected override void OnSizeChanged(EventArgs e)
+		{
+			PlacePages();
+			base.OnSizeChanged(e);
+		}
+
+		protected override void OnLayout(LayoutEventArgs levent)
+		{
+			PlacePages();
 			base.OnLayout(levent);
 		}
 
