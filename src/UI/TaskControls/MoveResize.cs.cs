@@ -84,6 +84,9 @@ namespace Quest.MaintenancePlan.UI.TaskControls
         private static readonly Brush whiteBrush = new SolidBrush(Color.White);
         private static readonly Font fontName = new Font("Tahoma", 8, FontStyle.Bold);
         private static readonly Font fontDesc = new Font("Tahoma", 8);
+        // Each text line is drawn into a one-line rectangle; a wrapped remainder is left out rather than
+        // showing as fragments under the line.
+        private static readonly StringFormat lineFormat = new StringFormat(StringFormatFlags.LineLimit);
         private bool capture = false;
         private Operation operation = Operation.None;
         private Point offset = new Point(0, 0);
@@ -648,7 +651,7 @@ namespace Quest.MaintenancePlan.UI.TaskControls
             // is a CoreSQLTask.
             if (subplan != null && subplan.SubplanAllowesSteps)
             {
-                graphics.DrawString(((CoreSQLTask)task).TaskName, fontName, Brushes.Black, drawRect);
+                graphics.DrawString(((CoreSQLTask)task).TaskName, fontName, Brushes.Black, drawRect, lineFormat);
                 drawRect.Offset(new Point(0, fontName.Height + 3));
             }
             int limit = bounds.Height + bounds.Y;
@@ -661,7 +664,7 @@ namespace Quest.MaintenancePlan.UI.TaskControls
                 {
                     return;
                 }
-                graphics.DrawString(line, fontDesc, Brushes.Black, drawRect);
+                graphics.DrawString(line, fontDesc, Brushes.Black, drawRect, lineFormat);
                 drawRect.Offset(new Point(0, lineHeight));
             }
         }
