@@ -13,7 +13,8 @@ namespace DevExpress.XtraEditors
 {
 	public class LabelControl : Label
 	{
-		public LabelControl() { Appearance.Attach(this); }
+		// Sizes itself to its text, as the library's label does unless told otherwise.
+		public LabelControl() { Appearance.Attach(this); AutoSize = true; }
 		public new AppearanceObject Appearance { get; } = new AppearanceObject();
 	}
 

@@ -84,7 +84,7 @@ namespace Quest.MaintenancePlan.UI.Components
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.lbServer.Location = new System.Drawing.Point(68, 33);
             this.lbServer.Name = "lbServer";
-            this.lbServer.Size = new System.Drawing.Size(82, 13);
+            this.lbServer.Size = new System.Drawing.Size(0, 13);
             this.lbServer.TabIndex = 3;
             // 
             // lbSrvVersionTxt
@@ -101,7 +101,7 @@ namespace Quest.MaintenancePlan.UI.Components
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.lbSrvVersion.Location = new System.Drawing.Point(68, 54);
             this.lbSrvVersion.Name = "lbSrvVersion";
-            this.lbSrvVersion.Size = new System.Drawing.Size(82, 13);
+            this.lbSrvVersion.Size = new System.Drawing.Size(0, 13);
             this.lbSrvVersion.TabIndex = 5;
             // 
             // lbLiteSpeedTxt
@@ -118,7 +118,7 @@ namespace Quest.MaintenancePlan.UI.Components
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.lbLiteSpeed.Location = new System.Drawing.Point(68, 76);
             this.lbLiteSpeed.Name = "lbLiteSpeed";
-            this.lbLiteSpeed.Size = new System.Drawing.Size(82, 13);
+            this.lbLiteSpeed.Size = new System.Drawing.Size(0, 13);
             this.lbLiteSpeed.TabIndex = 7;
             // 
             // lbLicenceText
@@ -135,7 +135,7 @@ namespace Quest.MaintenancePlan.UI.Components
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.lbLicense.Location = new System.Drawing.Point(68, 99);
             this.lbLicense.Name = "lbLicense";
-            this.lbLicense.Size = new System.Drawing.Size(82, 13);
+            this.lbLicense.Size = new System.Drawing.Size(0, 13);
             this.lbLicense.TabIndex = 9;
             // 
             // ConnectionInfo

@@ -147,7 +147,7 @@ namespace Quest.MaintenancePlan.UI.EditForms
             this.lblTaskName.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.lblTaskName.Location = new System.Drawing.Point(10, 15);
             this.lblTaskName.Name = "lblTaskName";
-            this.lblTaskName.Size = new System.Drawing.Size(100, 13);
+            this.lblTaskName.Size = new System.Drawing.Size(31, 13);
             this.lblTaskName.TabIndex = 0;
             this.lblTaskName.Text = "&Name:";
             // 
