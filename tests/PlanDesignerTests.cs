@@ -177,9 +177,9 @@ namespace Quest.MaintenancePlan.Tests
 				{
 					refused = box.Text;
 					box.Close();
-					form.DialogResult = DialogResult.Cancel;
 				});
 				Get<Button>(form, "btnOK").PerformClick();
+				form.DialogResult = DialogResult.Cancel;
 			});
 			Assert.False(second.EditGUI());
 			Assert.NotNull(refused);

@@ -71,7 +71,7 @@ namespace Quest.MaintenancePlan.Tests
 
 		private static List<object[]> Steps(string job)
 		{
-			return Query("SELECT s.step_name FROM msdb.dbo.sysjobsteps AS s JOIN msdb.dbo.sysjobs AS j ON j.job_id = s.job_id WHERE j.name = @name ORDER BY s.step_id", job);
+			return Query("SELECT s.step_name, s.retry_attempts, s.retry_interval FROM msdb.dbo.sysjobsteps AS s JOIN msdb.dbo.sysjobs AS j ON j.job_id = s.job_id WHERE j.name = @name ORDER BY s.step_id", job);
 		}
 
 		private static object[] Schedule(string job)
@@ -84,10 +84,18 @@ namespace Quest.MaintenancePlan.Tests
 		public void SavingWritesThePlanAndOneJobPerSubplan()
 		{
 			CoreMaintenancePlan plan = NewPlan("Saving test");
+			plan.Owner = @"CORP\maint";
 			CoreMaintenanceSubplan first = plan.SubPlanList[0];
+			first.NotifyEmail.Enabled = first.WriteWindowsLog.Enabled = true;
+			first.NotifyEmail.Operator = "DBA Team";
+			first.NotifyEmail.Action = NotifyAction.OnCompletion;
 			CorePlanTask shrink = (CorePlanTask)first.MakeNew(typeof(ShrinkTask));
 			CorePlanTask check = (CorePlanTask)first.MakeNew(typeof(CheckIntegrityTask));
 			((CorePlanLink)check.MakeNew()).ToTask = shrink;
+			TSQLExecuteTask statement = (TSQLExecuteTask)first.MakeNew(typeof(TSQLExecuteTask));
+			statement.RetryAttempts = 3;
+			statement.RetryInterval = 5;
+			((CorePlanLink)shrink.MakeNew()).ToTask = statement;
 			((CorePlanTask)first.MakeNew(typeof(ReindexTask))).Enabled = false;
 			CoreMaintenanceSubplan second = (CoreMaintenanceSubplan)plan.MakeNew();
 			second.Schedule.ScheduleSubTypeValue = ScheduleSubType.Monthly;
@@ -97,15 +105,58 @@ namespace Quest.MaintenancePlan.Tests
 				Assert.Equal(WorkCompleteResult.Ok, Run(new SavePlanWorker(plan)).Result);
 
 			Assert.False(plan.IsNew);
-			Assert.Equal(new[] { "Check Database Integrity Task", "Shrink Database Task" }, Steps("Saving test." + first.Name).Select(r => r[0]));
+			Assert.Equal(new[] { "Check Database Integrity Task|0|0", "Shrink Database Task|0|0", "Execute T-SQL Statement Task|3|5" },
+				Steps("Saving test." + first.Name).Select(r => string.Join("|", r)));
+			Assert.Equal(new object[] { @"CORP\maint", 2, 3, "DBA Team", 0, 0 }, Query("SELECT p.name, j.notify_level_eventlog, j.notify_level_email, o.name, " +
+				"j.notify_level_page, j.delete_level FROM msdb.dbo.sysjobs AS j JOIN sys.server_principals AS p ON p.sid = j.owner_sid " +
+				"JOIN msdb.dbo.sysoperators AS o ON o.id = j.notify_email_operator_id WHERE j.name = @name", "Saving test." + first.Name).Single());
 			Assert.Empty(Steps("Saving test." + second.Name));
 			Assert.Equal(new object[] { 8, 1, 0 }, Schedule("Saving test." + first.Name));
 			Assert.Equal(new object[] { 32, (int)RelativeDay.Monday, (int)FreqRelativeInterval.First }, Schedule("Saving test." + second.Name));
 
 			CoreMaintenancePlan read = new MaintenanceServer(ConfigurationManager.AppSettings["ServerName"]).LoadPlan("Saving test");
 			Assert.Equal(new[] { first.Name, second.Name }, read.SubPlanList.Select(s => s.Name));
-			Assert.Equal(3, read.SubPlanList[0].AllowedItems.Count);
+			Assert.Equal(4, read.SubPlanList[0].AllowedItems.Count);
 			Assert.False(read.IsNew);
+		}
+
+		/// <summary>
+		/// OK on a pattern that matches no database is refused with a warning, and the dialog
+		/// stays open with its patterns until a pattern matches.
+		/// </summary>
+		[Fact]
+		public void WildcardDialogStaysOpenAfterARefusedOk()
+		{
+			CoreSQLTask task = (CoreSQLTask)NewPlan("Wildcard test").SubPlanList[0].MakeNew(typeof(ShrinkTask));
+			var warnings = new List<string>();
+			var timer = new System.Windows.Forms.Timer { Interval = 50 };
+			timer.Tick += (sender, e) =>
+			{
+				Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+				if (top is UI.Dialogs.WildCardEditUI && top.Tag == null)
+				{
+					// Runs in the dialog's loop; the second time it comes back after the warning.
+					top.Tag = warnings.Count == 0 ? "x*" : "s*";
+					top.BeginInvoke((Action)(() =>
+					{
+						top.Controls.Find("cbxHistory", true)[0].Text = (string)top.Tag;
+						((IButtonControl)top.Controls.Find("btAdd", true)[0]).PerformClick();
+						((IButtonControl)top.Controls.Find("btnOK", true)[0]).PerformClick();
+						top.Tag = null;
+					}));
+				}
+				else if (top != null && !(top is UI.Dialogs.WildCardEditUI))
+				{
+					warnings.Add(top.Text);
+					top.Close();
+				}
+			};
+			timer.Start();
+			bool ok = task.DatabasesSelectedList.EditWildcard(WildcardSelectedType.IncludeWildcard);
+			timer.Dispose();
+			Assert.True(ok);
+			Assert.Single(warnings);
+			Assert.Equal(new[] { "x*", "s*" }, task.DatabasesSelectedList.IncludeWildcard.Array.Cast<string>());
 		}
 
 		[Fact]

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Threading;
 using Quest.MaintenancePlan.Interfaces.Enumerations;
 using Quest.MaintenancePlan.PL.MaintenanceHead;
+using Quest.MaintenancePlan.PL.MaintenanceSubplan;
 using Quest.MaintenancePlan.PL.Utils.Objects;
 using Quest.MaintenancePlan.UI.Components.Objects;
 using Xunit;
@@ -79,10 +80,10 @@ namespace Quest.MaintenancePlan.Tests
 			Assert.Equal("<plan version=\"2\"/>", query.LoadPlan("Nightly checks"));
 			Assert.Null(query.LoadPlan("No such plan"));
 
-			Guid job = query.AddJob("Nightly checks.Subplan_1", "Runs the subplan");
+			Guid job = query.AddJob("Nightly checks.Subplan_1", "", new CoreMaintenanceSubplan { Description = "Runs the subplan" });
 			query.AddJobStep(job, "Check", "DBCC CHECKDB(N'Sales')", "master");
 			Assert.Contains(query.GetJobs(), j => j.Name == "Nightly checks.Subplan_1");
-			Assert.ThrowsAny<DbException>(() => query.AddJob("Nightly checks.Subplan_1", null));
+			Assert.ThrowsAny<DbException>(() => query.AddJob("Nightly checks.Subplan_1", "", new CoreMaintenanceSubplan()));
 			query.DeleteJob("Nightly checks.Subplan_1");
 			Assert.DoesNotContain(query.GetJobs(), j => j.Name == "Nightly checks.Subplan_1");
 		}

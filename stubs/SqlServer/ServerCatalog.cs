@@ -295,7 +295,18 @@ namespace Stubs.SqlServer
 				throw new StandInException(14261, "The specified @job_name ('" + values["job_name"] + "') already exists.");
 			}
 			Guid jobId = Guid.NewGuid();
-			jobs.Insert(new Dictionary<string, object> { { "job_id", jobId }, { "name", values["job_name"] }, { "description", values.ContainsKey("description") ? values["description"] : null }, { "enabled", values.ContainsKey("enabled") ? values["enabled"] : 1 } });
+			values["job_id"] = jobId;
+			values["name"] = values["job_name"];
+			if (!values.ContainsKey("enabled"))
+			{
+				values["enabled"] = 1;
+			}
+			values["owner_sid"] = IdOf(values, "owner_login_name", null, "sys.server_principals", "sid");
+			foreach (string kind in new[] { "email", "page", "netsend" })
+			{
+				values["notify_" + kind + "_operator_id"] = IdOf(values, "notify_" + kind + "_operator_name", "msdb", "dbo.sysoperators", "id");
+			}
+			jobs.Insert(values);
 			foreach (DbParameter parameter in parameters)
 			{
 				if (parameter.ParameterName.TrimStart('@') == "job_id" && parameter.Direction != ParameterDirection.Input)
@@ -304,6 +315,24 @@ namespace Stubs.SqlServer
 				}
 			}
 			return new Result { RecordsAffected = 1 };
+		}
+
+		/// <summary>
+		/// The id of the login or operator a procedure's parameter names; null where it names none.
+		/// </summary>
+		private static object IdOf(Dictionary<string, object> values, string parameter, string database, string table, string idColumn)
+		{
+			object name;
+			if (!values.TryGetValue(parameter, out name) || name == null || name == DBNull.Value)
+			{
+				return null;
+			}
+			var row = Find(database, table).Rows.FirstOrDefault(r => string.Equals((string)r["name"], (string)name, StringComparison.OrdinalIgnoreCase));
+			if (row == null)
+			{
+				throw new StandInException(14234, "The specified '@" + parameter + "' is invalid.");
+			}
+			return row[idColumn];
 		}
 
 		/// <summary>

@@ -470,6 +470,10 @@ namespace Stubs.SqlServer
 			{
 				return (a is Guid ? (Guid)a : new Guid(a.ToString())).CompareTo(b is Guid ? (Guid)b : new Guid(b.ToString()));
 			}
+			if (a is byte[] && b is byte[])
+			{
+				return string.CompareOrdinal(BitConverter.ToString((byte[])a), BitConverter.ToString((byte[])b));
+			}
 			if (a is DateTime || b is DateTime)
 			{
 				return Convert.ToDateTime(a, CultureInfo.InvariantCulture).CompareTo(Convert.ToDateTime(b, CultureInfo.InvariantCulture));

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Text;
 using Quest.MaintenancePlan.Interfaces.Enumerations;
 using Quest.MaintenancePlan.Interfaces.TSM;
+using Quest.MaintenancePlan.PL.MaintenanceSubplan;
 using Quest.MaintenancePlan.PL.Utils.Objects;
 
 namespace Quest.MaintenancePlan.PL.MaintenanceHead
@@ -218,23 +219,31 @@ namespace Quest.MaintenancePlan.PL.MaintenanceHead
 		}
 
 		/// <summary>
-		/// Adds an agent job that runs on this server and returns its id.
+		/// Adds a subplan's agent job, owned by a login (the caller's where empty), with the
+		/// subplan's notifications as the agent's levels and operators; returns the job's id.
 		/// </summary>
-		public Guid AddJob(string name, string description, bool enabled = true)
+		public Guid AddJob(string name, string owner, CoreMaintenanceSubplan subplan)
 		{
-			DbParameter[] parameters = Execute("msdb.dbo.sp_add_job", "@job_name", name, "@description", description, "@enabled", enabled, "@job_id", null);
-			Guid jobId = (Guid)parameters[3].Value;
+			DbParameter[] parameters = Execute("msdb.dbo.sp_add_job", "@job_id", null, "@job_name", name, "@description", subplan.Description,
+				"@enabled", subplan.Enabled, "@owner_login_name", owner.Length == 0 ? (object)DBNull.Value : owner,
+				"@notify_level_eventlog", Level(subplan.WriteWindowsLog), "@delete_level", Level(subplan.AutomaticalyDelete),
+				"@notify_level_email", Level(subplan.NotifyEmail), "@notify_email_operator_name", Operator(subplan.NotifyEmail),
+				"@notify_level_page", Level(subplan.NotifyPage), "@notify_page_operator_name", Operator(subplan.NotifyPage),
+				"@notify_level_netsend", Level(subplan.NotifyNetsend), "@notify_netsend_operator_name", Operator(subplan.NotifyNetsend));
+			Guid jobId = (Guid)parameters[0].Value;
 			Execute("msdb.dbo.sp_add_jobserver", "@job_id", jobId, "@server_name", "(local)");
 			return jobId;
 		}
 
 		/// <summary>
-		/// Adds a T-SQL step to an agent job.
+		/// Adds a step to an agent job: a command in an agent subsystem, with the exit code that
+		/// counts as success and the retries of a failed step.
 		/// </summary>
-		public void AddJobStep(Guid jobId, string stepName, string command, string database)
+		public void AddJobStep(Guid jobId, string stepName, string command, string database, string subsystem = "TSQL", int successCode = 0, int retryAttempts = 0, int retryInterval = 0)
 		{
-			Execute("msdb.dbo.sp_add_jobstep", "@job_id", jobId, "@step_name", stepName, "@subsystem", "TSQL",
-				"@command", command, "@database_name", database);
+			Execute("msdb.dbo.sp_add_jobstep", "@job_id", jobId, "@step_name", stepName, "@subsystem", subsystem,
+				"@command", command, "@database_name", database, "@cmdexec_success_code", successCode,
+				"@retry_attempts", retryAttempts, "@retry_interval", retryInterval);
 		}
 
 		/// <summary>
@@ -262,6 +271,19 @@ namespace Quest.MaintenancePlan.PL.MaintenanceHead
 		#endregion
 
 		#region Private methods
+
+		/// <summary>
+		/// A notification's level as the agent numbers it: 0 when it is off, else when it happens.
+		/// </summary>
+		private static int Level(NotifyOperation notify)
+		{
+			return notify.Enabled ? (int)notify.Action : 0;
+		}
+
+		private static object Operator(SendNotifyOperation notify)
+		{
+			return notify.Enabled ? notify.Operator : (object)DBNull.Value;
+		}
 
 		private static PlanBackupType ToBackupType(int backupType)
 		{

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using Quest.MaintenancePlan.Interfaces.Delegates;
+using Quest.MaintenancePlan.PL.Enumerations;
 using Quest.MaintenancePlan.PL.Interfaces;
 using Quest.MaintenancePlan.PL.MaintenanceHead;
 using Quest.MaintenancePlan.PL.MaintenanceSubplan;
@@ -118,14 +119,31 @@ namespace Quest.MaintenancePlan.PL.MaintenancePlan
 				query.DeleteJob(job.Name);
 			foreach (CoreMaintenanceSubplan subplan in plan.SubPlanList)
 			{
-				Guid jobId = query.AddJob(prefix + subplan.Name, subplan.Description, subplan.Enabled);
+				Guid jobId = query.AddJob(prefix + subplan.Name, plan.Owner, subplan);
 				foreach (CorePlanTask task in InRunOrder(subplan).Where(t => t.Enabled))
-					query.AddJobStep(jobId, task.Name, task.SqlBatchCommands, "master");
+					AddStep(query, jobId, task);
 				query.AddJobSchedule(jobId, subplan.Schedule);
 			}
 			query.SavePlan(plan.Name, plan.Description, plan.Copy().SaveAs().OuterXml);
 			plan.IsNew = false;
 			plan.HaveOldMaintenanceTask = false;
+		}
+
+		/// <summary>
+		/// Adds a task's step; a statement task runs in its own subsystem (a script in its
+		/// language) with its exit code and retries.
+		/// </summary>
+		private static void AddStep(QueryHelper query, Guid jobId, CorePlanTask task)
+		{
+			TSQLExecuteTask statement = task as TSQLExecuteTask;
+			if (statement == null)
+			{
+				query.AddJobStep(jobId, task.Name, task.SqlBatchCommands, "master");
+				return;
+			}
+			string language = statement.ScriptingType == ActiveScriptingType.Other ? statement.OtherLanguage : statement.ScriptingType.ToString();
+			query.AddJobStep(jobId, task.Name, task.SqlBatchCommands, statement.SubSystemType == SubSystemType.ActiveScripting ? language : "master",
+				statement.SubSystemType.ToString(), statement.ProcessExitCode, statement.RetryAttempts, statement.RetryInterval);
 		}
 
 		/// <summary>

@@ -138,10 +138,24 @@ namespace Quest.MaintenancePlan.UI.Dialogs
 				InstancePropertyChanged(e.PropertyName);
 		}
 
+		/// <summary>
+		/// An OK button that closes nothing (DialogResult None) asks OnCloseQuery on its click.
+		/// </summary>
 		private void btnOK_Click(object sender, EventArgs e)
 		{
-			if (!OnCloseQuery())
-				DialogResult = DialogResult.None;
+			if (btnOK.DialogResult == DialogResult.None)
+				OnCloseQuery();
+		}
+
+		/// <summary>
+		/// OK closes only when OnCloseQuery agrees. Asked here, as the dialog closes, because Mono
+		/// closes a modal form as soon as the OK button sets its DialogResult, before Click is raised.
+		/// </summary>
+		protected override void OnFormClosing(FormClosingEventArgs e)
+		{
+			if (DialogResult == DialogResult.OK && !OnCloseQuery())
+				e.Cancel = true;
+			base.OnFormClosing(e);
 		}
 
 		protected override void OnHelpRequested(HelpEventArgs hevent)
