@@ -71,7 +71,7 @@ namespace Quest.MaintenancePlan.Tests
 
 		private static List<object[]> Steps(string job)
 		{
-			return Query("SELECT s.step_name, s.retry_attempts, s.retry_interval FROM msdb.dbo.sysjobsteps AS s JOIN msdb.dbo.sysjobs AS j ON j.job_id = s.job_id WHERE j.name = @name ORDER BY s.step_id", job);
+			return Query("SELECT s.step_name, s.on_success_action, s.retry_attempts, s.retry_interval FROM msdb.dbo.sysjobsteps AS s JOIN msdb.dbo.sysjobs AS j ON j.job_id = s.job_id WHERE j.name = @name ORDER BY s.step_id", job);
 		}
 
 		private static object[] Schedule(string job)
@@ -105,7 +105,7 @@ namespace Quest.MaintenancePlan.Tests
 				Assert.Equal(WorkCompleteResult.Ok, Run(new SavePlanWorker(plan)).Result);
 
 			Assert.False(plan.IsNew);
-			Assert.Equal(new[] { "Check Database Integrity Task|0|0", "Shrink Database Task|0|0", "Execute T-SQL Statement Task|3|5" },
+			Assert.Equal(new[] { "Check Database Integrity Task|3|0|0", "Shrink Database Task|3|0|0", "Execute T-SQL Statement Task|1|3|5" },
 				Steps("Saving test." + first.Name).Select(r => string.Join("|", r)));
 			Assert.Equal(new object[] { @"CORP\maint", 2, 3, "DBA Team", 0, 0 }, Query("SELECT p.name, j.notify_level_eventlog, j.notify_level_email, o.name, " +
 				"j.notify_level_page, j.delete_level FROM msdb.dbo.sysjobs AS j JOIN sys.server_principals AS p ON p.sid = j.owner_sid " +

@@ -81,7 +81,7 @@ namespace Quest.MaintenancePlan.Tests
 			Assert.Null(query.LoadPlan("No such plan"));
 
 			Guid job = query.AddJob("Nightly checks.Subplan_1", "", new CoreMaintenanceSubplan { Description = "Runs the subplan" });
-			query.AddJobStep(job, "Check", "DBCC CHECKDB(N'Sales')", "master");
+			query.AddJobStep(job, "Check", "DBCC CHECKDB(N'Sales')", "master", false);
 			Assert.Contains(query.GetJobs(), j => j.Name == "Nightly checks.Subplan_1");
 			Assert.ThrowsAny<DbException>(() => query.AddJob("Nightly checks.Subplan_1", "", new CoreMaintenanceSubplan()));
 			query.DeleteJob("Nightly checks.Subplan_1");

@@ -239,10 +239,11 @@ namespace Quest.MaintenancePlan.PL.MaintenanceHead
 		/// Adds a step to an agent job: a command in an agent subsystem, with the exit code that
 		/// counts as success and the retries of a failed step.
 		/// </summary>
-		public void AddJobStep(Guid jobId, string stepName, string command, string database, string subsystem = "TSQL", int successCode = 0, int retryAttempts = 0, int retryInterval = 0)
+		public void AddJobStep(Guid jobId, string stepName, string command, string database, bool nextStep, string subsystem = "TSQL", int successCode = 0, int retryAttempts = 0, int retryInterval = 0)
 		{
+			// On success the agent goes to the next step (3) or quits reporting success (1).
 			Execute("msdb.dbo.sp_add_jobstep", "@job_id", jobId, "@step_name", stepName, "@subsystem", subsystem,
-				"@command", command, "@database_name", database, "@cmdexec_success_code", successCode,
+				"@command", command, "@database_name", database, "@on_success_action", nextStep ? 3 : 1, "@cmdexec_success_code", successCode,
 				"@retry_attempts", retryAttempts, "@retry_interval", retryInterval);
 		}
 

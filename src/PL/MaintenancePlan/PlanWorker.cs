@@ -120,8 +120,9 @@ namespace Quest.MaintenancePlan.PL.MaintenancePlan
 			foreach (CoreMaintenanceSubplan subplan in plan.SubPlanList)
 			{
 				Guid jobId = query.AddJob(prefix + subplan.Name, plan.Owner, subplan);
-				foreach (CorePlanTask task in InRunOrder(subplan).Where(t => t.Enabled))
-					AddStep(query, jobId, task);
+				CorePlanTask[] steps = InRunOrder(subplan).Where(t => t.Enabled).ToArray();
+				for (int i = 0; i < steps.Length; i++)
+					AddStep(query, jobId, steps[i], i < steps.Length - 1);
 				query.AddJobSchedule(jobId, subplan.Schedule);
 			}
 			query.SavePlan(plan.Name, plan.Description, plan.Copy().SaveAs().OuterXml);
@@ -130,19 +131,20 @@ namespace Quest.MaintenancePlan.PL.MaintenancePlan
 		}
 
 		/// <summary>
-		/// Adds a task's step; a statement task runs in its own subsystem (a script in its
-		/// language) with its exit code and retries.
+		/// Adds a task's step, which goes on to the next step on success when there is one; a
+		/// statement task runs in its own subsystem (a script in its language) with its exit code
+		/// and retries.
 		/// </summary>
-		private static void AddStep(QueryHelper query, Guid jobId, CorePlanTask task)
+		private static void AddStep(QueryHelper query, Guid jobId, CorePlanTask task, bool nextStep)
 		{
 			TSQLExecuteTask statement = task as TSQLExecuteTask;
 			if (statement == null)
 			{
-				query.AddJobStep(jobId, task.Name, task.SqlBatchCommands, "master");
+				query.AddJobStep(jobId, task.Name, task.SqlBatchCommands, "master", nextStep);
 				return;
 			}
 			string language = statement.ScriptingType == ActiveScriptingType.Other ? statement.OtherLanguage : statement.ScriptingType.ToString();
-			query.AddJobStep(jobId, task.Name, task.SqlBatchCommands, statement.SubSystemType == SubSystemType.ActiveScripting ? language : "master",
+			query.AddJobStep(jobId, task.Name, task.SqlBatchCommands, statement.SubSystemType == SubSystemType.ActiveScripting ? language : "master", nextStep,
 				statement.SubSystemType.ToString(), statement.ProcessExitCode, statement.RetryAttempts, statement.RetryInterval);
 		}
 
