@@ -13,5 +13,15 @@ namespace Quest.MaintenancePlan.UI.TaskControls
     {
     }
     #endregion
+
+    /// <summary>
+    /// The box shows its task's settings, so any change of the task (a Cancel putting them back
+    /// included) repaints it.
+    /// </summary>
+    protected override void OnPropertyChanged(string property)
+    {
+      base.OnPropertyChanged(property);
+      Invalidate();
+    }
   }
 }
