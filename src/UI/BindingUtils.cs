@@ -23,7 +23,10 @@ namespace Quest.MaintenancePlan.UI
 			}
 			if (source == null)
 				return null;
-			Binding binding = control.DataBindings.Add(property, source, member, true, DataSourceUpdateMode.OnPropertyChanged);
+			// A control's Enabled only shows the model's state (and reads false while a modal window
+			// disables its form), so it is never written back.
+			Binding binding = control.DataBindings.Add(property, source, member, true,
+				property == "Enabled" ? DataSourceUpdateMode.Never : DataSourceUpdateMode.OnPropertyChanged);
 			FollowChanges(binding, source as INotifyPropertyChanged, member);
 			return binding;
 		}

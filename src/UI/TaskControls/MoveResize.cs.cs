@@ -84,9 +84,9 @@ namespace Quest.MaintenancePlan.UI.TaskControls
         private static readonly Brush whiteBrush = new SolidBrush(Color.White);
         private static readonly Font fontName = new Font("Tahoma", 8, FontStyle.Bold);
         private static readonly Font fontDesc = new Font("Tahoma", 8);
-        // Each text line is drawn into a one-line rectangle; a wrapped remainder is left out rather than
-        // showing as fragments under the line.
-        private static readonly StringFormat lineFormat = new StringFormat(StringFormatFlags.LineLimit);
+        // Each text line is drawn unwrapped into a one-line rectangle, so what doesn't fit is cut at
+        // the box's edge rather than showing as fragments under the line.
+        private static readonly StringFormat lineFormat = new StringFormat(StringFormatFlags.LineLimit | StringFormatFlags.NoWrap);
         private bool capture = false;
         private Operation operation = Operation.None;
         private Point offset = new Point(0, 0);
