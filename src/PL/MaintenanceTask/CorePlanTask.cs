@@ -138,7 +138,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		/// </summary>
 		public Bitmap DefinitionBitmap(bool large)
 		{
-			return TypeBitmap(GetType(), large);
+			return TypeBitmap(large);
 		}
 
 		public Icon DefinitionIcon(bool large)
@@ -150,7 +150,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		/// A task type's picture: the program ships no task art, so it is a blank placeholder of the
 		/// size asked for.
 		/// </summary>
-		internal static Bitmap TypeBitmap(Type type, bool large)
+		internal static Bitmap TypeBitmap(bool large)
 		{
 			int size = large ? 32 : 16;
 			return new Bitmap(size, size);
@@ -247,7 +247,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		public DefinedUtilizeTask(Type coreClass)
 		{
 			CoreClass = coreClass;
-			SmallBitmap = CorePlanTask.TypeBitmap(coreClass, false);
+			SmallBitmap = CorePlanTask.TypeBitmap(false);
 		}
 
 		public Type CoreClass { get; private set; }
