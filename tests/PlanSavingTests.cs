@@ -170,7 +170,7 @@ namespace Quest.MaintenancePlan.Tests
 
 			Assert.Equal(WorkCompleteResult.Failed, result.Result);
 			Assert.IsType<MaintenancePlanException>(result.Exception);
-			Assert.DoesNotContain("Broken plan", plan.LocalServerConnection.QueryHelper.GetPlans());
+			Assert.Null(plan.LocalServerConnection.QueryHelper.LoadPlan("Broken plan"));
 			Assert.DoesNotContain(plan.LocalServerConnection.QueryHelper.GetJobs(), j => j.Name.StartsWith("Broken plan."));
 		}
 

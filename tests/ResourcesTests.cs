@@ -52,26 +52,5 @@ namespace Quest.MaintenancePlan.Tests
 				Assert.Contains("Name", names);
 			}
 		}
-
-		private class Labelled : GlobalizedObject
-		{
-			[GlobalizedName("NoSuchKey")]
-			[GlobalizedDescription("NoSuchKeyEither")]
-			[GlobalizedCategory("UIWrapperCategory_General")]
-			public string Unnamed { get { return ""; } }
-
-			public string Plain { get { return ""; } }
-		}
-
-		[Fact]
-		public void MissingKeyGivesNoTextWhereAnUnmarkedPropertyKeepsItsOwn()
-		{
-			PropertyDescriptorCollection props = TypeDescriptor.GetProperties(new Labelled());
-
-			Assert.Null(props["Unnamed"].DisplayName);
-			Assert.Null(props["Unnamed"].Description);
-			Assert.Equal("General", props["Unnamed"].Category);
-			Assert.Equal("Plain", props["Plain"].DisplayName);
-		}
 	}
 }

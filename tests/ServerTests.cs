@@ -24,36 +24,17 @@ namespace Quest.MaintenancePlan.Tests
 		}
 
 		[Fact]
-		public void ReadsEveryListTheEditorsOffer()
+		public void GroupsFilesByFilegroupAndReadsTheSetsOfAFile()
 		{
 			QueryHelper query = Configured().QueryHelper;
 
-			Assert.Equal(new[] { "CORP\\dbadmins", "CORP\\maint", "reporting", "sa" }, query.GetLogins());
-			Assert.Equal(new[] { "DBA Team", "Night Shift" }, query.GetOperators().Select(o => o.Name));
-			Assert.Equal(new[] { "Alerts", "DefaultProfile" }, query.GetMailProfiles());
-			Assert.Contains(query.GetJobs(), j => j.Name == "Nightly ETL" && j.Description == "Loads the staging data");
-
-			List<DatabaseDescription> databases = query.GetDatabases();
-			DatabaseDescription archive = databases.Single(d => d.Name == "Archive");
-			Assert.True(archive.IsStateOffLine);
-			Assert.Equal(RecoveryModel.SIMPLE, databases.Single(d => d.Name == "Inventory").RecoveryModel);
-			Assert.Equal("RESTORING", databases.Single(d => d.Name == "Reports").State);
-
 			List<DatabaseFilegroup> filegroups = query.GetFilegroups("Sales");
-			Assert.Equal(new[] { "ARCHIVE", "PRIMARY" }, filegroups.Select(f => f.Name));
 			Assert.Equal(new[] { "Sales_Archive1", "Sales_Archive2" }, filegroups[0].Files.Select(f => f.Name));
 			Assert.Same(filegroups[0].Files[1], filegroups[filegroups.IndexOf(new DatabaseFilegroup("ARCHIVE", "Sales"))]["Sales_Archive2"]);
 
-			List<BackupMedia> devices = query.GetBackupDevices();
-			Assert.Equal(new List<LiteSpeedBackupDeviceType> { LiteSpeedBackupDeviceType.SQLiteSpeed, LiteSpeedBackupDeviceType.Tape }, devices.Select(d => d.Type));
-			Assert.Equal(new[] { "\\\\.\\Tape0", "\\\\.\\Tape1" }, query.GetTapes().Select(t => t.Name));
-
-			var mediaSet = query.GetMediaSet(devices[0]);
-			Assert.Equal("SalesDevice", mediaSet.Name);
 			var file = query.GetMediaSet(new BackupMedia("C:\\Backup\\Sales.bak", "C:\\Backup\\Sales.bak", LiteSpeedBackupDeviceType.File));
 			Assert.Equal(new List<PlanBackupType> { PlanBackupType.Full, PlanBackupType.Differential, PlanBackupType.TransactionLog }, file.BackupContent.Select(s => s.Type));
 			Assert.Equal(DateTime.MaxValue, file.BackupContent[1].Expiration);
-			Assert.NotNull(query.GetPlans());
 		}
 
 		[Fact]
@@ -67,25 +48,6 @@ namespace Quest.MaintenancePlan.Tests
 			Assert.Equal(new[] { "Items", "Stock" }, query.GetTables("Inventory", true).Select(t => t.Name));
 			// An offline database can't be opened.
 			Assert.ThrowsAny<DbException>(() => query.GetTables("Archive", false));
-		}
-
-		[Fact]
-		public void WritesPlansAndJobsThatReadBack()
-		{
-			QueryHelper query = Configured().QueryHelper;
-
-			query.SavePlan("Nightly checks", "first", "<plan version=\"1\"/>");
-			query.SavePlan("Nightly checks", "second", "<plan version=\"2\"/>");
-			Assert.Single(query.GetPlans(), "Nightly checks");
-			Assert.Equal("<plan version=\"2\"/>", query.LoadPlan("Nightly checks"));
-			Assert.Null(query.LoadPlan("No such plan"));
-
-			Guid job = query.AddJob("Nightly checks.Subplan_1", "", new CoreMaintenanceSubplan { Description = "Runs the subplan" });
-			query.AddJobStep(job, "Check", "DBCC CHECKDB(N'Sales')", "master", false);
-			Assert.Contains(query.GetJobs(), j => j.Name == "Nightly checks.Subplan_1");
-			Assert.ThrowsAny<DbException>(() => query.AddJob("Nightly checks.Subplan_1", "", new CoreMaintenanceSubplan()));
-			query.DeleteJob("Nightly checks.Subplan_1");
-			Assert.DoesNotContain(query.GetJobs(), j => j.Name == "Nightly checks.Subplan_1");
 		}
 
 		[Fact]

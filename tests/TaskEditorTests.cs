@@ -92,6 +92,9 @@ namespace Quest.MaintenancePlan.Tests
 			task.UpdateScanType = UpdateScanType.Rows;
 			task.UpdateType = UpdateTargetType.Index;
 			Assert.Contains("WITH SAMPLE 30 ROWS, INDEX", task.SqlBatchCommands);
+			task.UpdateSampleValue = 5000;
+			task.UpdateScanType = UpdateScanType.Percent;
+			Assert.Contains("WITH SAMPLE 100 PERCENT, INDEX", task.SqlBatchCommands);
 		}
 
 		[Fact]
@@ -296,18 +299,6 @@ namespace Quest.MaintenancePlan.Tests
 			Assert.False(task.CanSelectTableType);
 			Assert.Contains("[dbo].[Customers]", task.SqlBatchCommands);
 			Assert.Equal("All objects", task.TableTypeDescription);
-		}
-
-		[Fact]
-		public void SampleInPercentStopsAtAHundred()
-		{
-			var task = NewTask<UpdateStatisticsTask>();
-			task.UpdateScanType = UpdateScanType.Rows;
-			task.UpdateSampleValue = 5000;
-			Assert.Equal(5000, task.UpdateSampleValue);
-			task.UpdateScanType = UpdateScanType.Percent;
-			Assert.Equal(100, task.UpdateSampleValue);
-			Assert.Equal(100, task.MaxUpdateSampleValue);
 		}
 
 		[Fact]

@@ -104,7 +104,6 @@ namespace DevExpress.XtraTab
 				if (value == selected) return;
 				selected = value;
 				ShowSelected();
-				SelectedTabPageIndexChanged?.Invoke(this, EventArgs.Empty);
 			}
 		}
 
@@ -113,8 +112,6 @@ namespace DevExpress.XtraTab
 			get { return selected >= 0 ? TabPages[selected] : null; }
 			set { int i = TabPages.IndexOf(value); if (i >= 0) SelectedTabPageIndex = i; }
 		}
-
-		public event EventHandler SelectedTabPageIndexChanged;
 
 		public void BeginUpdate() { updates++; SuspendLayout(); }
 		public void EndUpdate() { updates--; ResumeLayout(true); Invalidate(); }

@@ -14,18 +14,10 @@ namespace Quest.MaintenancePlan.PL.MaintenanceHead
 			LiteSpeedDescription = new EngineDescription();
 			try
 			{
+				ProductVersion = connection.QueryHelper.GetServerProperty("ProductVersion");
+				ServicePackLevel = connection.QueryHelper.GetServerProperty("ProductLevel");
 				using (DbConnection db = connection.Open(null))
 				{
-					using (DbCommand command = db.CreateCommand())
-					{
-						command.CommandText = "SELECT SERVERPROPERTY('ProductVersion') AS ProductVersion, SERVERPROPERTY('ProductLevel') AS ProductLevel";
-						using (DbDataReader reader = command.ExecuteReader())
-						{
-							reader.Read();
-							ProductVersion = Convert.ToString(reader["ProductVersion"]);
-							ServicePackLevel = Convert.ToString(reader["ProductLevel"]);
-						}
-					}
 					IsAccessible = true;
 					LiteSpeedDescription.Read(db);
 				}

@@ -53,8 +53,8 @@ namespace Quest.MaintenancePlan.PL.MaintenanceHead
 
 		public List<OperatorDescription> GetOperators()
 		{
-			return Read(null, "SELECT name, email_address FROM msdb.dbo.sysoperators WHERE enabled = 1 ORDER BY name",
-				r => new OperatorDescription(r.GetString(0), r.IsDBNull(1) ? null : r.GetString(1)));
+			return Read(null, "SELECT name FROM msdb.dbo.sysoperators WHERE enabled = 1 ORDER BY name",
+				r => new OperatorDescription(r.GetString(0)));
 		}
 
 		public List<string> GetMailProfiles()
@@ -93,9 +93,9 @@ namespace Quest.MaintenancePlan.PL.MaintenanceHead
 		{
 			var filegroups = new List<DatabaseFilegroup>();
 			foreach (var row in Read(database,
-				"SELECT fg.name AS filegroup_name, f.name AS file_name, f.physical_name FROM sys.filegroups AS fg " +
+				"SELECT fg.name AS filegroup_name, f.name AS file_name FROM sys.filegroups AS fg " +
 				"JOIN sys.database_files AS f ON f.data_space_id = fg.data_space_id ORDER BY fg.name, f.name",
-				r => new[] { r.GetString(0), r.GetString(1), r.GetString(2) }))
+				r => new[] { r.GetString(0), r.GetString(1) }))
 			{
 				var filegroup = new DatabaseFilegroup(row[0], database);
 				int index = filegroups.IndexOf(filegroup);
@@ -107,7 +107,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceHead
 				{
 					filegroup = filegroups[index];
 				}
-				filegroup.Files.Add(new DatabaseFile(row[1], row[2]));
+				filegroup.Files.Add(new DatabaseFile(row[1]));
 			}
 			return filegroups;
 		}
@@ -172,15 +172,6 @@ namespace Quest.MaintenancePlan.PL.MaintenanceHead
 		{
 			var values = Read(null, "SELECT SERVERPROPERTY(@name) AS value", r => r.IsDBNull(0) ? null : Convert.ToString(r.GetValue(0)), "@name", name);
 			return values.Count == 0 ? null : values[0];
-		}
-
-		/// <summary>
-		/// The names of the plans saved on the server.
-		/// </summary>
-		public List<string> GetPlans()
-		{
-			return Read(null, "SELECT name FROM msdb.dbo.sysssispackages WHERE folderid = @folderid ORDER BY name",
-				r => r.GetString(0), "@folderid", PlanFolder);
 		}
 
 		/// <summary>

@@ -5,15 +5,12 @@ namespace Quest.MaintenancePlan.PL.Utils.Objects
 	/// </summary>
 	public class DatabaseFile
 	{
-		public DatabaseFile(string name, string physicalName)
+		public DatabaseFile(string name)
 		{
 			Name = name;
-			PhysicalName = physicalName;
 		}
 
 		public string Name { get; }
-
-		public string PhysicalName { get; }
 
 		public override string ToString()
 		{

@@ -5,15 +5,12 @@ namespace Quest.MaintenancePlan.PL.Utils.Objects
 	/// </summary>
 	public class OperatorDescription
 	{
-		public OperatorDescription(string name, string emailAddress)
+		public OperatorDescription(string name)
 		{
 			Name = name;
-			EmailAddress = emailAddress;
 		}
 
 		public string Name { get; }
-
-		public string EmailAddress { get; }
 
 		public override string ToString()
 		{

@@ -1,11 +1,11 @@
 namespace Quest.MaintenancePlan.UI.Components.Alias
 {
-	using Quest.MaintenancePlan.PL.MaintenanceSubplan;
+    using Quest.MaintenancePlan.PL.MaintenanceSubplan;
 
-	/// <summary>
-	/// Typed base editor binding one notification option of a subplan.
-	/// </summary>
-	public class AbstractNotifyOperationCtrl : CoreBinableControl<NotifyOperation>
-	{
-	}
+    /// <summary>
+    /// Typed base editor binding one notification option of a subplan.
+    /// </summary>
+    public class AbstractNotifyOperationCtrl : CoreBinableControl<NotifyOperation>
+    {
+    }
 }

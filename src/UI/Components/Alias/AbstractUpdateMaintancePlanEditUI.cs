@@ -1,16 +1,16 @@
 namespace Quest.MaintenancePlan.UI.Components.Alias
 {
-	using Quest.MaintenancePlan.Interfaces;
-	using Quest.MaintenancePlan.UI.Dialogs;
+    using Quest.MaintenancePlan.Interfaces;
+    using Quest.MaintenancePlan.UI.Dialogs;
 
-	/// <summary>
-	/// Typed base dialog upgrading the plans saved on a server.
-	/// </summary>
-	public class AbstractUpdateMaintancePlanEditUI : CoreDialogEditUI
-	{
-		protected IMPServer Self
-		{
-			get { return Instance as IMPServer; }
-		}
-	}
+    /// <summary>
+    /// Typed base dialog upgrading the plans saved on a server.
+    /// </summary>
+    public class AbstractUpdateMaintancePlanEditUI : CoreDialogEditUI
+    {
+        protected IMPServer Self
+        {
+            get { return Instance as IMPServer; }
+        }
+    }
 }

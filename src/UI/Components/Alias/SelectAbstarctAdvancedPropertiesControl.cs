@@ -1,11 +1,11 @@
 namespace Quest.MaintenancePlan.UI.Components.Alias
 {
-	using Quest.MaintenancePlan.PL.Utils.Objects;
+    using Quest.MaintenancePlan.PL.Utils.Objects;
 
-	/// <summary>
-	/// Typed base of the control that edits a database selection's advanced rules.
-	/// </summary>
-	public class SelectAbstarctAdvancedPropertiesControl : CoreBinableControl<DatabasesSelectedList>
-	{
-	}
+    /// <summary>
+    /// Typed base of the control that edits a database selection's advanced rules.
+    /// </summary>
+    public class SelectAbstarctAdvancedPropertiesControl : CoreBinableControl<DatabasesSelectedList>
+    {
+    }
 }

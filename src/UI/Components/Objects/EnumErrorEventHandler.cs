@@ -1,4 +1,4 @@
 namespace Quest.MaintenancePlan.UI.Components.Objects
 {
-	public delegate void EnumErrorEventHandler(object sender, EnumErrorEventArgs e);
+    public delegate void EnumErrorEventHandler(object sender, EnumErrorEventArgs e);
 }

@@ -1,4 +1,4 @@
 namespace Quest.MaintenancePlan.UI.Components.Objects
 {
-	public delegate void InstanceEnumEventHandler(object sender, InstanceEnumEventArgs e);
+    public delegate void InstanceEnumEventHandler(object sender, InstanceEnumEventArgs e);
 }
