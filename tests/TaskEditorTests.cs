@@ -364,6 +364,22 @@ namespace Quest.MaintenancePlan.Tests
 		}
 
 		[Fact]
+		public void ChangingTheSubsystemShowsItsFields()
+		{
+			var task = NewTask<TSQLExecuteTask>();
+			task.Plan.CreateOldStyle = true;
+			bool exitCode = false, database = true;
+			EditAndClose(new ExecuteStatmentEditUI(), task, f =>
+			{
+				Find<DevExpress.XtraEditors.LookUpEdit>(f, "cmbType").EditValue = SubSystemType.CmdExec;
+				exitCode = Find<System.Windows.Forms.Control>(f, "panelExitCode").Visible;
+				database = Find<System.Windows.Forms.Control>(f, "panelDatabase").Visible;
+			}, false);
+			Assert.True(exitCode);
+			Assert.False(database);
+		}
+
+		[Fact]
 		public void DatabaseDialogCancelPutsTheCheckedDatabasesBack()
 		{
 			var task = NewTask<CheckIntegrityTask>("Sales");

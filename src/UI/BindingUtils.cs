@@ -34,6 +34,8 @@ namespace Quest.MaintenancePlan.UI
 		/// <summary>
 		/// Reads the binding again on each change of its member, for runtimes whose bindings
 		/// listen only to "MemberChanged" events; the handler goes once the binding is removed.
+		/// Mono counts a binding as binding only once its control has a handle, which a control
+		/// hidden from the start never gets, so IsBinding is not asked.
 		/// </summary>
 		private static void FollowChanges(Binding binding, INotifyPropertyChanged source, string member)
 		{
@@ -44,7 +46,7 @@ namespace Quest.MaintenancePlan.UI
 			{
 				if (binding.BindableComponent == null)
 					source.PropertyChanged -= handler;
-				else if (binding.IsBinding && (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName == member))
+				else if (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName == member)
 					SafeReadValue(binding.BindableComponent, binding.PropertyName);
 			};
 			source.PropertyChanged += handler;
