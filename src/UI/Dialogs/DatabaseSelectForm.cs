@@ -180,7 +180,7 @@ namespace Quest.MaintenancePlan.UI.Dialogs
             // 
             this.panelBottom.Appearance.BackColor = System.Drawing.Color.Transparent;
             this.panelBottom.Appearance.Options.UseBackColor = true;
-            this.panelBottom.Location = new System.Drawing.Point(0, 501);
+            this.panelBottom.Location = new System.Drawing.Point(0, 592);
             this.panelBottom.Size = new System.Drawing.Size(426, 46);
             this.panelBottom.TabIndex = 1;
             // 
@@ -207,7 +207,7 @@ namespace Quest.MaintenancePlan.UI.Dialogs
             this.pnlDown.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.pnlDown.Controls.Add(this.selectAdvancedOptions);
             this.pnlDown.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.pnlDown.Location = new System.Drawing.Point(0, 336);
+            this.pnlDown.Location = new System.Drawing.Point(0, 427);
             this.pnlDown.Name = "pnlDown";
             this.pnlDown.Size = new System.Drawing.Size(426, 165);
             this.pnlDown.TabIndex = 1;
@@ -252,7 +252,7 @@ namespace Quest.MaintenancePlan.UI.Dialogs
             this.pnlCenter.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlCenter.Location = new System.Drawing.Point(0, 203);
             this.pnlCenter.Name = "pnlCenter";
-            this.pnlCenter.Size = new System.Drawing.Size(426, 133);
+            this.pnlCenter.Size = new System.Drawing.Size(426, 224);
             this.pnlCenter.TabIndex = 3;
             // 
             // selectObjectListControl
@@ -263,7 +263,7 @@ namespace Quest.MaintenancePlan.UI.Dialogs
             this.selectObjectListControl.Location = new System.Drawing.Point(0, 0);
             this.selectObjectListControl.Name = "selectObjectListControl";
             this.selectObjectListControl.SelectedDatabases = ((System.Collections.ArrayList)(resources.GetObject("selectObjectListControl.SelectedDatabases")));
-            this.selectObjectListControl.Size = new System.Drawing.Size(426, 133);
+            this.selectObjectListControl.Size = new System.Drawing.Size(426, 224);
             this.selectObjectListControl.TabIndex = 0;
             this.selectObjectListControl.SelectedItemChanged += new Quest.MaintenancePlan.UI.Components.SelectObjectListControl.SelectedItemChangedEventHandler(this.selectObjectListControl_SelectedItemChanged);
             this.selectObjectListControl.ChangeStateDescriptorItem += new System.EventHandler(this.selectObjectListControl_ChangeStateDescriptorItem);
@@ -272,7 +272,7 @@ namespace Quest.MaintenancePlan.UI.Dialogs
             // DatabaseSelectForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.ClientSize = new System.Drawing.Size(426, 547);
+            this.ClientSize = new System.Drawing.Size(426, 638);
             this.Controls.Add(this.pnlCenter);
             this.Controls.Add(this.pnlUp);
             this.Controls.Add(this.pnlDown);
