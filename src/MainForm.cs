@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using Quest.MaintenancePlan.PL.MaintenanceHead;
 using Quest.MaintenancePlan.PL.MaintenancePlan;
+using Quest.MaintenancePlan.PL.Utils.Exceptions;
 using Quest.MaintenancePlan.UI.PlanControls;
 
 namespace Quest.MaintenancePlan
@@ -13,7 +14,8 @@ namespace Quest.MaintenancePlan
 		private PlanControl planControl;
 
 		/// <summary>
-		/// Shows the plan saved on the server under planName, or a new plan when it is null.
+		/// Shows the plan saved on the server under planName, or a new plan when it is null or the
+		/// server has no plan of that name (after a warning).
 		/// </summary>
 		public MainForm(string serverName, string planName)
 		{
@@ -21,8 +23,15 @@ namespace Quest.MaintenancePlan
 			Text = "Maintenance Plan Designer - " + serverName;
 			if (planName != null)
 			{
-				planControl.OpenPlan(new MaintenanceServer(serverName).LoadPlan(planName));
-				return;
+				try
+				{
+					planControl.OpenPlan(new MaintenanceServer(serverName).LoadPlan(planName));
+					return;
+				}
+				catch (MaintenancePlanException ex)
+				{
+					Utils.MsgBox.ShowWarningOk(ex.Message, UI.ResourcesUI.InformationDesc);
+				}
 			}
 			CoreMaintenancePlan plan = new CoreMaintenancePlan();
 			CoreConnection connection = plan.MakeNewConnection();

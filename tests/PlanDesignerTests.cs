@@ -128,6 +128,24 @@ namespace Quest.MaintenancePlan.Tests
 		}
 
 		[Fact]
+		public void UnknownPlanNameShowsTheServersWarningAndANewPlan()
+		{
+			string warned = null;
+			OnDialog<Form>(box =>
+			{
+				warned = box.Text;
+				box.Close();
+			});
+			using (MainForm opened = new MainForm(ConfigurationManager.AppSettings["ServerName"], "No such plan"))
+			{
+				CoreMaintenancePlan plan = Get<PlanControl>(opened, "planControl").MaintenancePlan;
+				Assert.Equal(UI.ResourcesUI.InformationDesc, warned);
+				Assert.True(plan.IsNew);
+				Assert.Equal("(local)", plan.LocalServerConnection.ServerName);
+			}
+		}
+
+		[Fact]
 		public void PlanNameDescriptionAndOwnerAreEditedInPlace()
 		{
 			Get<Control>(planControl, "textName").Text = "Nightly";
