@@ -361,5 +361,26 @@ namespace Quest.MaintenancePlan.Tests
 			Assert.Equal("Night Shift", options.AgentOperator);
 			Assert.False(options.LogExtendedInfo);
 		}
+
+		[Fact]
+		public void RemoteLogConnectionIsPickedInTheReportingDialog()
+		{
+			CoreConnection remote = Plan.MakeNewConnection();
+			remote.ServerName = "localhost";
+			remote.Parent = Plan;
+			Exception picking = null;
+			OnDialog<ReportingFormEditUI>(form =>
+			{
+				UI.EditControls.ReportingCtrl ctrl = Get<UI.EditControls.ReportingCtrl>(form, "reportingCtrl");
+				Get<CheckBox>(ctrl, "checkLogRemote").Checked = true;
+				ListControl combo = Get<ListControl>(Get<Control>(ctrl, "selectRemoteConnection"), "connectionId");
+				picking = Record.Exception(() => combo.SelectedValue = remote.Name);
+				Get<Button>(form, "btnOK").PerformClick();
+			});
+			Call(planControl, "btnReporingAndLogging_Click", null, EventArgs.Empty);
+			Assert.Null(picking);
+			Assert.True(Plan.ReportOptions.LogRemote);
+			Assert.Equal(remote.Name, Plan.ReportOptions.RemoteConnectionName);
+		}
 	}
 }

@@ -219,6 +219,12 @@ namespace DevExpress.XtraEditors
 			}
 		}
 
+		/// <summary>The chosen row's display text, which the editor selects whole after a pick.</summary>
+		public new string SelectedText
+		{
+			get { return Text; }
+		}
+
 		public event EventHandler EditValueChanged;
 
 		protected override void OnSelectedIndexChanged(EventArgs e)
