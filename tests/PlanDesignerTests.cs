@@ -128,6 +128,24 @@ namespace Quest.MaintenancePlan.Tests
 		}
 
 		[Fact]
+		public void UnknownPlanNameShowsTheServersWarningAndANewPlan()
+		{
+			string warned = null;
+			OnDialog<Form>(box =>
+			{
+				warned = box.Text;
+				box.Close();
+			});
+			using (MainForm opened = new MainForm(ConfigurationManager.AppSettings["ServerName"], "No such plan"))
+			{
+				CoreMaintenancePlan plan = Get<PlanControl>(opened, "planControl").MaintenancePlan;
+				Assert.Equal(UI.ResourcesUI.InformationDesc, warned);
+				Assert.True(plan.IsNew);
+				Assert.Equal("(local)", plan.LocalServerConnection.ServerName);
+			}
+		}
+
+		[Fact]
 		public void PlanNameDescriptionAndOwnerAreEditedInPlace()
 		{
 			Get<Control>(planControl, "textName").Text = "Nightly";
@@ -342,6 +360,27 @@ namespace Quest.MaintenancePlan.Tests
 			Assert.True(options.SendEmail);
 			Assert.Equal("Night Shift", options.AgentOperator);
 			Assert.False(options.LogExtendedInfo);
+		}
+
+		[Fact]
+		public void RemoteLogConnectionIsPickedInTheReportingDialog()
+		{
+			CoreConnection remote = Plan.MakeNewConnection();
+			remote.ServerName = "localhost";
+			remote.Parent = Plan;
+			Exception picking = null;
+			OnDialog<ReportingFormEditUI>(form =>
+			{
+				UI.EditControls.ReportingCtrl ctrl = Get<UI.EditControls.ReportingCtrl>(form, "reportingCtrl");
+				Get<CheckBox>(ctrl, "checkLogRemote").Checked = true;
+				ListControl combo = Get<ListControl>(Get<Control>(ctrl, "selectRemoteConnection"), "connectionId");
+				picking = Record.Exception(() => combo.SelectedValue = remote.Name);
+				Get<Button>(form, "btnOK").PerformClick();
+			});
+			Call(planControl, "btnReporingAndLogging_Click", null, EventArgs.Empty);
+			Assert.Null(picking);
+			Assert.True(Plan.ReportOptions.LogRemote);
+			Assert.Equal(remote.Name, Plan.ReportOptions.RemoteConnectionName);
 		}
 	}
 }
