@@ -374,6 +374,18 @@ namespace Quest.MaintenancePlan.Tests
 			EditAndClose(new DatabaseSelectForm(), list, check, true);
 			Assert.Equal(new[] { "Inventory", "Sales" }, Names(list));
 		}
+
+		[Fact]
+		public void ChoosingABackupDeviceOffersTheListAndNewDevice()
+		{
+			using (var form = new SelectDestinationForm { Task = NewTask<LiteSpeedBackupTask>() })
+			{
+				form.Show();
+				Find<System.Windows.Forms.RadioButton>(form, "rbBackupDevice").Checked = true;
+				Assert.True(Find<System.Windows.Forms.Control>(form, "btnNewDevice").Enabled);
+				Assert.True(Find<System.Windows.Forms.ListBox>(form, "backupDevices").Enabled);
+			}
+		}
 		#endregion
 	}
 }

@@ -59,8 +59,8 @@ namespace Quest.MaintenancePlan.UI.Dialogs
                     selectMode = SelectMode.Virtual;
                     destination = (ReadWriteBackupDevice)backupDevices.SelectedItem;
                 }
-                // Reads the OK button's bound Enabled value again so it follows the mode just set.
-                BindingUtils.SafeReadValue(OkButton, "Enabled");
+                // Reads the bound Enabled values again so OK and the mode's controls follow it.
+                BindingUtils.SafeReadValue(new IBindableComponent[] { OkButton, cmbTapes, backupDevices, btnNewDevice }, "Enabled");
             }    
         }
 
