@@ -6,6 +6,7 @@ using Quest.MaintenancePlan.PL.MaintenanceHead;
 using Quest.MaintenancePlan.PL.MaintenancePlan;
 using Quest.MaintenancePlan.PL.MaintenanceSubplan;
 using Quest.MaintenancePlan.PL.MaintenanceTask;
+using Quest.MaintenancePlan.PL.Utils.Browser;
 using Quest.MaintenancePlan.PL.Utils.Objects;
 using Xunit;
 
@@ -91,10 +92,20 @@ namespace Quest.MaintenancePlan.Tests
 
 			Assert.Equal(new[] { "TapeDevice" }, task.BackupDeviceList.Cast<ReadWriteBackupDevice>().Select(d => d.Name));
 			task.BackupPhisycalDestinationType = EnumBackupDeviceType.Disk;
-			ReadWriteBackupDevice device = task.BackupDeviceList.Cast<ReadWriteBackupDevice>().Single();
+			ReadWriteBackupDevice device = task.BackupDeviceList.Cast<ReadWriteBackupDevice>().Single(d => d.Name == "SalesDevice");
 			task.DestinationBackupList = new ArrayList { device };
 			Assert.Contains("TO [SalesDevice] WITH", task.SqlBatchCommands);
 			IBackupMediaSetContent(task, device);
+		}
+
+		[Fact]
+		public void BrowserCreatesBackupDevicesButNoFolderOnTheServerNode()
+		{
+			LiteSpeedBackupTask task = NewTask<LiteSpeedBackupTask>();
+			var browser = new SQLBrowserHelper(task.TaskConnection);
+			Assert.Equal(@"C:\Backup\WeeklyDevice.bak", browser.BackupHelper.Create("WeeklyDevice", "WeeklyDevice").Path);
+			Assert.Contains("WeeklyDevice", task.BackupDeviceList.Cast<ReadWriteBackupDevice>().Select(d => d.Name));
+			Assert.Throws<NotSupportedException>(() => browser.Create("New Folder", "New Folder"));
 		}
 
 		/// <summary>

@@ -45,7 +45,7 @@ namespace Quest.MaintenancePlan.Tests
 			Assert.Same(filegroups[0].Files[1], filegroups[filegroups.IndexOf(new DatabaseFilegroup("ARCHIVE", "Sales"))]["Sales_Archive2"]);
 
 			List<BackupMedia> devices = query.GetBackupDevices();
-			Assert.Equal(new List<LiteSpeedBackupDeviceType> { LiteSpeedBackupDeviceType.SQLiteSpeed, LiteSpeedBackupDeviceType.Tape }, devices.Select(d => d.Type));
+			Assert.Equal(new List<LiteSpeedBackupDeviceType> { LiteSpeedBackupDeviceType.SQLiteSpeed, LiteSpeedBackupDeviceType.Tape }, new[] { "SalesDevice", "TapeDevice" }.Select(n => devices.Single(d => d.Name == n).Type));
 			Assert.Equal(new[] { "\\\\.\\Tape0", "\\\\.\\Tape1" }, query.GetTapes().Select(t => t.Name));
 
 			var mediaSet = query.GetMediaSet(devices[0]);

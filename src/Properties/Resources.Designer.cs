@@ -276,6 +276,15 @@ namespace Quest.MaintenancePlan.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to A folder can only be created in a drive or folder of the server..
+        /// </summary>
+        internal static string strCreateFolderInADrive {
+            get {
+                return ResourceManager.GetString("strCreateFolderInADrive", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Delete.
         /// </summary>
         internal static string strDelete {

@@ -171,6 +171,16 @@ namespace Quest.MaintenancePlan.PL.Utils.Browser
 		}
 
 		/// <summary>
+		/// Folders are made in the server's roots and folders; the server's node (path "") holds none.
+		/// </summary>
+		public override BrowserNode Create(string path, string name)
+		{
+			if (path == name)
+				throw new NotSupportedException(Properties.Resources.strCreateFolderInADrive);
+			return base.Create(path, name);
+		}
+
+		/// <summary>
 		/// The server's backup devices, each standing for its physical file.
 		/// </summary>
 		private class BackupDeviceHelper : BrowserTreeHelper
@@ -190,6 +200,16 @@ namespace Quest.MaintenancePlan.PL.Utils.Browser
 			public override IEnumerable<BrowserNode> GetChildNodes(string path)
 			{
 				return connection.QueryHelper.GetBackupDevices().Select(d => new BrowserNode(d.Name, BrowserNodeType.SimpleFile, this, d.PhysicalLocation)).ToArray();
+			}
+
+			/// <summary>
+			/// Adds a disk backup device of that name, its file in the server's default backup folder.
+			/// </summary>
+			public override BrowserNode Create(string path, string name)
+			{
+				string file = (connection.QueryHelper.GetServerProperty("InstanceDefaultBackupPath") ?? string.Empty).TrimEnd('\\') + "\\" + name + ".bak";
+				connection.QueryHelper.AddBackupDevice(false, name, file);
+				return new BrowserNode(name, BrowserNodeType.SimpleFile, this, file);
 			}
 		}
 	}
