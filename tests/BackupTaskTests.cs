@@ -233,6 +233,24 @@ namespace Quest.MaintenancePlan.Tests
 		}
 
 		[Fact]
+		public void DifferentialTakesAFullBackupWhenTheLastFullFileIsInNeitherFolder()
+		{
+			SmartDiffTask task = NewTask<SmartDiffTask>("Sales");
+			task.DestinationBackupList = new ArrayList { new ReadWriteBackupDevice(@"C:\Diff", @"C:\Diff", LiteSpeedBackupDeviceType.Disk) };
+			task.VerifyExistsPrior = true;
+			task.CheckAlternateFolder = true;
+			task.AlternateFolder = @"\\archive\O'Brien\";
+			string sql = task.SqlBatchCommands;
+			Assert.Contains("SELECT TOP 1 @file = mf.physical_device_name FROM msdb.dbo.backupset AS bs JOIN msdb.dbo.backupmediafamily AS mf ON mf.media_set_id = bs.media_set_id "
+				+ "WHERE bs.database_name = N'Sales' AND bs.type = 'D' ORDER BY bs.backup_finish_date DESC\r\nDECLARE @exists AS int = 0\r\nIF @file IS NOT NULL\r\nBEGIN\r\n"
+				+ "\tEXECUTE master.dbo.xp_fileexist @file, @exists OUTPUT\r\n", sql);
+			Assert.Contains("\tDECLARE @alternate AS nvarchar(260) = N'\\\\archive\\O''Brien\\' + RIGHT(@file, CHARINDEX(N'\\', REVERSE(@file)) - 1)\r\n"
+				+ "\tIF @exists = 0 EXECUTE master.dbo.xp_fileexist @alternate, @exists OUTPUT\r\nEND\r\nIF @exists = 0 SET @full = 1\r\nBEGIN TRY", sql);
+			task.CheckAlternateFolder = false;
+			Assert.DoesNotContain("@alternate", task.SqlBatchCommands);
+		}
+
+		[Fact]
 		public void EngineSettingsStayOutOfTheSqlWhileItsLicenceIsRefused()
 		{
 			LiteSpeedBackupTask task = ToFiles(@"C:\Backup\Sales.bak");

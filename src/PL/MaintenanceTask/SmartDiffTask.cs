@@ -342,11 +342,12 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 				var declarations = new StringBuilder("DECLARE @full AS bit = 0\r\nDECLARE @file AS nvarchar(260)\r\n");
 				var body = new StringBuilder();
 				body.Append(FullCondition(name));
+				if (verifyExistsPrior && VerifyExistsPriorEnabled)
+					body.Append(FullFileCondition(name));
 				body.Append("BEGIN TRY\r\n");
 				body.Append("IF @full = 1\r\n\t").Append(Backup(declarations, name, folders, "Full", "INIT")).Append("\r\nELSE\r\n");
 				if (backupSet == SmartDiffBackupSet.AppendToFull)
-					body.Append("BEGIN\r\n\tSELECT TOP 1 @file = mf.physical_device_name FROM msdb.dbo.backupset AS bs JOIN msdb.dbo.backupmediafamily AS mf ON mf.media_set_id = bs.media_set_id " +
-						"WHERE bs.database_name = ").Append(Literal(name)).Append(" AND bs.type = 'D' ORDER BY bs.backup_finish_date DESC\r\n")
+					body.Append("BEGIN\r\n\t").Append(LastFullFile(name))
 						.Append("\tBACKUP DATABASE ").Append(Quote(name)).Append(" TO DISK = @file WITH DIFFERENTIAL, NOINIT, NAME = ").Append(RunTimeValue(declarations, "@DiffName", SetName(name, "Diff"))).Append("\r\nEND\r\n");
 				else
 					body.Append("\t").Append(Backup(declarations, name, folders, "Diff", "DIFFERENTIAL, INIT")).Append("\r\n");
@@ -392,6 +393,28 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 				.Append(" AND (DATEDIFF(day, ").Append(last).Append(", GETDATE()) >= ").Append(fullBackupUnits)
 				.Append(" OR ").Append(change).Append(" >= ").Append(percentChanged).Append(") SET @full = 1\r\n");
 			return sql.ToString();
+		}
+
+		/// <summary>
+		/// Sets @file to the file of the database's last full backup.
+		/// </summary>
+		private static string LastFullFile(string database)
+		{
+			return "SELECT TOP 1 @file = mf.physical_device_name FROM msdb.dbo.backupset AS bs JOIN msdb.dbo.backupmediafamily AS mf ON mf.media_set_id = bs.media_set_id " +
+				"WHERE bs.database_name = " + Literal(database) + " AND bs.type = 'D' ORDER BY bs.backup_finish_date DESC\r\n";
+		}
+
+		/// <summary>
+		/// Sets @full when the last full backup's file is neither where it was written nor, where
+		/// asked, in the alternate folder.
+		/// </summary>
+		private string FullFileCondition(string database)
+		{
+			var sql = new StringBuilder(LastFullFile(database)).Append("DECLARE @exists AS int = 0\r\nIF @file IS NOT NULL\r\nBEGIN\r\n\tEXECUTE master.dbo.xp_fileexist @file, @exists OUTPUT\r\n");
+			if (checkAlternateFolder && alternateFolder.Length > 0)
+				sql.Append("\tDECLARE @alternate AS nvarchar(260) = ").Append(Literal(alternateFolder + "\\")).Append(" + RIGHT(@file, CHARINDEX(N'\\', REVERSE(@file)) - 1)\r\n")
+					.Append("\tIF @exists = 0 EXECUTE master.dbo.xp_fileexist @alternate, @exists OUTPUT\r\n");
+			return sql.Append("END\r\nIF @exists = 0 SET @full = 1\r\n").ToString();
 		}
 
 		/// <summary>
