@@ -76,7 +76,7 @@ namespace Quest.MaintenancePlan.UI.EditControls {
             // chBackupCleanup
             // 
             this.chBackupCleanup.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.chBackupCleanup.Location = new System.Drawing.Point(25, 319);
+            this.chBackupCleanup.Location = new System.Drawing.Point(25, 333);
             this.chBackupCleanup.Name = "chBackupCleanup";
             this.chBackupCleanup.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8F);
             this.chBackupCleanup.Properties.Appearance.Options.UseFont = true;
@@ -89,7 +89,7 @@ namespace Quest.MaintenancePlan.UI.EditControls {
             this.label9.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
             this.label9.Appearance.Font = new System.Drawing.Font("Tahoma", 8F);
             this.label9.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.label9.Location = new System.Drawing.Point(489, 368);
+            this.label9.Location = new System.Drawing.Point(489, 382);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(24, 13);
             this.label9.TabIndex = 53;
@@ -100,7 +100,7 @@ namespace Quest.MaintenancePlan.UI.EditControls {
             this.label4.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
             this.label4.Appearance.Font = new System.Drawing.Font("Tahoma", 8F);
             this.label4.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.label4.Location = new System.Drawing.Point(489, 344);
+            this.label4.Location = new System.Drawing.Point(489, 358);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(24, 13);
             this.label4.TabIndex = 52;
@@ -114,7 +114,7 @@ namespace Quest.MaintenancePlan.UI.EditControls {
             0,
             0,
             0});
-            this.udTLogRetention.Location = new System.Drawing.Point(287, 366);
+            this.udTLogRetention.Location = new System.Drawing.Point(287, 380);
             this.udTLogRetention.Maximum = new decimal(new int[] {
             365,
             0,
@@ -155,7 +155,7 @@ namespace Quest.MaintenancePlan.UI.EditControls {
             0,
             0,
             0});
-            this.udFullDiffRetention.Location = new System.Drawing.Point(287, 342);
+            this.udFullDiffRetention.Location = new System.Drawing.Point(287, 356);
             this.udFullDiffRetention.Maximum = new decimal(new int[] {
             365,
             0,
@@ -190,7 +190,7 @@ namespace Quest.MaintenancePlan.UI.EditControls {
             // 
             // chTLogRetention
             // 
-            this.chTLogRetention.Location = new System.Drawing.Point(47, 369);
+            this.chTLogRetention.Location = new System.Drawing.Point(47, 383);
             this.chTLogRetention.Name = "chTLogRetention";
             this.chTLogRetention.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8F);
             this.chTLogRetention.Properties.Appearance.Options.UseFont = true;
@@ -200,7 +200,7 @@ namespace Quest.MaintenancePlan.UI.EditControls {
             // 
             // chFullDiffRetention
             // 
-            this.chFullDiffRetention.Location = new System.Drawing.Point(47, 344);
+            this.chFullDiffRetention.Location = new System.Drawing.Point(47, 358);
             this.chFullDiffRetention.Name = "chFullDiffRetention";
             this.chFullDiffRetention.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8F);
             this.chFullDiffRetention.Properties.Appearance.Options.UseFont = true;
@@ -329,7 +329,7 @@ namespace Quest.MaintenancePlan.UI.EditControls {
             this.labeledLine2.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
             this.labeledLine2.Font = new System.Drawing.Font("Tahoma", 8F);
             this.labeledLine2.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.labeledLine2.Location = new System.Drawing.Point(10, 396);
+            this.labeledLine2.Location = new System.Drawing.Point(10, 410);
             this.labeledLine2.Name = "labeledLine2";
             this.labeledLine2.Size = new System.Drawing.Size(469, 21);
             this.labeledLine2.TabIndex = 20;
@@ -340,7 +340,7 @@ namespace Quest.MaintenancePlan.UI.EditControls {
             this.labeledLine1.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
             this.labeledLine1.Font = new System.Drawing.Font("Tahoma", 8F);
             this.labeledLine1.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.labeledLine1.Location = new System.Drawing.Point(10, 267);
+            this.labeledLine1.Location = new System.Drawing.Point(10, 281);
             this.labeledLine1.Name = "labeledLine1";
             this.labeledLine1.Size = new System.Drawing.Size(469, 21);
             this.labeledLine1.TabIndex = 12;
@@ -349,7 +349,7 @@ namespace Quest.MaintenancePlan.UI.EditControls {
             // label2
             // 
             this.label2.Appearance.Font = new System.Drawing.Font("Tahoma", 8F);
-            this.label2.Location = new System.Drawing.Point(27, 421);
+            this.label2.Location = new System.Drawing.Point(27, 435);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(216, 13);
             this.label2.TabIndex = 21;
@@ -358,7 +358,7 @@ namespace Quest.MaintenancePlan.UI.EditControls {
             // Agent
             // 
             this.Agent.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
-            this.Agent.Location = new System.Drawing.Point(249, 445);
+            this.Agent.Location = new System.Drawing.Point(249, 459);
             this.Agent.Name = "Agent";
             this.Agent.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8F);
             this.Agent.Properties.Appearance.Options.UseFont = true;
@@ -375,7 +375,7 @@ namespace Quest.MaintenancePlan.UI.EditControls {
             // Notify
             // 
             this.Notify.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
-            this.Notify.Location = new System.Drawing.Point(249, 418);
+            this.Notify.Location = new System.Drawing.Point(249, 432);
             this.Notify.Name = "Notify";
             this.Notify.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8F);
             this.Notify.Properties.Appearance.Options.UseFont = true;
@@ -393,7 +393,7 @@ namespace Quest.MaintenancePlan.UI.EditControls {
             // 
             this.lblOperator.Appearance.Font = new System.Drawing.Font("Tahoma", 8F);
             this.lblOperator.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.lblOperator.Location = new System.Drawing.Point(149, 445);
+            this.lblOperator.Location = new System.Drawing.Point(149, 459);
             this.lblOperator.Name = "lblOperator";
             this.lblOperator.Size = new System.Drawing.Size(78, 13);
             this.lblOperator.TabIndex = 23;
@@ -402,7 +402,7 @@ namespace Quest.MaintenancePlan.UI.EditControls {
             // Verify
             // 
             this.Verify.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
-            this.Verify.Location = new System.Drawing.Point(249, 291);
+            this.Verify.Location = new System.Drawing.Point(249, 305);
             this.Verify.Name = "Verify";
             this.Verify.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8F);
             this.Verify.Properties.Appearance.Options.UseFont = true;
@@ -419,7 +419,7 @@ namespace Quest.MaintenancePlan.UI.EditControls {
             // lblSpecifyVerify
             // 
             this.lblSpecifyVerify.Appearance.Font = new System.Drawing.Font("Tahoma", 8F);
-            this.lblSpecifyVerify.Location = new System.Drawing.Point(27, 294);
+            this.lblSpecifyVerify.Location = new System.Drawing.Point(27, 308);
             this.lblSpecifyVerify.Name = "lblSpecifyVerify";
             this.lblSpecifyVerify.Size = new System.Drawing.Size(216, 13);
             this.lblSpecifyVerify.TabIndex = 13;
@@ -431,7 +431,7 @@ namespace Quest.MaintenancePlan.UI.EditControls {
             this.selectDaysOfWeek.Font = new System.Drawing.Font("Tahoma", 8F);
             this.selectDaysOfWeek.Location = new System.Drawing.Point(20, 235);
             this.selectDaysOfWeek.Name = "selectDaysOfWeek";
-            this.selectDaysOfWeek.Size = new System.Drawing.Size(463, 41);
+            this.selectDaysOfWeek.Size = new System.Drawing.Size(463, 44);
             this.selectDaysOfWeek.TabIndex = 11;
             this.selectDaysOfWeek.UseShortPanel = true;
             // 
@@ -531,7 +531,7 @@ namespace Quest.MaintenancePlan.UI.EditControls {
             this.Controls.Add(this.icChengedData);
             this.Controls.Add(this.label1);
             this.Name = "SmartDiffOptionsCtrl";
-            this.Size = new System.Drawing.Size(487, 475);
+            this.Size = new System.Drawing.Size(487, 489);
             ((System.ComponentModel.ISupportInitialize)(this.chBackupCleanup.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.udTLogRetention.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.udTLogRetention)).EndInit();
