@@ -6,6 +6,7 @@ using Quest.MaintenancePlan.PL.MaintenanceHead;
 using Quest.MaintenancePlan.PL.MaintenancePlan;
 using Quest.MaintenancePlan.PL.MaintenanceSubplan;
 using Quest.MaintenancePlan.PL.MaintenanceTask;
+using Quest.MaintenancePlan.PL.Utils.Browser;
 using Quest.MaintenancePlan.PL.Utils.Objects;
 using Xunit;
 
@@ -91,10 +92,20 @@ namespace Quest.MaintenancePlan.Tests
 
 			Assert.Equal(new[] { "TapeDevice" }, task.BackupDeviceList.Cast<ReadWriteBackupDevice>().Select(d => d.Name));
 			task.BackupPhisycalDestinationType = EnumBackupDeviceType.Disk;
-			ReadWriteBackupDevice device = task.BackupDeviceList.Cast<ReadWriteBackupDevice>().Single();
+			ReadWriteBackupDevice device = task.BackupDeviceList.Cast<ReadWriteBackupDevice>().Single(d => d.Name == "SalesDevice");
 			task.DestinationBackupList = new ArrayList { device };
 			Assert.Contains("TO [SalesDevice] WITH", task.SqlBatchCommands);
 			IBackupMediaSetContent(task, device);
+		}
+
+		[Fact]
+		public void BrowserCreatesBackupDevicesButNoFolderOnTheServerNode()
+		{
+			LiteSpeedBackupTask task = NewTask<LiteSpeedBackupTask>();
+			var browser = new SQLBrowserHelper(task.TaskConnection);
+			Assert.Equal(@"C:\Backup\WeeklyDevice.bak", browser.BackupHelper.Create("WeeklyDevice", "WeeklyDevice").Path);
+			Assert.Contains("WeeklyDevice", task.BackupDeviceList.Cast<ReadWriteBackupDevice>().Select(d => d.Name));
+			Assert.Throws<NotSupportedException>(() => browser.Create("New Folder", "New Folder"));
 		}
 
 		/// <summary>
@@ -219,6 +230,24 @@ namespace Quest.MaintenancePlan.Tests
 			Assert.Contains("N'C:\\Diff', N'bak', @olderThan", sql);
 			Assert.False(task.CheckWarningDaysOfWeek);
 			Assert.True(task.ShowLicenseMessage);
+		}
+
+		[Fact]
+		public void DifferentialTakesAFullBackupWhenTheLastFullFileIsInNeitherFolder()
+		{
+			SmartDiffTask task = NewTask<SmartDiffTask>("Sales");
+			task.DestinationBackupList = new ArrayList { new ReadWriteBackupDevice(@"C:\Diff", @"C:\Diff", LiteSpeedBackupDeviceType.Disk) };
+			task.VerifyExistsPrior = true;
+			task.CheckAlternateFolder = true;
+			task.AlternateFolder = @"\\archive\O'Brien\";
+			string sql = task.SqlBatchCommands;
+			Assert.Contains("SELECT TOP 1 @file = mf.physical_device_name FROM msdb.dbo.backupset AS bs JOIN msdb.dbo.backupmediafamily AS mf ON mf.media_set_id = bs.media_set_id "
+				+ "WHERE bs.database_name = N'Sales' AND bs.type = 'D' ORDER BY bs.backup_finish_date DESC\r\nDECLARE @exists AS int = 0\r\nIF @file IS NOT NULL\r\nBEGIN\r\n"
+				+ "\tEXECUTE master.dbo.xp_fileexist @file, @exists OUTPUT\r\n", sql);
+			Assert.Contains("\tDECLARE @alternate AS nvarchar(260) = N'\\\\archive\\O''Brien\\' + RIGHT(@file, CHARINDEX(N'\\', REVERSE(@file)) - 1)\r\n"
+				+ "\tIF @exists = 0 EXECUTE master.dbo.xp_fileexist @alternate, @exists OUTPUT\r\nEND\r\nIF @exists = 0 SET @full = 1\r\nBEGIN TRY", sql);
+			task.CheckAlternateFolder = false;
+			Assert.DoesNotContain("@alternate", task.SqlBatchCommands);
 		}
 
 		[Fact]
