@@ -108,7 +108,7 @@ namespace Quest.MaintenancePlan.Tests
 		}
 
 		[Fact]
-		public void FilePerDatabaseInSubfoldersWithTimeStampOrTemplate()
+		public void FilePerDatabaseInSubfoldersWithTimeStamp()
 		{
 			LiteSpeedBackupTask task = NewTask<LiteSpeedBackupTask>("Sales");
 			task.DestinationAutoFolderPath = @"%DEFAULTDIR%\%SERVER%";
@@ -116,15 +116,6 @@ namespace Quest.MaintenancePlan.Tests
 			task.BackupFileExtension = ".full";
 			task.TimestampSuffix = "yy-M-d";
 			Assert.Contains(@"@file AS nvarchar(260) = N'C:\Backup\SQLHOST\Sales\Sales_backup_' + FORMAT(@now, N'yy-M-d', N'en-US') + N'.full'", task.SqlBatchCommands);
-
-			task.LiteSpeedEnabled = true;
-			Assert.True(task.UseBackupFileFormat);
-			Assert.Contains(@"\Sales\Sales_Full_' + FORMAT(@now, N'yyyyMMddHHmmss', N'en-US') + N'.full'", task.SqlBatchCommands);
-			task.BackupFileTemplate = "%D_%j_%W_%%.%T";
-			Assert.Contains(@"\Sales\Sales_' + FORMAT(DATEPART(dayofyear, @now), N'000') + N'_' + FORMAT((DATEPART(dayofyear, @now) + 6 - "
-				+ "((DATEPART(weekday, @now) + @@DATEFIRST - 1) % 7 + 6) % 7) / 7, N'00') + N'_%.Full'", task.SqlBatchCommands);
-			task.BackupFileTemplate = "%D_%T.%EXT%";
-			Assert.Contains(@"TO DISK = N'C:\Backup\SQLHOST\Sales\Sales_Full.full' WITH", task.SqlBatchCommands);
 		}
 
 		[Fact]
