@@ -209,11 +209,12 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		}
 
 		/// <summary>
-		/// Whether the task runs on the extended backup engine.
+		/// Whether the task runs on the extended backup engine, only where the plan may use it and
+		/// the task's server has it.
 		/// </summary>
 		public bool LiteSpeedEnabled
 		{
-			get { return liteSpeedEnabled; }
+			get { return liteSpeedEnabled && ExtendEngine; }
 			set { Set(ref liteSpeedEnabled, value, "LiteSpeedEnabled"); }
 		}
 	}
