@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Xml;
+using Quest.MaintenancePlan.Interfaces.Enumerations;
 using Quest.MaintenancePlan.PL.Core;
 using Quest.MaintenancePlan.PL.MaintenanceHead;
 using Quest.MaintenancePlan.PL.MaintenanceLink;
@@ -174,6 +176,35 @@ namespace Quest.MaintenancePlan.Tests
 			Assert.Equal("dba", target.NotifyEmail.Operator);
 			Assert.Same(target.AllowedItems[1], ((CorePlanLink)target.AllowedItems[0].AllowedItems.Single()).ToTask);
 			Assert.Throws<MaintenancePlanException>(() => plan.Paste(subplanTransfer));
+		}
+
+		/// <summary>
+		/// A plan saved with the engine's flags set loads with them off while the server refuses
+		/// the engine: the backup's T-SQL stays native and the reporting offers no engine choice.
+		/// </summary>
+		[Fact]
+		public void EngineFlagsOfALoadedPlanStayOffWhileTheEngineIsRefused()
+		{
+			CoreMaintenanceSubplan subplan;
+			CoreMaintenancePlan plan = NewPlan(out subplan);
+			LiteSpeedBackupTask backup = (LiteSpeedBackupTask)subplan.MakeNew(typeof(LiteSpeedBackupTask));
+			backup.DatabasesSelectedList.DatabaseSelectionType = DatabaseSelectionType.System;
+			backup.DestinationAutoFolderPath = @"C:\Backup";
+			backup.RemoveOlderThan = true;
+			string sql = backup.SqlBatchCommands;
+			XmlDocument saved = plan.Copy().SaveAs();
+			saved.DocumentElement.SetAttribute("ExtendEngine", "True");
+			foreach (XmlElement element in saved.SelectNodes("//*[@LiteSpeedEnabled]"))
+				element.SetAttribute("LiteSpeedEnabled", "True");
+			Transfer transfer = new Transfer(TransferID.TransferPlan);
+			transfer.LoadFrom(saved);
+			CoreMaintenancePlan loaded = new CoreMaintenancePlan();
+			loaded.Paste(transfer);
+
+			Assert.True(loaded.ExtendEngine);
+			Assert.Equal(sql, ((CorePlanTask)loaded.SubPlanList.Single().AllowedItems.Single()).SqlBatchCommands);
+			Assert.False(loaded.ReportOptions.ExtendEngine);
+			Assert.False(loaded.ReportOptions.IsLoggingEngineEnabled);
 		}
 
 		[Fact]

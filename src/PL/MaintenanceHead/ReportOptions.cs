@@ -241,16 +241,24 @@ namespace Quest.MaintenancePlan.PL.MaintenanceHead
 		#endregion
 
 		#region Engine
+		/// <summary>
+		/// True when the plan may use the extended backup engine and its server has it, as for its
+		/// tasks.
+		/// </summary>
 		[Browsable(false)]
 		public bool ExtendEngine
 		{
-			get { return Plan != null && Plan.ExtendEngine; }
+			get { return Plan != null && Plan.ExtendEngine && Plan.LocalServerConnection != null && Plan.LocalServerConnection.Engine > new System.Version(0, 0); }
 		}
 
+		/// <summary>
+		/// The engine's check box shows where the plan may use the engine, enabled only where its
+		/// server has it.
+		/// </summary>
 		[Browsable(false)]
 		public bool VisibleLiteSpeed
 		{
-			get { return ExtendEngine; }
+			get { return Plan != null && Plan.ExtendEngine; }
 		}
 
 		/// <summary>
