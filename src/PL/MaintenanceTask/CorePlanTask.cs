@@ -88,11 +88,11 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		}
 
 		/// <summary>
-		/// The name of the plan connection the task runs on; empty means the local server.
+		/// The name of the plan connection the task runs on; an empty or unknown name gives the local server's.
 		/// </summary>
 		public string TaskConnectionName
 		{
-			get { return taskConnectionName; }
+			get { return TaskConnection == null ? taskConnectionName : TaskConnection.Name; }
 			set { Set(ref taskConnectionName, value ?? string.Empty, "TaskConnectionName"); }
 		}
 
