@@ -248,7 +248,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceHead
 		[Browsable(false)]
 		public bool ExtendEngine
 		{
-			get { return Plan != null && Plan.ExtendEngine && Plan.LocalServerConnection != null && Plan.LocalServerConnection.Engine > new System.Version(0, 0); }
+			get { return Plan != null && Plan.EngineOn(Plan.LocalServerConnection); }
 		}
 
 		/// <summary>

@@ -70,6 +70,14 @@ namespace Quest.MaintenancePlan.PL.MaintenancePlan
 		}
 
 		/// <summary>
+		/// True when the plan may use the extended backup engine and the connection's server has it.
+		/// </summary>
+		internal bool EngineOn(CoreConnection connection)
+		{
+			return extendEngine && connection != null && connection.Engine > new Version(0, 0);
+		}
+
+		/// <summary>
 		/// True until the plan was saved to or read from the server.
 		/// </summary>
 		[Browsable(false), XmlIgnore]

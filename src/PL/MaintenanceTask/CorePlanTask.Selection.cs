@@ -56,7 +56,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		[Browsable(false)]
 		public bool ExtendEngine
 		{
-			get { return Plan != null && Plan.ExtendEngine && TaskConnection != null && TaskConnection.Engine > new Version(0, 0); }
+			get { return Plan != null && Plan.EngineOn(TaskConnection); }
 		}
 
 		[Browsable(false)]
