@@ -6,6 +6,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Quest.MaintenancePlan.Interfaces.Delegates;
+using Quest.MaintenancePlan.Interfaces.Enumerations;
 using Quest.MaintenancePlan.PL.Interfaces;
 using Quest.MaintenancePlan.PL.MaintenanceHead;
 using Quest.MaintenancePlan.PL.MaintenanceLink;
@@ -118,6 +119,37 @@ namespace Quest.MaintenancePlan.Tests
 			Assert.Equal(new[] { first.Name, second.Name }, read.SubPlanList.Select(s => s.Name));
 			Assert.Equal(4, read.SubPlanList[0].AllowedItems.Count);
 			Assert.False(read.IsNew);
+		}
+
+		/// <summary>
+		/// Each step goes where its task's links lead: a failure to the first Failure or Completion
+		/// link's step, a success to the next step on its side (a step run after a failure alone,
+		/// or not): the backup's success passes over the notify step, whose success quits.
+		/// </summary>
+		[Fact]
+		public void SavedStepsFollowTheirLinksOutcomes()
+		{
+			CoreMaintenancePlan plan = NewPlan("Link outcome test");
+			CoreMaintenanceSubplan first = plan.SubPlanList[0];
+			CorePlanTask backup = (CorePlanTask)first.MakeNew(typeof(LiteSpeedBackupTask));
+			CorePlanTask notify = (CorePlanTask)first.MakeNew(typeof(NotifyOperatorTask));
+			CorePlanTask check = (CorePlanTask)first.MakeNew(typeof(CheckIntegrityTask));
+			((CorePlanLink)backup.MakeNew()).ToTask = check;
+			CorePlanLink onFailure = (CorePlanLink)backup.MakeNew();
+			onFailure.ToTask = notify;
+			onFailure.Value = CompletionType.Fail;
+			CoreMaintenanceSubplan second = (CoreMaintenanceSubplan)plan.MakeNew();
+			CorePlanTask shrink = (CorePlanTask)second.MakeNew(typeof(ShrinkTask));
+			CorePlanLink onCompletion = (CorePlanLink)shrink.MakeNew();
+			onCompletion.ToTask = (CorePlanTask)second.MakeNew(typeof(NotifyOperatorTask));
+			onCompletion.Value = CompletionType.Complete;
+
+			Assert.Equal(WorkCompleteResult.Ok, Run(new SavePlanWorker(plan)).Result);
+
+			const string sql = "SELECT s.on_success_action, s.on_success_step_id, s.on_fail_action, s.on_fail_step_id FROM msdb.dbo.sysjobsteps AS s " +
+				"JOIN msdb.dbo.sysjobs AS j ON j.job_id = s.job_id WHERE j.name = @name ORDER BY s.step_id";
+			Assert.Equal(new[] { "4|3|3|2", "1|0|2|0", "1|0|2|0" }, Query(sql, "Link outcome test." + first.Name).Select(r => string.Join("|", r)));
+			Assert.Equal(new[] { "3|2|3|2", "1|0|2|0" }, Query(sql, "Link outcome test." + second.Name).Select(r => string.Join("|", r)));
 		}
 
 		/// <summary>

@@ -267,7 +267,7 @@ namespace Quest.MaintenancePlan.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Confirmation.
+        ///   Looks up a localized string similar to Do you want to remove the selected subplan?.
         /// </summary>
         internal static string strConfirmation {
             get {

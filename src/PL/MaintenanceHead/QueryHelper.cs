@@ -228,13 +228,14 @@ namespace Quest.MaintenancePlan.PL.MaintenanceHead
 
 		/// <summary>
 		/// Adds a step to an agent job: a command in an agent subsystem, with the exit code that
-		/// counts as success and the retries of a failed step.
+		/// counts as success and the retries of a failed step. On success and on failure the job
+		/// goes to the step numbered (0 quits it).
 		/// </summary>
-		public void AddJobStep(Guid jobId, string stepName, string command, string database, bool nextStep, string subsystem = "TSQL", int successCode = 0, int retryAttempts = 0, int retryInterval = 0)
+		public void AddJobStep(Guid jobId, int stepId, string stepName, string command, string database, int successStep, int failStep, string subsystem = "TSQL", int successCode = 0, int retryAttempts = 0, int retryInterval = 0)
 		{
-			// On success the agent goes to the next step (3) or quits reporting success (1).
 			Execute("msdb.dbo.sp_add_jobstep", "@job_id", jobId, "@step_name", stepName, "@subsystem", subsystem,
-				"@command", command, "@database_name", database, "@on_success_action", nextStep ? 3 : 1, "@cmdexec_success_code", successCode,
+				"@command", command, "@database_name", database, "@on_success_action", StepAction(stepId, successStep, 1), "@on_success_step_id", successStep,
+				"@on_fail_action", StepAction(stepId, failStep, 2), "@on_fail_step_id", failStep, "@cmdexec_success_code", successCode,
 				"@retry_attempts", retryAttempts, "@retry_interval", retryInterval);
 		}
 
@@ -263,6 +264,15 @@ namespace Quest.MaintenancePlan.PL.MaintenanceHead
 		#endregion
 
 		#region Private methods
+
+		/// <summary>
+		/// Where the agent goes after a step: the next step (3), another step (4), or it quits
+		/// reporting success (1) or failure (2).
+		/// </summary>
+		private static int StepAction(int stepId, int toStep, int quit)
+		{
+			return toStep == 0 ? quit : toStep == stepId + 1 ? 3 : 4;
+		}
 
 		/// <summary>
 		/// A notification's level as the agent numbers it: 0 when it is off, else when it happens.

@@ -3,9 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using Quest.MaintenancePlan.Interfaces.Delegates;
+using Quest.MaintenancePlan.Interfaces.Enumerations;
 using Quest.MaintenancePlan.PL.Enumerations;
 using Quest.MaintenancePlan.PL.Interfaces;
 using Quest.MaintenancePlan.PL.MaintenanceHead;
+using Quest.MaintenancePlan.PL.MaintenanceLink;
 using Quest.MaintenancePlan.PL.MaintenanceSubplan;
 using Quest.MaintenancePlan.PL.MaintenanceTask;
 using Quest.MaintenancePlan.PL.Utils;
@@ -120,9 +122,11 @@ namespace Quest.MaintenancePlan.PL.MaintenancePlan
 			foreach (CoreMaintenanceSubplan subplan in plan.SubPlanList)
 			{
 				Guid jobId = query.AddJob(prefix + subplan.Name, plan.Owner, subplan);
-				CorePlanTask[] steps = InRunOrder(subplan).Where(t => t.Enabled).ToArray();
+				CorePlanTask[] tasks = InRunOrder(subplan).ToArray();
+				HashSet<CorePlanTask> afterFailure = AfterFailureOnly(tasks);
+				CorePlanTask[] steps = tasks.Where(t => t.Enabled).ToArray();
 				for (int i = 0; i < steps.Length; i++)
-					AddStep(query, jobId, steps[i], i < steps.Length - 1);
+					AddStep(query, jobId, steps, i, afterFailure);
 				query.AddJobSchedule(jobId, subplan.Schedule);
 			}
 			query.SavePlan(plan.Name, plan.Description, plan.Copy().SaveAs().OuterXml);
@@ -131,21 +135,42 @@ namespace Quest.MaintenancePlan.PL.MaintenancePlan
 		}
 
 		/// <summary>
-		/// Adds a task's step, which goes on to the next step on success when there is one; a
+		/// Adds a task's step. A failure goes to the step of the task's first Failure or Completion
+		/// link; a success goes to the next step on the same side, run after a failure or not. A
 		/// statement task runs in its own subsystem (a script in its language) with its exit code
 		/// and retries.
 		/// </summary>
-		private static void AddStep(QueryHelper query, Guid jobId, CorePlanTask task, bool nextStep)
+		private static void AddStep(QueryHelper query, Guid jobId, CorePlanTask[] steps, int index, HashSet<CorePlanTask> afterFailure)
 		{
+			CorePlanTask task = steps[index];
+			CorePlanLink onFail = task.AllowedItems.Cast<CorePlanLink>().FirstOrDefault(l => l.Value != CompletionType.Pass && steps.Contains(l.ToTask));
+			int failStep = onFail == null ? 0 : Array.IndexOf(steps, onFail.ToTask) + 1;
+			int successStep = Array.FindIndex(steps, index + 1, t => afterFailure.Contains(t) == afterFailure.Contains(task)) + 1;
 			TSQLExecuteTask statement = task as TSQLExecuteTask;
 			if (statement == null)
 			{
-				query.AddJobStep(jobId, task.Name, task.SqlBatchCommands, "master", nextStep);
+				query.AddJobStep(jobId, index + 1, task.Name, task.SqlBatchCommands, "master", successStep, failStep);
 				return;
 			}
 			string language = statement.ScriptingType == ActiveScriptingType.Other ? statement.OtherLanguage : statement.ScriptingType.ToString();
-			query.AddJobStep(jobId, task.Name, task.SqlBatchCommands, statement.SubSystemType == SubSystemType.ActiveScripting ? language : "master", nextStep,
-				statement.SubSystemType.ToString(), statement.ProcessExitCode, statement.RetryAttempts, statement.RetryInterval);
+			query.AddJobStep(jobId, index + 1, task.Name, task.SqlBatchCommands, statement.SubSystemType == SubSystemType.ActiveScripting ? language : "master",
+				successStep, failStep, statement.SubSystemType.ToString(), statement.ProcessExitCode, statement.RetryAttempts, statement.RetryInterval);
+		}
+
+		/// <summary>
+		/// The tasks (in run order) that run after a failure alone: those that only Failure links,
+		/// or links from such tasks, lead to.
+		/// </summary>
+		private static HashSet<CorePlanTask> AfterFailureOnly(IEnumerable<CorePlanTask> tasks)
+		{
+			var afterFailure = new HashSet<CorePlanTask>();
+			foreach (CorePlanTask task in tasks)
+			{
+				CorePlanLink[] into = task.Links.Where(l => l.ToTask == task).ToArray();
+				if (into.Length > 0 && into.All(l => l.Value == CompletionType.Fail || afterFailure.Contains(l.FromTask)))
+					afterFailure.Add(task);
+			}
+			return afterFailure;
 		}
 
 		/// <summary>
