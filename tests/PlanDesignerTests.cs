@@ -334,6 +334,26 @@ namespace Quest.MaintenancePlan.Tests
 				CoreMaintenanceSubplan second = (CoreMaintenanceSubplan)Plan.MakeNew();
 				Call(planControl, "LoadFrom", TransferID.TransferSubplan, second, file + ".mps");
 				Assert.IsType<CheckIntegrityTask>(second.AllowedItems.Single());
+
+				// The file dialog's tree holds the file system and the network once each.
+				int sources = 0;
+				OnDialog<Components.FolderBrowser.FolderBrowserForm>(f =>
+				{
+					object tree = Get<object>(f, "m_browserTreeView");
+					sources = ((System.Collections.ICollection)tree.GetType().GetProperty("BrowserHelperCollection", Any).GetValue(tree, null)).Count;
+					// Closed once the file system's roots are in, so no load is left running.
+					Timer loaded = new Timer { Interval = 50 };
+					loaded.Tick += delegate
+					{
+						if (Get<TreeView>(tree, "treeView").Nodes.Count == 0 || Get<PictureBox>(tree, "pictureBox").Image == Get<Image>(tree, "m_animatedImage"))
+							return;
+						loaded.Dispose();
+						f.DialogResult = DialogResult.Cancel;
+					};
+					loaded.Start();
+				});
+				Assert.False(PlanControl.OpenSelectFileDlg(false, true, ref file));
+				Assert.Equal(2, sources);
 			}
 			finally
 			{

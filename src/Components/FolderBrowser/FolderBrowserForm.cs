@@ -93,7 +93,10 @@ namespace Quest.MaintenancePlan.Components.FolderBrowser
             {
                 this.m_sqlBrowserHelper = value;               
                 if (this.m_sqlBrowserHelper != null)
+                {
+                    this.m_browserTreeView.ClearHelpers();
                     this.InitializeBrowser();                
+                }
             }
             get { return this.m_sqlBrowserHelper; }
         }
@@ -105,7 +108,10 @@ namespace Quest.MaintenancePlan.Components.FolderBrowser
             {
                 fileSystemBrowserHelper = value;
                 if (fileSystemBrowserHelper != null)
+                {
+                    m_browserTreeView.ClearHelpers();
                     InitializeBrowser();
+                }
             }
             get { return this.fileSystemBrowserHelper; }
         }
