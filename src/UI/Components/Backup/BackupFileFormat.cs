@@ -25,7 +25,7 @@ namespace Quest.MaintenancePlan.UI.Components.Backup
         [DefaultValue(false)]
         public bool EnabledAlways
         {
-            get { return !object.ReferenceEquals(this.DataBindings["Enabled"], null); }
+            get { return object.ReferenceEquals(this.DataBindings["Enabled"], null); }
             // True removes the Enabled binding so Enabled no longer follows the instance. False
             // binds Enabled to CanChangeTimeStamp.
             set
