@@ -120,10 +120,10 @@ namespace Quest.MaintenancePlan.UI.Components.Backup
 
             // Builds a mask with the lowest MaxAffinity bits set. For example, MaxAffinity 4 gives
             // 1|2|4|8 = 15. With MaxAffinity 0 the mask stays 0.
-            int maxAffinity = 0;
+            ulong maxAffinity = 0;
             for (int i = 0; i < Instance.MaxAffinity; i++)
             {
-                var value = 1 << i;
+                var value = 1UL << i;
                 maxAffinity |= value;
             }
 
