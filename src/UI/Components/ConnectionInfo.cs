@@ -58,7 +58,7 @@ namespace Quest.MaintenancePlan.UI.Components
                 }
                 catch (Exception ex)
                 {
-                    info = connection.ServerInfo;
+                    info = default(ConnectionServerInfo);
 
                     MsgBox.ShowError(this, ex.Message);
                 }
@@ -69,7 +69,7 @@ namespace Quest.MaintenancePlan.UI.Components
                 ResetLabel(lbServer, new EventHandler(lbServerClick));
                 ResetLabel(lbLiteSpeed, new EventHandler(lbLiteSpeedClick));
 
-                if (!object.ReferenceEquals(connection, null) && info.IsAccessible)
+                if (!object.ReferenceEquals(connection, null) && !object.ReferenceEquals(info, null) && info.IsAccessible)
                 {
                     lbServer.Text = connection.ServerName;
 
