@@ -195,7 +195,7 @@ namespace Quest.MaintenancePlan.UI.Components.Primitive
 		private void SetCheckedState(int selectedIndex, CheckState oldState, CheckState newState)
 		{
 			StateDescriptor item = this.Items[selectedIndex] as StateDescriptor;
-			if (item != null)
+			if (item != null && item.CanModifyState)
 			{
 				item.Checked = (newState == CheckState.Checked);
 			}
