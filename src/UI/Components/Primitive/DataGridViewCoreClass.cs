@@ -75,6 +75,9 @@ namespace Quest.MaintenancePlan.UI.Components.Primitive
         public DataGridViewCoreClass()
         {
             InitializeComponent();
+            base.ReadOnly = true;
+            base.AllowUserToAddRows = false;
+            base.AllowUserToDeleteRows = false;
         }
 
         /// <summary>
@@ -91,6 +94,9 @@ namespace Quest.MaintenancePlan.UI.Components.Primitive
             // Registering with the container lets the container dispose this grid together with
             // its other components.
             InitializeComponent();
+            base.ReadOnly = true;
+            base.AllowUserToAddRows = false;
+            base.AllowUserToDeleteRows = false;
         }
     }
 }
