@@ -131,6 +131,7 @@ namespace Quest.MaintenancePlan.UI.Components.ScriptViewer
           }
           else
           {
+            SetViewerText(string.Empty);
             SetScriptVisibility(false);
           }
         }
