@@ -195,7 +195,7 @@ namespace Quest.MaintenancePlan.UI.Components
 			var result = !CheckReportingVersion;
 			if (!result)
 			{
-				var connection = plan.GetConnection(connectionId.SelectedText);
+				var connection = plan.GetConnection(connectionId.Text);
 				result = OnCheckVersion(connection);
 			}
 
