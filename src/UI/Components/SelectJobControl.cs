@@ -149,6 +149,7 @@ namespace Quest.MaintenancePlan.UI.Components
                 value = value ?? string.Empty;
 				var selectedIndex = -1;
 				var i = 0;
+				selectedObject = null;
 				// DataSource must already be a non-null List<JobDescription> before this setter
 				// runs.
 				foreach (var job in (List<JobDescription>) DataSource)
@@ -157,7 +158,10 @@ namespace Quest.MaintenancePlan.UI.Components
 					// both are checked and focus goes to the later one.
 					job.Checked = job.Name.Equals(value);
 					if (job.Checked)
+					{
 						selectedIndex = i;
+						selectedObject = job;
+					}
 
 					++i;
 				}
