@@ -40,8 +40,12 @@ namespace Quest.MaintenancePlan.UI.Components
         }
         else
         {
-          // Null clears bindings on this whole control, not only on the operator combo.
-          BindingUtils.ClearBinding(this);
+          // Null clears the operator combo's bindings; its Enabled binding is then restored.
+          BindingUtils.ClearBinding(cbOperator);
+          if(Instance != null)
+          {
+            BindingUtils.Bind(cbOperator, "Enabled", Instance, "Enabled");
+          }
         } // if
       }   // set
     }   // DataSource
