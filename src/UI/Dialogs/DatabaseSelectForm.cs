@@ -75,9 +75,9 @@ namespace Quest.MaintenancePlan.UI.Dialogs
                 if (!checkOptions)
                 {
                     checkOptions = !ds.ApplyForAllPlan;
-                    if (!checkOptions && !ds.IgnoreWarning)
+                    if (!checkOptions)
                     {
-                        checkOptions =
+                        checkOptions = ds.IgnoreWarning ||
                             (MsgBox.ShowQuestionYesNo(ResourcesUI.SaveChanges, ResourcesUI.ConfirmationDesc) == DialogResult.Yes);
                     }
                 }
