@@ -74,7 +74,8 @@ namespace Quest.MaintenancePlan.UI.EditControls
             BindingUtils.SafeReadValue(new IBindableComponent[] {
                                 this.rgUpdate,
                                 this.rbFullScan,
-                                this.nmUpdateSampleValue},
+                                this.nmUpdateSampleValue,
+                                this.lbSampleBy},
                                 "Enabled");
             // The sample maximum can change with the scan type, so it is read again. The designer
             // bounds of 1 to 2147483647 apply only until it is bound.
