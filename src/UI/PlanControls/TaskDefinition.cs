@@ -74,6 +74,23 @@ namespace Quest.MaintenancePlan.UI.PlanControls
         }
       }
     }
+    protected override void Dispose(bool disposing)
+    {
+      if (disposing)
+      {
+        if (this.drawBrush != null)
+        {
+          this.drawBrush.Dispose();
+          this.drawBrush = null;
+        }
+        if (this.drawPen != null)
+        {
+          this.drawPen.Dispose();
+          this.drawPen = null;
+        }
+      }
+      base.Dispose(disposing);
+    }
     #endregion
 
     #region Events Handlers
@@ -120,13 +137,21 @@ namespace Quest.MaintenancePlan.UI.PlanControls
           // repeated hover paints reuse them.
           if ((this.drawBrush == null) || 
               ((this.drawBrush as SolidBrush).Color != e.Appearance.BackColor))
-             this.drawBrush = new SolidBrush(e.Appearance.BackColor);
+          {
+            if (this.drawBrush != null)
+              this.drawBrush.Dispose();
+            this.drawBrush = new SolidBrush(e.Appearance.BackColor);
+          }
           e.Graphics.FillRectangle(this.drawBrush, r);
         }
         if (e.Appearance.Options.UseBorderColor)
         {
           if ((this.drawPen == null) || (this.drawPen.Color != e.Appearance.BorderColor))
-             this.drawPen = new Pen(e.Appearance.BorderColor);
+          {
+            if (this.drawPen != null)
+              this.drawPen.Dispose();
+            this.drawPen = new Pen(e.Appearance.BorderColor);
+          }
           e.Graphics.DrawRectangle(this.drawPen, r);
         }
       }
