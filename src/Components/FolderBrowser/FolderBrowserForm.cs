@@ -36,7 +36,7 @@ namespace Quest.MaintenancePlan.Components.FolderBrowser
             // OK stays disabled until the tree raises OnPathValidate.
             this.btnOK.Enabled = false;
             if (this.m_browseMode == FolderBrowserForm.BrowseMode.OnlyNetwork)
-                this.m_browserTreeView.AddBrowserHelper((BrowserTreeHelper)new NetBrowserHelper());
+                this.m_browserTreeView.AddBrowserHelper(new NetBrowserHelper());
             // The designer size becomes the floor, so the dialog cannot shrink below its initial
             // layout.
             this.MinimumSize = new System.Drawing.Size(this.Width, this.Height);
@@ -63,14 +63,14 @@ namespace Quest.MaintenancePlan.Components.FolderBrowser
             // set. A network helper is always added last.
             if (this.m_browseMode == FolderBrowserForm.BrowseMode.NetworkAndLocal && this.m_sqlBrowserHelper != null)
             {
-                this.m_browserTreeView.AddBrowserHelper((BrowserTreeHelper)this.m_sqlBrowserHelper.BackupHelper);
-                this.m_browserTreeView.AddBrowserHelper((BrowserTreeHelper)this.m_sqlBrowserHelper);
+                this.m_browserTreeView.AddBrowserHelper(this.m_sqlBrowserHelper.BackupHelper);
+                this.m_browserTreeView.AddBrowserHelper(this.m_sqlBrowserHelper);
             }
             if (fileSystemBrowserHelper != null)
             {
-                m_browserTreeView.AddBrowserHelper((BrowserTreeHelper)fileSystemBrowserHelper);
+                m_browserTreeView.AddBrowserHelper(fileSystemBrowserHelper);
             }
-            this.m_browserTreeView.AddBrowserHelper((BrowserTreeHelper)new NetBrowserHelper());
+            this.m_browserTreeView.AddBrowserHelper(new NetBrowserHelper());
         }
 
         [System.ComponentModel.DefaultValue("")]

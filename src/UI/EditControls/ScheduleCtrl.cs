@@ -24,7 +24,7 @@ namespace Quest.MaintenancePlan.UI.EditControls
 			var self = Instance;
 
 			BindingUtils.Bind(txtName, "Text", self, "Name");
-			BindingUtils.Bind((System.Windows.Forms.IBindableComponent) isEnabled, "Checked", self, IsEnabled);
+			BindingUtils.Bind(isEnabled, "Checked", self, IsEnabled);
 			// The whole recurring panel follows IsEnabled, so a disabled schedule also locks every
 			// tab below it.
 			BindingUtils.Bind(pnlRecurring, "Enabled", self, IsEnabled);

@@ -26,8 +26,7 @@ namespace Quest.MaintenancePlan.Utils.ActiPro
         {
             // The name must match the manifest resource name exactly, including case.
             System.IO.Stream s = Assembly.GetExecutingAssembly().GetManifestResourceStream(path);
-            SyntaxLanguage retVal = DynamicSyntaxLanguage.LoadFromXml(s, 0);
-            return retVal;
+            return DynamicSyntaxLanguage.LoadFromXml(s, 0);
         }
     }
 }

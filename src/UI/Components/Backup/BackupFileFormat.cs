@@ -43,7 +43,7 @@ namespace Quest.MaintenancePlan.UI.Components.Backup
                     // only once Instance is set.
                     if (object.ReferenceEquals(binding, null) && !object.ReferenceEquals(this.Instance, null))
                     {
-                       BindingUtils.Bind((IBindableComponent)this, "Enabled", this.Instance, "CanChangeTimeStamp");
+                       BindingUtils.Bind(this, "Enabled", this.Instance, "CanChangeTimeStamp");
                     }
                 }
             }
@@ -53,7 +53,7 @@ namespace Quest.MaintenancePlan.UI.Components.Backup
         {
             // Re-reads Enabled from its binding so the control reflects the instance after these
             // changes.
-            BindingUtils.SafeReadValue((IBindableComponent)this, "Enabled");
+            BindingUtils.SafeReadValue(this, "Enabled");
         }
 
         protected override void LiteSpeedEnabledChanged()
@@ -71,7 +71,7 @@ namespace Quest.MaintenancePlan.UI.Components.Backup
         protected override void OnInitializeInstance()
         {
             base.OnInitializeInstance();
-            BindingUtils.Bind((IBindableComponent)txtValue, "Text", this.Instance, "BackupFileTemplate");
+            BindingUtils.Bind(txtValue, "Text", this.Instance, "BackupFileTemplate");
             // Runs after the base sets up Instance, because the EnabledAlways setter binds only
             // when Instance is not null.
             EnabledAlways = false;

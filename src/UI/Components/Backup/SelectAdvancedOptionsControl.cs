@@ -122,10 +122,7 @@ namespace Quest.MaintenancePlan.UI.Components.Backup
             // 1|2|4|8 = 15. With MaxAffinity 0 the mask stays 0.
             ulong maxAffinity = 0;
             for (int i = 0; i < Instance.MaxAffinity; i++)
-            {
-                var value = 1UL << i;
-                maxAffinity |= value;
-            }
+                maxAffinity |= 1UL << i;
 
             // These limits replace the designer range of 0 to int.MaxValue, so only masks within
             // the available bits can be entered.
@@ -148,18 +145,18 @@ namespace Quest.MaintenancePlan.UI.Components.Backup
 		#region Обработчики событий
         private void AffinityClick(object sender, EventArgs e)
         {
-            uint var;
+            uint mask;
 
             // If the text does not parse as a uint, the dialog starts from an empty mask of 0.
-            if (!uint.TryParse(udAffinity.Text, out var))
-                var = 0;
+            if (!uint.TryParse(udAffinity.Text, out mask))
+                mask = 0;
 
-            if (var < 0)
-                var = 0;
+            if (mask < 0)
+                mask = 0;
 
             // The dialog receives the bit count and the current mask. The editor changes only when
             // the user confirms with OK.
-            var view = new SelectAffinityDialog((uint)Instance.MaxAffinity, var);
+            var view = new SelectAffinityDialog((uint)Instance.MaxAffinity, mask);
             if (view.ShowDialog() == DialogResult.OK)
                 udAffinity.Value = view.Affinity;
         }
