@@ -58,9 +58,11 @@ namespace Quest.MaintenancePlan.Components.FolderBrowser
 
         private void InitializeBrowser()
         {            
-            // Helpers are added in a fixed order: the backup helper and then the SQL helper, only
-            // when local browsing is on and an SQL helper is set; then the file-system helper if
-            // set. A network helper is always added last.
+            // The list is rebuilt from the current fields, so setting a helper or the filter again
+            // adds nothing twice. Helpers are added in a fixed order: the backup helper and then
+            // the SQL helper, only when local browsing is on and an SQL helper is set; then the
+            // file-system helper if set. A network helper is always added last.
+            m_browserTreeView.ClearHelpers();
             if (this.m_browseMode == FolderBrowserForm.BrowseMode.NetworkAndLocal && this.m_sqlBrowserHelper != null)
             {
                 this.m_browserTreeView.AddBrowserHelper(this.m_sqlBrowserHelper.BackupHelper);
@@ -79,8 +81,7 @@ namespace Quest.MaintenancePlan.Components.FolderBrowser
             set 
             {
                 this.m_browserTreeView.Filter = value;
-                // A new filter clears every helper and rebuilds the list from the current fields.
-                m_browserTreeView.ClearHelpers();
+                // A new filter rebuilds the list, so every helper gets its mask.
                 InitializeBrowser();
             }
             get { return this.m_browserTreeView.Filter; }
@@ -93,10 +94,7 @@ namespace Quest.MaintenancePlan.Components.FolderBrowser
             {
                 this.m_sqlBrowserHelper = value;               
                 if (this.m_sqlBrowserHelper != null)
-                {
-                    this.m_browserTreeView.ClearHelpers();
                     this.InitializeBrowser();                
-                }
             }
             get { return this.m_sqlBrowserHelper; }
         }
@@ -108,10 +106,7 @@ namespace Quest.MaintenancePlan.Components.FolderBrowser
             {
                 fileSystemBrowserHelper = value;
                 if (fileSystemBrowserHelper != null)
-                {
-                    m_browserTreeView.ClearHelpers();
                     InitializeBrowser();
-                }
             }
             get { return this.fileSystemBrowserHelper; }
         }
