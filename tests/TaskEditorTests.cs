@@ -391,6 +391,10 @@ namespace Quest.MaintenancePlan.Tests
 				Find<System.Windows.Forms.RadioButton>(form, "rbBackupDevice").Checked = true;
 				Assert.True(Find<System.Windows.Forms.Control>(form, "btnNewDevice").Enabled);
 				Assert.True(Find<System.Windows.Forms.ListBox>(form, "backupDevices").Enabled);
+				// Back to a file, the path typed after the toggles is the destination.
+				Find<System.Windows.Forms.RadioButton>(form, "rbFileName").Checked = true;
+				Find<UI.Components.SelectFolderOrFile>(form, "selectFile").Value = @"C:\Backup\Toggled.bak";
+				Assert.Equal(@"C:\Backup\Toggled.bak", form.Destination.PhysicalLocation);
 			}
 		}
 		#endregion

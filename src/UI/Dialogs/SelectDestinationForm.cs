@@ -122,9 +122,9 @@ namespace Quest.MaintenancePlan.UI.Dialogs
         {
             get
             {
-                // A physical destination that was never built is created here from the current
-                // location, so a caller can read it without toggling the radio buttons.
-                if (destination == null && IsPhisycal)
+                // A physical destination is built here from the current location, so a caller
+                // reads the path last typed or picked, whether or not the radio buttons were toggled.
+                if (IsPhisycal)
                 {
                     this.IsPhisycal = true;
                 }
