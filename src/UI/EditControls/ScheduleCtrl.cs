@@ -60,9 +60,10 @@ namespace Quest.MaintenancePlan.UI.EditControls
 			FreqOccursOfDayList.Items = FrequencyOccursMonthly.FreqOccursOfDayList;
 
 			BindRecurs(udMonhtlyEvery, month, RecursEvery);
-			BindingUtils.Bind(udMonthly, "Value", month, "Day");
-			// The day limit comes from DayMaxValue, replacing the designer's maximum of 1.
+			// The day limit comes from DayMaxValue, replacing the designer's maximum of 1, before
+			// the day itself is read, so a day above 1 is shown as it is.
 			BindingUtils.Bind(udMonthly, "Maximum", month, "DayMaxValue");
+			BindingUtils.Bind(udMonthly, "Value", month, "Day");
 			BindingUtils.Bind(new [] { udMonhtlyEvery, udMonthly}, "Enabled", month, "IsOfDay");
 
 			BindingUtils.BindCombo(freqIntervalsList, month, "FreqRelativeIntervals", FrequencyOccursMonthly.FreqIntervalsList);
@@ -131,10 +132,11 @@ namespace Quest.MaintenancePlan.UI.EditControls
 
 		private static void BindRecurs(System.Windows.Forms.IBindableComponent ctrl, object self, string recursEvery)
 		{
-			BindingUtils.Bind(ctrl, "Value", self, recursEvery);
 			// The designer gives every up-down a maximum of 1, so the range comes only from
-			// RecursMaxValue; without this binding the control accepts nothing above 1.
+			// RecursMaxValue; without this binding the control accepts nothing above 1. It is bound
+			// before the value, so a loaded interval above 1 is not cut to 1.
 			BindingUtils.Bind(ctrl, "Maximum", self, RecursMaxValue);
+			BindingUtils.Bind(ctrl, "Value", self, recursEvery);
 		}
 
 		#region INITIALIZE COMPONENT
