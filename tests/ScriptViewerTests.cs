@@ -84,6 +84,21 @@ namespace Quest.MaintenancePlan.Tests
 		}
 
 		[Fact]
+		public void HighlightsAnErrorsLinesAndASpanOverTheirText()
+		{
+			WithViewer(viewer =>
+			{
+				var indicators = viewer.syntaxEditor.Document.LineIndicators;
+				viewer.HighLightError(2, 3);
+				var lines = Assert.Single(indicators);
+				Assert.Equal("FROM sys.databases\nWHERE name = N'master'", viewer.Text.Substring(lines.StartOffset, lines.Length));
+				viewer.HighLightText(null, null, 7, 4);
+				var span = Assert.Single(indicators);
+				Assert.Equal("name", viewer.Text.Substring(span.StartOffset, span.Length));
+			});
+		}
+
+		[Fact]
 		public void SavesTheScriptToAFile()
 		{
 			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".sql");

@@ -64,7 +64,7 @@ namespace ActiproSoftware.SyntaxEditor
 		/// </summary>
 		public Outlining Outlining { get; } = new Outlining();
 
-		public Collection<SpanIndicator> LineIndicators { get; } = new Collection<SpanIndicator>();
+		public SpanIndicatorCollection LineIndicators { get; } = new SpanIndicatorCollection();
 
 		/// <summary>
 		/// The zero-based line and character of an offset.
@@ -133,6 +133,19 @@ namespace ActiproSoftware.SyntaxEditor
 				if (m_Lines[mid].StartOffset <= offset) lo = mid; else hi = mid - 1;
 			}
 			return lo;
+		}
+	}
+
+	/// <summary>
+	/// The indicators laid over a document, each over its span of text.
+	/// </summary>
+	public class SpanIndicatorCollection : Collection<SpanIndicator>
+	{
+		public void Add(SpanIndicator indicator, int offset, int length)
+		{
+			indicator.StartOffset = offset;
+			indicator.Length = length;
+			Add(indicator);
 		}
 	}
 

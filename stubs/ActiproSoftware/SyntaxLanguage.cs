@@ -25,13 +25,19 @@ namespace ActiproSoftware.SyntaxEditor
 	}
 
 	/// <summary>
-	/// A named mark over text; the stand-in keeps it and draws nothing.
+	/// A named mark over a span of text; the stand-in keeps it and draws nothing.
 	/// </summary>
 	public class SpanIndicator
 	{
 		public SpanIndicator(string name)
 		{
 		}
+
+		/// <summary>
+		/// The span's first offset and its length, set when the indicator is added to a document.
+		/// </summary>
+		public int StartOffset { get; internal set; }
+		public int Length { get; internal set; }
 
 		public virtual bool HasFontChange
 		{

@@ -378,6 +378,7 @@ namespace Quest.MaintenancePlan.UI.Components.ScriptViewer
         int iEnd = syntaxEditor.Document.Lines[endLineIndex].EndOffset;
 
         var ind = new ErrorIndicator(startLineIndex, endLineIndex, pColor, syntaxEditor.BackColor);
+        syntaxEditor.Document.LineIndicators.Add(ind, iStart, iEnd - iStart);
 
         MoveToLine(startLineIndex, endLineIndex);
       }
@@ -423,7 +424,7 @@ namespace Quest.MaintenancePlan.UI.Components.ScriptViewer
         if (pSize == 0)
           return;
 
-        new HighLightIndicator(pHighLightColor, pTextColor);
+        syntaxEditor.Document.LineIndicators.Add(new HighLightIndicator(pHighLightColor, pTextColor), pStart, pSize);
         if (pMove)
         {
           var newSpanStart = syntaxEditor.Document.OffsetToPosition(pStart);
