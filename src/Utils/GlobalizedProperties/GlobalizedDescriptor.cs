@@ -192,10 +192,9 @@ namespace Quest.MaintenancePlan.Utils.GlobalizedProperties
             }
             catch (Exception ex)
             {
-                // Reference comparison: the error is recorded only when the stored value is the
-                // very object that was passed in, so a failed set that left the old value in place
-                // records nothing.
-                if (basePropertyDescriptor.GetValue(component) == value)
+                // The error is recorded when the stored value equals the one passed in (boxed
+                // values too), so a failed set that left the old value in place records nothing.
+                if (Equals(basePropertyDescriptor.GetValue(component), value))
                     ((GlobalizedObject)component).InvalidValue(Name, ex);
             }
         }
