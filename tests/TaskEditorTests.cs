@@ -383,6 +383,19 @@ namespace Quest.MaintenancePlan.Tests
 		}
 
 		[Fact]
+		public void ShrinkLogTickedInTheOptionsShrinksTheLogAfterItsBackup()
+		{
+			var task = NewTask<LiteSpeedBackupTask>("Sales");
+			task.PlanBackupType = PlanBackupType.TransactionLog;
+			Assert.True(EditAndClose(new BackupEditUI(), task, f =>
+			{
+				Find<DevExpress.XtraTab.XtraTabControl>(f, "pages").SelectedTabPage = Find<DevExpress.XtraTab.XtraTabPage>(f, "pgOptions");
+				Find<DevExpress.XtraEditors.CheckEdit>(f, "chShrinkLog").Checked = true;
+			}, true));
+			Assert.Contains("USE [Sales]\r\nDBCC SHRINKFILE(2)\r\n", task.SqlBatchCommands);
+		}
+
+		[Fact]
 		public void ChoosingABackupDeviceOffersTheListAndNewDevice()
 		{
 			using (var form = new SelectDestinationForm { Task = NewTask<LiteSpeedBackupTask>() })

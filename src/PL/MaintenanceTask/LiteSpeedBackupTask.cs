@@ -30,6 +30,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		private bool removeOlderThan;
 		private bool backupCopyOnly;
 		private bool backupTailLog;
+		private bool shrinkLog;
 		private CompressionOption backupCompressionOption = CompressionOption.ServerDefault;
 		#endregion
 
@@ -52,7 +53,7 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 					return;
 				if (value == PlanBackupType.TransactionLog)
 					IsFileGroupBackupAction = false;
-				foreach (string name in new[] { "BackupAction", "CanSelectBackupComponent", "BackupCopyOnlyEnabled", "BackupTailLogEnabled" })
+				foreach (string name in new[] { "BackupAction", "CanSelectBackupComponent", "BackupCopyOnlyEnabled", "BackupTailLogEnabled", "ShrinkLogEnabled" })
 					OnPropertyChanged(name);
 			}
 		}
@@ -201,7 +202,29 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 		public bool BackupTailLog
 		{
 			get { return backupTailLog; }
-			set { Set(ref backupTailLog, value, "BackupTailLog"); }
+			set
+			{
+				if (Set(ref backupTailLog, value, "BackupTailLog"))
+					OnPropertyChanged("ShrinkLogEnabled");
+			}
+		}
+
+		/// <summary>
+		/// The log can be shrunk after a log backup that leaves the database online.
+		/// </summary>
+		[Browsable(false), XmlIgnore]
+		public bool ShrinkLogEnabled
+		{
+			get { return planBackupType == PlanBackupType.TransactionLog && !backupTailLog; }
+		}
+
+		/// <summary>
+		/// Shrinks the database's log file after its log backup.
+		/// </summary>
+		public bool ShrinkLog
+		{
+			get { return shrinkLog; }
+			set { Set(ref shrinkLog, value, "ShrinkLog"); }
 		}
 
 		public CompressionOption BackupCompressionOption
@@ -250,6 +273,8 @@ namespace Quest.MaintenancePlan.PL.MaintenanceTask
 				body.Append(" TO ").Append(devices).Append(" WITH ").Append(string.Join(", ", Options(setName).ToArray())).Append("\r\n");
 				if (verifyIntegrity)
 					body.Append(VerifyStatement(name, devices));
+				if (shrinkLog && ShrinkLogEnabled)
+					body.Append("USE ").Append(Quote(name)).Append("\r\nDBCC SHRINKFILE(2)\r\n");
 				sql.Append(InDatabase(name, body.ToString()));
 			}
 			if (removeOlderThan && (CreateOldStyle || LiteSpeedEnabled) && DestinationCreationType == Attributes.DestinationCreationType.None)

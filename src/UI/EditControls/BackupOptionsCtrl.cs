@@ -75,6 +75,7 @@ namespace Quest.MaintenancePlan.UI.EditControls
             BindingUtils.BindCheckBox(chCopyOnly, Instance, "BackupCopyOnlyEnabled", "BackupCopyOnly");
 
             BindingUtils.BindCheckBox(chBackupTailLog, Instance, "BackupTailLogEnabled", "BackupTailLog");
+            BindingUtils.BindCheckBox(chShrinkLog, Instance, "ShrinkLogEnabled", "ShrinkLog");
 
             BindingUtils.BindCombo(cbCompressionOptions, Instance, "BackupCompressionOption", Instance.CompressionOptionList);
             BindingUtils.Bind(new IBindableComponent[] {lbCompressionOptions, cbCompressionOptions }, "Enabled", Instance, "CompressionOptionEnabled");
