@@ -385,13 +385,22 @@ namespace Quest.MaintenancePlan.Tests
 		[Fact]
 		public void ShrinkLogTickedInTheOptionsShrinksTheLogAfterItsBackup()
 		{
+			var fresh = NewTask<LiteSpeedBackupTask>();
 			var task = NewTask<LiteSpeedBackupTask>("Sales");
 			task.PlanBackupType = PlanBackupType.TransactionLog;
-			Assert.True(EditAndClose(new BackupEditUI(), task, f =>
+			try
 			{
-				Find<DevExpress.XtraTab.XtraTabControl>(f, "pages").SelectedTabPage = Find<DevExpress.XtraTab.XtraTabPage>(f, "pgOptions");
-				Find<DevExpress.XtraEditors.CheckEdit>(f, "chShrinkLog").Checked = true;
-			}, true));
+				Assert.True(EditAndClose(new BackupEditUI(), task, f =>
+				{
+					Find<DevExpress.XtraTab.XtraTabControl>(f, "pages").SelectedTabPage = Find<DevExpress.XtraTab.XtraTabPage>(f, "pgOptions");
+					Find<DevExpress.XtraEditors.CheckEdit>(f, "chShrinkLog").Checked = true;
+				}, true));
+			}
+			finally
+			{
+				// OK kept the task's settings as the defaults of new backup tasks.
+				fresh.SaveDefaultValues();
+			}
 			Assert.Contains("USE [Sales]\r\nDBCC SHRINKFILE(2)\r\n", task.SqlBatchCommands);
 		}
 
